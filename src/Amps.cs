@@ -82,7 +82,7 @@ namespace ComTest
             // 绑定串口接收数据事件
             serialPort.DataReceived += new SerialDataReceivedEventHandler(serialPort_DataReceived);
             // 读取系统配置
-            IniFile ini_file = new IniFile(Application.StartupPath + "sys\\sys.ini");
+            IniFile ini_file = new IniFile(Application.StartupPath + "\\sys\\sys.ini");
             language = Convert.ToByte(ini_file.IniReadValue("sys", "lang"));
             baudrate = ini_file.IniReadValue("sys", "baudrate");
             driverID = ini_file.IniReadValue("sys", "driverid");
@@ -1395,7 +1395,7 @@ namespace ComTest
         public static byte[] UartReceBuff = new byte[1024];
         
         // 串口
-        public static SerialPort serialPort = new SerialPort();
+        public static MonoSerialPort serialPort = new MonoSerialPort();
 
         #region 窗体设计器生成的代码
 
@@ -1474,7 +1474,7 @@ namespace ComTest
             // 
             this.tableLayoutPanel1.ColumnCount = 1;
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tableLayoutPanel1.Controls.Add(this.dp_work, 1, 1);
+            this.tableLayoutPanel1.Controls.Add(this.dp_work, 0, 1);
             this.tableLayoutPanel1.Controls.Add(this.tabControl_mu, 0, 0);
             this.tableLayoutPanel1.Controls.Add(this.toolStrip, 0, 2);
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -1,3 +1,6 @@
+using System;
+using System.Windows.Forms;
+using System.Threading;
 using System.IO;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;

@@ -182,7 +182,7 @@ namespace ComTest
                         // Each line needs at least three comma-separated fields: index, value,
                         // result. A shorter line throws into the catch below, and the rows added
                         // before it remain in the grid.
-                        string[] l = line.Split(",");
+                        string[] l = line.Split(new[] { "," }, StringSplitOptions.None);
                         // Same lookup as the read list, keyed on the first field only.
                         int index = myMethod.SeacrchIndex(l[0], Amps.obj_dict.Obj_dgv, 11);
                         write_para_dgv[0, row].Value = row + 1;

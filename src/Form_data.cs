@@ -561,6 +561,11 @@ namespace ComTest
     /// </summary>
     public class myTextBox : TextBox
     {
+        public static class format
+        {
+            public const byte unsign16 = 2;
+            public const byte signed = 3;
+        }
         public byte InputFormat
         {
             get;

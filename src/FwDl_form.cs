@@ -1,3 +1,8 @@
+using System;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using System.Drawing;
 using WeifenLuo.WinFormsUI.Docking;
 using static ComTest.Amps;
 using System.IO.Ports;

@@ -151,7 +151,7 @@ namespace ComTest
         {
             try
             {
-                String path = Application.StartupPath + "HomePic\\";
+                String path = Path.Combine(Application.StartupPath, "HomePic") + Path.DirectorySeparatorChar;
                 String path2 = path;
                 Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);//编码魔幻指令
                 ComboBox sender_cb = (ComboBox)sender;
@@ -426,7 +426,7 @@ namespace ComTest
             int tncbb_index = home_turn_cbb.SelectedIndex;
             int indcbb_index = ini_direct_cbb.SelectedIndex;
 
-            String path = Application.StartupPath + "HomePic\\";
+            String path = Path.Combine(Application.StartupPath, "HomePic") + Path.DirectorySeparatorChar;
             String path2 = path;
             Encoding.RegisterProvider(CodePagesEncodingProvider.Instance); //编码魔幻指令
 
@@ -626,7 +626,7 @@ namespace ComTest
             int indcbb_index = ini_direct_cbb.SelectedIndex;
             int stopcbb_index = stop_pos_cbb.SelectedIndex;
 
-            String path = Application.StartupPath + "HomePic\\";
+            String path = Path.Combine(Application.StartupPath, "HomePic") + Path.DirectorySeparatorChar;
             String path2 = path;
             Encoding.RegisterProvider(CodePagesEncodingProvider.Instance); //编码魔幻指令
 

@@ -108,7 +108,7 @@ namespace ComTest
             try
             {
                 short num, index;
-                IniFile file = new IniFile(Application.StartupPath + path);
+                IniFile file = new IniFile(Application.StartupPath + "\\" + path);
                 string cnt = file.IniReadValue(field, "num");
                 // A missing or empty "num" key leaves the group empty with no message. A
                 // non-numeric value throws and is reported by the catch below.
@@ -129,7 +129,7 @@ namespace ComTest
                     {
                         // Only the first six characters of the entry are used as the lookup key in
                         // Obj_dgv column 0. Entries not found there are skipped without notice.
-                        index = myMethod.SeacrchIndex(cnt.Substring(0, 6), Amps.obj_dict.Obj_dgv, 0);
+                        index = (short)myMethod.SeacrchIndex(cnt.Substring(0, 6), Amps.obj_dict.Obj_dgv, 0);
                         if (index != -1)
                         {
                             // PDO groups are matched by their Chinese Name and added with the

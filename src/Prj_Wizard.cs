@@ -85,7 +85,7 @@ namespace ComTest
         }
             
         //设置通信端口属性未连接状态
-        public void SetComPropertyToClose()
+        public static void SetComPropertyToClose()
         {
             // This only resets the UI and the send state. Closing the port is left to the caller,
             // as finish_bt_Click does before calling this.
@@ -181,6 +181,7 @@ namespace ComTest
                     {
                         MessageBox.Show("There is an error in the opened file\r\n" + ex.Message);
                     }
+                    return;
                 }
             }
             else
@@ -197,7 +198,7 @@ namespace ComTest
             // The dictionary path is built from the family name. For example, "servo" gives
             // "sys\servo\servo.dat" after StartupPath. It is loaded before the tree is built
             // because both tree builders look rows up in it.
-            myMethod.LoadObjDictionary(Application.StartupPath + "sys\\" + Amps.prjProductName + "\\" + Amps.prjProductName + ".dat");
+            myMethod.LoadObjDictionary(Application.StartupPath + "\\sys\\" + Amps.prjProductName + "\\" + Amps.prjProductName + ".dat");
             Amps.work_area.drv_tv.Enabled = true;
 
             // The reader's first line is already consumed, so rPrjPara sees only headers and data
@@ -316,7 +317,7 @@ namespace ComTest
             // stack them.
             Amps.para_form.para_gb.Controls.Clear();
             //读取该产品的配置文件，生成节点
-            IniFile sysConfigFile = new IniFile(Application.StartupPath + "sys\\" + Amps.prjProductName + "\\SysConfig.ini");
+            IniFile sysConfigFile = new IniFile(Application.StartupPath + "\\sys\\" + Amps.prjProductName + "\\SysConfig.ini");
             // Keys "1" to "11" in sections SysConfigCh and SysConfigEn define the fixed nodes. Key
             // i fills NodeName row i-1 (column 0 Chinese, column 1 English) and selects case i. An
             // empty Chinese entry skips that node, so a family can leave nodes out.

@@ -370,7 +370,7 @@ namespace ComTest
                     //读取采样时间和采样计数信息
                     if (s != null)
                     {
-                        ss = s.Split(",");
+                        ss = s.Split(',');
                         smp_t_tb.Text = ss[0];
                         // The sample time field must be an integer; each count is 62.5 us, so 16
                         // gives 1000 us, shown as "1.00ms".
@@ -390,7 +390,7 @@ namespace ComTest
                     s = sr.ReadLine();
                     if (s != null)
                     {
-                        Main.amps.myUartData.imWaveObj = s.Split(",");//将首项数据读入到数组
+                        Main.amps.myUartData.imWaveObj = s.Split(',');//将首项数据读入到数组
                     }
                     else
                     {
@@ -431,7 +431,7 @@ namespace ComTest
                         s = sr.ReadLine();
                         if (s != null)
                         {
-                            ss = s.Split(",");
+                            ss = s.Split(',');
 
                             // The first try matches the stored column-11 text against every object
                             // already in this channel's list.
@@ -493,7 +493,7 @@ namespace ComTest
                         {
                             break;
                         }
-                        ss = s.Split(",");
+                        ss = s.Split(',');
                         Ysss1[j] = Convert.ToDouble(ss[0]);
                         Yssss2[j] = Convert.ToDouble(ss[1]);
                         Yssss3[j] = Convert.ToDouble(ss[2]);

@@ -1260,12 +1260,12 @@ namespace ComTest
             ResumeLayout(false);
         }
 
-        private System.Windows.Forms.SplitContainer scope_sc;
-        private System.Windows.Forms.SplitContainer scope_sc2;
+        public System.Windows.Forms.SplitContainer scope_sc;
+        public System.Windows.Forms.SplitContainer scope_sc2;
         private System.Windows.Forms.CheckBox cursor_y2; //y2
         private System.Windows.Forms.CheckBox cursor_y1; //y1
         private System.Windows.Forms.CheckBox cursor_x2;  //x2
-        private System.Windows.Forms.CheckBox cursor_x1;  //x1
+        public System.Windows.Forms.CheckBox cursor_x1;  //x1
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.TextBox ch1_val_tb;
         private System.Windows.Forms.Label label5; //Y轴偏移量
@@ -1295,7 +1295,7 @@ namespace ComTest
 
         private System.Windows.Forms.GroupBox ctrl_gb;
         private System.Windows.Forms.Button copy_bt;
-        private System.Windows.Forms.ProgressBar read_pb;
+        public System.Windows.Forms.ProgressBar read_pb;
         private System.Windows.Forms.Button import_bt;
         private System.Windows.Forms.Button export_bt;
         private System.Windows.Forms.Button rerun_bt;
@@ -1310,7 +1310,7 @@ namespace ComTest
 
 
         private System.Windows.Forms.ComboBox cursor_cbb;
-        private System.Windows.Forms.GroupBox ch1_gb;
+        public System.Windows.Forms.GroupBox ch1_gb;
         private System.Windows.Forms.GroupBox ch2_gb;
         private System.Windows.Forms.Label label19;
         private System.Windows.Forms.TextBox ch4_val_tb;
@@ -1361,7 +1361,7 @@ namespace ComTest
         private System.Windows.Forms.GroupBox smp_gb;
         private System.Windows.Forms.GroupBox cursor_gb;
         private System.Windows.Forms.ToolTip cursor_tt;
-        private System.Windows.Forms.CheckBox run_cb;
+        public System.Windows.Forms.CheckBox run_cb;
         private System.Windows.Forms.CheckBox ch2_select_cb;
         private System.Windows.Forms.DomainUpDown ch2_scale_dud; //刻度
         private System.Windows.Forms.CheckBox ch1_select_cb;

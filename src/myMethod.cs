@@ -85,8 +85,8 @@ namespace ComTest
             {               
                 s1 = (string)dgv[search_column1, r_row].Value;  
                 s2 = (string)dgv[search_column2, r_row].Value;
-                if (s1.Contains(keyword_search, StringComparison.OrdinalIgnoreCase)
-                    || s2.Contains(keyword_search, StringComparison.OrdinalIgnoreCase))
+                if (s1.IndexOf(keyword_search, StringComparison.OrdinalIgnoreCase) >= 0
+                    || s2.IndexOf(keyword_search, StringComparison.OrdinalIgnoreCase) >= 0)
                 {
                     dgv.ClearSelection();
                     dgv.Rows[r_row].Selected = true;
@@ -98,8 +98,8 @@ namespace ComTest
             {
                 s1 = (string)dgv[search_column1, r_row].Value;  
                 s2 = (string)dgv[search_column2, r_row].Value;
-                if (s1.Contains(keyword_search, StringComparison.OrdinalIgnoreCase)
-                    || s2.Contains(keyword_search, StringComparison.OrdinalIgnoreCase))
+                if (s1.IndexOf(keyword_search, StringComparison.OrdinalIgnoreCase) >= 0
+                    || s2.IndexOf(keyword_search, StringComparison.OrdinalIgnoreCase) >= 0)
                 {
                     dgv.ClearSelection();
                     dgv.Rows[r_row].Selected = true;
@@ -275,7 +275,7 @@ namespace ComTest
 
             try
             {
-                fileName = Application.StartupPath + path;
+                fileName = Application.StartupPath + "\\" + path;
                 IniFile ini = new IniFile(fileName);
 
                 iniReadValue = ini.IniReadValue(field, "num"); //IO口数量
@@ -448,7 +448,7 @@ namespace ComTest
         /// <param name="rece_data">接收字节数组</param>
         /// <param name="read_byte">字节数</param>
         /// <param name="obj_str">对象字典地址</param>
-        public static string UartReceive(Byte[] rece_data, int read_byte, string obj_str, myUart uartData, bool isCon)
+        public static string UartReceive(Byte[] rece_data, int read_byte, string obj_str, myUart uartData, bool isCon = false)
         {
             byte tmp_sum;
             int i;
@@ -1079,7 +1079,7 @@ namespace ComTest
                     Environment.Exit(Environment.ExitCode);
                     return;
                 }
-                strs = str.Split("\n");
+                strs = str.Split(new[] { "\n" }, StringSplitOptions.None);
                 Amps.obj_dict.Obj_dgv.Rows.Clear();
                 foreach (string strss in strs)
                 {
@@ -1170,7 +1170,7 @@ namespace ComTest
 
             ArrayList arrayList = new ArrayList();
 
-            string[] uints = uints_str.Split("\r\n");
+            string[] uints = uints_str.Split(new[] { "\r\n" }, StringSplitOptions.None);
             foreach (string uint_str in uints)
             {
                 if (uint_str == "")
@@ -1327,7 +1327,7 @@ namespace ComTest
             
             try
             {
-                fileName = Application.StartupPath + path;
+                fileName = Application.StartupPath + "\\" + path;
                 IniFile ini = new IniFile(fileName);
 
                 iniReadValue = ini.IniReadValue(field, "num"); //条目数量

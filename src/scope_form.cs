@@ -5,6 +5,8 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using System.Drawing;
+using ScottPlot.Plottable;
 using WeifenLuo.WinFormsUI.Docking;
 
 using ScottPlot;
@@ -14,6 +16,162 @@ namespace ComTest
 {
     public partial class Scope_form : DockContent
     {
+        private System.ComponentModel.IContainer components = null;
+        private ScottPlot.FormsPlot scope;
+
+        //波形数据:Ys为原始值,Yss为按单位换算后的显示值
+        private double[] Xs;
+        private double[] Ys1, Ys2, Ys3, Ys4;
+        private double[] Yss1, Yss2, Yss3, Yss4;
+        private ScatterPlot Signal1, Signal2, Signal3, Signal4;
+
+        //光标:位置为X轴0/Y轴0上0~1的视图比例
+        private VLine CursorX1, CursorX2;
+        private HLine CursorY1, CursorY2;
+        private Text CursorText;
+        private double X1Pos, X2Pos, Y1Pos, Y2Pos;
+        private double X1AxisVal, X2AxisVal, Y1AxisVal, Y2AxisVal;
+        private string X1Text, X2Text, Y1Text, Y2Text, dXText, dYText;
+
+        //鼠标中键放大:按下/弹起处的采样点,少于ignoreX个点的拖动不放大
+        private int downX, upX;
+        private int ignoreX = 10;
+        private bool isMiddleDown;
+
+        //对象字典双击时填入的通道列表及下拉栏
+        public BindingSource recordBs;
+        public ComboBox recordCbb;
+        private BindingSource Ch1Bs = new BindingSource(), Ch2Bs = new BindingSource(), Ch3Bs = new BindingSource(), Ch4Bs = new BindingSource(), TrgBs = new BindingSource();
+        private BindingSource Ch1UintBs = new BindingSource(), Ch2UintBs = new BindingSource(), Ch3UintBs = new BindingSource(), Ch4UintBs = new BindingSource(), TrgUintBs = new BindingSource();
+
+        private delegate void cbStateDel(CheckBox cb, bool state);
+        private delegate void funCbbDel(ComboBox cbb, string value);
+        private delegate bool tbTextDel(TextBox tb, string text);
+        private delegate bool tbTextDel2(TextBox tb, ComboBox cbb, string text);
+        private delegate bool getCbStateDel(CheckBox cb);
+        private delegate void trgLevelDel(string text);
+        private delegate void setPbValueDel(ProgressBar pb, int value);
+        private delegate void scopeDel(myUart mUt);
+        private delegate void lbTextDel(Label lb, string text);
+        private delegate void cbbBdSelDel(ComboBox cbb, string value, BindingSource Bs, myUint mUt);
+
+        public Scope_form()
+        {
+            InitializeComponent();
+            //对象下拉栏首项"无",值-1表示未选对象
+            ComboBox[] objCbb = { ch1_obj_cbb, ch2_obj_cbb, ch3_obj_cbb, ch4_obj_cbb, trg_cbb };
+            BindingSource[] objBs = { Ch1Bs, Ch2Bs, Ch3Bs, Ch4Bs, TrgBs };
+            ComboBox[] unitCbb = { ch1_unit_cbb, ch2_unit_cbb, ch3_unit_cbb, ch4_unit_cbb, trg_uint_cbb };
+            BindingSource[] unitBs = { Ch1UintBs, Ch2UintBs, Ch3UintBs, Ch4UintBs, TrgUintBs };
+            for (int i = 0; i < objCbb.Length; i++)
+            {
+                objBs[i].Add(new myUint(Amps.language == 0 ? "无" : "None", "-1"));
+                objCbb[i].DataSource = objBs[i];
+                objCbb[i].DisplayMember = "DisplayText";
+                objCbb[i].ValueMember = "RealValue";
+                unitCbb[i].DataSource = unitBs[i];
+                unitCbb[i].DisplayMember = "DisplayText";
+                unitCbb[i].ValueMember = "RealValue";
+            }
+
+            //坐标轴:X轴0/Y轴0为光标用(0~1),X轴1为采样点,Y轴1~4为通道1~4
+            scope.Plot.XAxis.IsVisible = false;
+            scope.Plot.YAxis.IsVisible = false;
+            scope.Plot.YAxis2.Label = "CH1";
+            scope.Plot.YAxis2.Color = Color.Red;
+            scope.Plot.AddAxis(ScottPlot.Edge.Left, 2, "CH2", Color.Green);
+            scope.Plot.AddAxis(ScottPlot.Edge.Right, 3, "CH3", Color.Blue);
+            scope.Plot.AddAxis(ScottPlot.Edge.Left, 4, "CH4", Color.SaddleBrown);
+            scope.Plot.SetAxisLimits(0, 1, 0, 1, 0, 0);
+
+            //光标线,可用鼠标左键拖动,初始隐藏
+            CursorX1 = scope.Plot.AddVerticalLine(0.25, Color.Green, 1, LineStyle.Dash);
+            CursorX2 = scope.Plot.AddVerticalLine(0.75, Color.Red, 1, LineStyle.Dash);
+            CursorY1 = scope.Plot.AddHorizontalLine(0.25, Color.Green, 1, LineStyle.Dash);
+            CursorY2 = scope.Plot.AddHorizontalLine(0.75, Color.Red, 1, LineStyle.Dash);
+            foreach (VLine l in new[] { CursorX1, CursorX2 })
+            {
+                l.DragEnabled = true;
+                l.DragLimitMin = 0;
+                l.DragLimitMax = 1;
+                l.IsVisible = false;
+            }
+            foreach (HLine l in new[] { CursorY1, CursorY2 })
+            {
+                l.DragEnabled = true;
+                l.DragLimitMin = 0;
+                l.DragLimitMax = 1;
+                l.IsVisible = false;
+            }
+            CursorText = scope.Plot.AddText("", 0.005, 0.995, 9, Color.Black);
+            CursorText.IsVisible = false;
+            X1Pos = CursorX1.X;
+            X2Pos = CursorX2.X;
+            Y1Pos = CursorY1.Y;
+            Y2Pos = CursorY2.Y;
+        }
+
+        //通道显示鼠标所在点数值
+        private void getChMouseValue(int xpos, double[] ys, TextBox val_tb, ComboBox unit_cbb, bool select)
+        {
+            if (!select || ys == null || xpos >= ys.Length)
+            {
+                val_tb.Text = "";
+            }
+            else if (unit_cbb.Text == "HEX")
+            {
+                val_tb.Text = Convert.ToString((long)ys[xpos], 16);
+            }
+            else
+            {
+                val_tb.Text = ys[xpos].ToString("F3");
+            }
+        }
+
+        //光标通道切换:按新通道重算显示中的光标值
+        private void cursor_cbb_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (CursorText == null || !CursorText.IsVisible)
+            {
+                return;
+            }
+            try
+            {
+                (double Xval, double? Yval) results = getCursorXText(1, X1Pos, ref X1Text, ref Y1Text, CursorY1.IsVisible);
+                X1AxisVal = results.Xval;
+                if (results.Yval != null)
+                {
+                    Y1AxisVal = (double)results.Yval;
+                }
+                results = getCursorXText(2, X2Pos, ref X2Text, ref Y2Text, CursorY2.IsVisible);
+                X2AxisVal = results.Xval;
+                if (results.Yval != null)
+                {
+                    Y2AxisVal = (double)results.Yval;
+                }
+                if (CursorY1.IsVisible)
+                {
+                    Y1AxisVal = getCursorYText(1, Y1Pos, ref Y1Text);
+                }
+                if (CursorY2.IsVisible)
+                {
+                    Y2AxisVal = getCursorYText(2, Y2Pos, ref Y2Text);
+                }
+                showCursorLabel();
+                scope.Refresh();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        //关闭时只隐藏窗口
+        private void Scope_form_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            e.Cancel = true;
+            Hide();
+        }
 
         //计算游标数值及显示文本
         private (double Xval, double? Yval) getCursorXText(Byte xnum, double xpos, ref String xtext, ref String ytext, bool yvisible)
