@@ -323,7 +323,7 @@ namespace ComTest
             // 
             this.inputAct_lb.Location = new System.Drawing.Point(10, 10);
             this.inputAct_lb.Name = "inputAct_lb";
-            this.inputAct_lb.Size = new System.Drawing.Size(570, 25);
+            this.inputAct_lb.Size = new System.Drawing.Size(572, 25);
             this.inputAct_lb.Font = new System.Drawing.Font("Microsoft YaHei UI", 9F, System.Drawing.FontStyle.Bold);
             this.inputAct_lb.Text = "数字输入";
             // 
@@ -345,12 +345,12 @@ namespace ComTest
             // 
             this.din_sim_lb.Location = new System.Drawing.Point(460, 45);
             this.din_sim_lb.Name = "din_sim_lb";
-            this.din_sim_lb.Size = new System.Drawing.Size(54, 22);
+            this.din_sim_lb.Size = new System.Drawing.Size(68, 22);
             this.din_sim_lb.Text = "仿真";
             // 
             // din_st_lb
             // 
-            this.din_st_lb.Location = new System.Drawing.Point(520, 45);
+            this.din_st_lb.Location = new System.Drawing.Point(530, 45);
             this.din_st_lb.Name = "din_st_lb";
             this.din_st_lb.Size = new System.Drawing.Size(60, 22);
             this.din_st_lb.Text = "状态";
@@ -391,7 +391,7 @@ namespace ComTest
             // 
             this.din1_st1_lb.BackColor = System.Drawing.Color.Silver;
             this.din1_st1_lb.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.din1_st1_lb.Location = new System.Drawing.Point(520, 78);
+            this.din1_st1_lb.Location = new System.Drawing.Point(530, 78);
             this.din1_st1_lb.Name = "din1_st1_lb";
             this.din1_st1_lb.Size = new System.Drawing.Size(22, 22);
             // 
@@ -399,7 +399,7 @@ namespace ComTest
             // 
             this.din1_st2_lb.BackColor = System.Drawing.Color.Silver;
             this.din1_st2_lb.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.din1_st2_lb.Location = new System.Drawing.Point(550, 78);
+            this.din1_st2_lb.Location = new System.Drawing.Point(560, 78);
             this.din1_st2_lb.Name = "din1_st2_lb";
             this.din1_st2_lb.Size = new System.Drawing.Size(22, 22);
             // 
@@ -439,7 +439,7 @@ namespace ComTest
             // 
             this.din2_st1_lb.BackColor = System.Drawing.Color.Silver;
             this.din2_st1_lb.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.din2_st1_lb.Location = new System.Drawing.Point(520, 118);
+            this.din2_st1_lb.Location = new System.Drawing.Point(530, 118);
             this.din2_st1_lb.Name = "din2_st1_lb";
             this.din2_st1_lb.Size = new System.Drawing.Size(22, 22);
             // 
@@ -447,7 +447,7 @@ namespace ComTest
             // 
             this.din2_st2_lb.BackColor = System.Drawing.Color.Silver;
             this.din2_st2_lb.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.din2_st2_lb.Location = new System.Drawing.Point(550, 118);
+            this.din2_st2_lb.Location = new System.Drawing.Point(560, 118);
             this.din2_st2_lb.Name = "din2_st2_lb";
             this.din2_st2_lb.Size = new System.Drawing.Size(22, 22);
             // 
@@ -487,7 +487,7 @@ namespace ComTest
             // 
             this.din3_st1_lb.BackColor = System.Drawing.Color.Silver;
             this.din3_st1_lb.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.din3_st1_lb.Location = new System.Drawing.Point(520, 158);
+            this.din3_st1_lb.Location = new System.Drawing.Point(530, 158);
             this.din3_st1_lb.Name = "din3_st1_lb";
             this.din3_st1_lb.Size = new System.Drawing.Size(22, 22);
             // 
@@ -495,7 +495,7 @@ namespace ComTest
             // 
             this.din3_st2_lb.BackColor = System.Drawing.Color.Silver;
             this.din3_st2_lb.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.din3_st2_lb.Location = new System.Drawing.Point(550, 158);
+            this.din3_st2_lb.Location = new System.Drawing.Point(560, 158);
             this.din3_st2_lb.Name = "din3_st2_lb";
             this.din3_st2_lb.Size = new System.Drawing.Size(22, 22);
             // 
@@ -535,7 +535,7 @@ namespace ComTest
             // 
             this.din4_st1_lb.BackColor = System.Drawing.Color.Silver;
             this.din4_st1_lb.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.din4_st1_lb.Location = new System.Drawing.Point(520, 198);
+            this.din4_st1_lb.Location = new System.Drawing.Point(530, 198);
             this.din4_st1_lb.Name = "din4_st1_lb";
             this.din4_st1_lb.Size = new System.Drawing.Size(22, 22);
             // 
@@ -543,7 +543,7 @@ namespace ComTest
             // 
             this.din4_st2_lb.BackColor = System.Drawing.Color.Silver;
             this.din4_st2_lb.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.din4_st2_lb.Location = new System.Drawing.Point(550, 198);
+            this.din4_st2_lb.Location = new System.Drawing.Point(560, 198);
             this.din4_st2_lb.Name = "din4_st2_lb";
             this.din4_st2_lb.Size = new System.Drawing.Size(22, 22);
             // 
@@ -583,7 +583,7 @@ namespace ComTest
             // 
             this.din5_st1_lb.BackColor = System.Drawing.Color.Silver;
             this.din5_st1_lb.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.din5_st1_lb.Location = new System.Drawing.Point(520, 238);
+            this.din5_st1_lb.Location = new System.Drawing.Point(530, 238);
             this.din5_st1_lb.Name = "din5_st1_lb";
             this.din5_st1_lb.Size = new System.Drawing.Size(22, 22);
             // 
@@ -591,7 +591,7 @@ namespace ComTest
             // 
             this.din5_st2_lb.BackColor = System.Drawing.Color.Silver;
             this.din5_st2_lb.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.din5_st2_lb.Location = new System.Drawing.Point(550, 238);
+            this.din5_st2_lb.Location = new System.Drawing.Point(560, 238);
             this.din5_st2_lb.Name = "din5_st2_lb";
             this.din5_st2_lb.Size = new System.Drawing.Size(22, 22);
             // 
@@ -631,7 +631,7 @@ namespace ComTest
             // 
             this.din6_st1_lb.BackColor = System.Drawing.Color.Silver;
             this.din6_st1_lb.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.din6_st1_lb.Location = new System.Drawing.Point(520, 278);
+            this.din6_st1_lb.Location = new System.Drawing.Point(530, 278);
             this.din6_st1_lb.Name = "din6_st1_lb";
             this.din6_st1_lb.Size = new System.Drawing.Size(22, 22);
             // 
@@ -639,7 +639,7 @@ namespace ComTest
             // 
             this.din6_st2_lb.BackColor = System.Drawing.Color.Silver;
             this.din6_st2_lb.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.din6_st2_lb.Location = new System.Drawing.Point(550, 278);
+            this.din6_st2_lb.Location = new System.Drawing.Point(560, 278);
             this.din6_st2_lb.Name = "din6_st2_lb";
             this.din6_st2_lb.Size = new System.Drawing.Size(22, 22);
             // 
@@ -679,7 +679,7 @@ namespace ComTest
             // 
             this.din7_st1_lb.BackColor = System.Drawing.Color.Silver;
             this.din7_st1_lb.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.din7_st1_lb.Location = new System.Drawing.Point(520, 318);
+            this.din7_st1_lb.Location = new System.Drawing.Point(530, 318);
             this.din7_st1_lb.Name = "din7_st1_lb";
             this.din7_st1_lb.Size = new System.Drawing.Size(22, 22);
             // 
@@ -687,7 +687,7 @@ namespace ComTest
             // 
             this.din7_st2_lb.BackColor = System.Drawing.Color.Silver;
             this.din7_st2_lb.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.din7_st2_lb.Location = new System.Drawing.Point(550, 318);
+            this.din7_st2_lb.Location = new System.Drawing.Point(560, 318);
             this.din7_st2_lb.Name = "din7_st2_lb";
             this.din7_st2_lb.Size = new System.Drawing.Size(22, 22);
             // 
@@ -727,7 +727,7 @@ namespace ComTest
             // 
             this.din8_st1_lb.BackColor = System.Drawing.Color.Silver;
             this.din8_st1_lb.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.din8_st1_lb.Location = new System.Drawing.Point(520, 358);
+            this.din8_st1_lb.Location = new System.Drawing.Point(530, 358);
             this.din8_st1_lb.Name = "din8_st1_lb";
             this.din8_st1_lb.Size = new System.Drawing.Size(22, 22);
             // 
@@ -735,7 +735,7 @@ namespace ComTest
             // 
             this.din8_st2_lb.BackColor = System.Drawing.Color.Silver;
             this.din8_st2_lb.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.din8_st2_lb.Location = new System.Drawing.Point(550, 358);
+            this.din8_st2_lb.Location = new System.Drawing.Point(560, 358);
             this.din8_st2_lb.Name = "din8_st2_lb";
             this.din8_st2_lb.Size = new System.Drawing.Size(22, 22);
             // 
@@ -743,7 +743,7 @@ namespace ComTest
             // 
             this.outputAct_lb.Location = new System.Drawing.Point(10, 10);
             this.outputAct_lb.Name = "outputAct_lb";
-            this.outputAct_lb.Size = new System.Drawing.Size(545, 25);
+            this.outputAct_lb.Size = new System.Drawing.Size(552, 25);
             this.outputAct_lb.Font = new System.Drawing.Font("Microsoft YaHei UI", 9F, System.Drawing.FontStyle.Bold);
             this.outputAct_lb.Text = "数字输出";
             // 
@@ -765,12 +765,12 @@ namespace ComTest
             // 
             this.out_sim_lb.Location = new System.Drawing.Point(460, 45);
             this.out_sim_lb.Name = "out_sim_lb";
-            this.out_sim_lb.Size = new System.Drawing.Size(54, 22);
+            this.out_sim_lb.Size = new System.Drawing.Size(68, 22);
             this.out_sim_lb.Text = "仿真";
             // 
             // out_st_lb
             // 
-            this.out_st_lb.Location = new System.Drawing.Point(520, 45);
+            this.out_st_lb.Location = new System.Drawing.Point(530, 45);
             this.out_st_lb.Name = "out_st_lb";
             this.out_st_lb.Size = new System.Drawing.Size(60, 22);
             this.out_st_lb.Text = "状态";
@@ -811,7 +811,7 @@ namespace ComTest
             // 
             this.out1_st_lb.BackColor = System.Drawing.Color.Silver;
             this.out1_st_lb.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.out1_st_lb.Location = new System.Drawing.Point(520, 78);
+            this.out1_st_lb.Location = new System.Drawing.Point(530, 78);
             this.out1_st_lb.Name = "out1_st_lb";
             this.out1_st_lb.Size = new System.Drawing.Size(22, 22);
             // 
@@ -851,7 +851,7 @@ namespace ComTest
             // 
             this.out2_st_lb.BackColor = System.Drawing.Color.Silver;
             this.out2_st_lb.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.out2_st_lb.Location = new System.Drawing.Point(520, 118);
+            this.out2_st_lb.Location = new System.Drawing.Point(530, 118);
             this.out2_st_lb.Name = "out2_st_lb";
             this.out2_st_lb.Size = new System.Drawing.Size(22, 22);
             // 
@@ -891,7 +891,7 @@ namespace ComTest
             // 
             this.out3_st_lb.BackColor = System.Drawing.Color.Silver;
             this.out3_st_lb.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.out3_st_lb.Location = new System.Drawing.Point(520, 158);
+            this.out3_st_lb.Location = new System.Drawing.Point(530, 158);
             this.out3_st_lb.Name = "out3_st_lb";
             this.out3_st_lb.Size = new System.Drawing.Size(22, 22);
             // 
@@ -931,7 +931,7 @@ namespace ComTest
             // 
             this.out4_st_lb.BackColor = System.Drawing.Color.Silver;
             this.out4_st_lb.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.out4_st_lb.Location = new System.Drawing.Point(520, 198);
+            this.out4_st_lb.Location = new System.Drawing.Point(530, 198);
             this.out4_st_lb.Name = "out4_st_lb";
             this.out4_st_lb.Size = new System.Drawing.Size(22, 22);
             // 
@@ -971,7 +971,7 @@ namespace ComTest
             // 
             this.out5_st_lb.BackColor = System.Drawing.Color.Silver;
             this.out5_st_lb.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.out5_st_lb.Location = new System.Drawing.Point(520, 238);
+            this.out5_st_lb.Location = new System.Drawing.Point(530, 238);
             this.out5_st_lb.Name = "out5_st_lb";
             this.out5_st_lb.Size = new System.Drawing.Size(22, 22);
             // 
@@ -1011,7 +1011,7 @@ namespace ComTest
             // 
             this.out6_st_lb.BackColor = System.Drawing.Color.Silver;
             this.out6_st_lb.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.out6_st_lb.Location = new System.Drawing.Point(520, 278);
+            this.out6_st_lb.Location = new System.Drawing.Point(530, 278);
             this.out6_st_lb.Name = "out6_st_lb";
             this.out6_st_lb.Size = new System.Drawing.Size(22, 22);
             // 

@@ -41,6 +41,9 @@ namespace ComTest
             out_sts = new Label[] { out1_st_lb, out2_st_lb, out3_st_lb, out4_st_lb, out5_st_lb, out6_st_lb };
             foreach (myButton pb in din_sims) { pb.stateChange(); }
             foreach (myButton pb in out_sims) { pb.stateChange(); }
+            // A focused selector is not updated from the drive, so the page opens with the focus
+            // on the splitter rather than on the first selector.
+            this.ActiveControl = io_spc;
             SwitchLang();
         }
 
