@@ -30,7 +30,7 @@ namespace ComTest
             this.set_value = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.actual_col = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.comment_col = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.unit_col = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.unit_col = new ComTest.MonoComboBoxColumn();
             this.address_col = new System.Windows.Forms.DataGridViewTextBoxColumn();
             ((System.ComponentModel.ISupportInitialize)(this.base_dgv)).BeginInit();
             this.SuspendLayout();
@@ -160,7 +160,7 @@ namespace ComTest
         private System.Windows.Forms.DataGridViewTextBoxColumn set_value;
         private System.Windows.Forms.DataGridViewTextBoxColumn actual_col;
         private System.Windows.Forms.DataGridViewTextBoxColumn comment_col;
-        private System.Windows.Forms.DataGridViewComboBoxColumn unit_col;
+        private ComTest.MonoComboBoxColumn unit_col;
         private System.Windows.Forms.DataGridViewTextBoxColumn address_col;
     }
 }

@@ -33,6 +33,19 @@ namespace ComTest.Tests
             { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
             drive.OutputDataReceived += (s, e) => { if (e.Data != null) lock (lines) lines.Add(e.Data); };
             drive.BeginOutputReadLine();
+            try
+            {
+                Start();
+            }
+            catch
+            {
+                Dispose();
+                throw;
+            }
+        }
+
+        void Start()
+        {
             Until(() => Log("drive id") != null);
 
             ui = new Thread(() =>

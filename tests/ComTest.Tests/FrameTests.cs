@@ -6,8 +6,12 @@ using Xunit;
 namespace ComTest.Tests
 {
     // The frame rules every serial job rests on: what myMethod sends and what it accepts.
+    [Collection("app")]
     public class FrameTests
     {
+        readonly AppFixture app;
+        public FrameTests(AppFixture app) { this.app = app; }
+
         static byte[] Reply(params byte[] nine)
         {
             byte[] f = new byte[10];
@@ -19,6 +23,8 @@ namespace ComTest.Tests
         [Fact]
         public void SendBuildsReadAndWriteFramesWithChecksum()
         {
+            // The program's port is taken off the stand-in for this test and given back after it.
+            app.Ui(() => Amps.uart_page.com_cnct_bt.PerformClick());
             using (var pty = new PtyPair())
             {
                 Uart_Form.Com_ID = 1;
@@ -34,6 +40,7 @@ namespace ComTest.Tests
                 myMethod.UartSend("60400010", true, 0x86, data);
                 Assert.Equal(0x2B, pty.ReadFrame()[1]);
             }
+            app.Connect();
         }
 
         [Fact]

@@ -10,7 +10,7 @@ namespace ComTest.Tests
     // writes the other end as the drive would.
     sealed class PtyPair : IDisposable
     {
-        public const string Near = "/tmp/comtest-near", Far = "/tmp/comtest-far";
+        static readonly string Near = "/tmp/comtest-near-" + Process.GetCurrentProcess().Id, Far = Near + "-far";
         readonly Process socat;
         readonly FileStream far;
 
