@@ -177,7 +177,8 @@ namespace ComTest
             int row_width_sum = obj_dict.Index.Width + obj_dict.Sub.Width + obj_dict.Variable.Width;
             obj_dict.Obj_spc.SplitterDistance = row_width_sum + (int)(0.6 * obj_dict.Sub.Width);
             obj_dict.comment_spc.SplitterDistance = (int)(1.08 * obj_dict.index_lb.Bottom);
-            obj_dict.comment_tb.Height = (int)(0.98 * obj_dict.comment_spc.Panel2.Height);
+            // Bounds: Mono reports Height 0 for a SplitterPanel of a form that is not shown.
+            obj_dict.comment_tb.Height = (int)(0.98 * obj_dict.comment_spc.Panel2.Bounds.Height);
 
             // 参数页面
             para_form = new Parameter_form();
@@ -551,11 +552,12 @@ namespace ComTest
                                     // 上一条已应答
                                     if (!myUartData.rwParaFlag)
                                     {
-                                        myMethod.UartSend((string)expara_form.read_para_dgv[1, myUartData.sendRowNum]
-                                                            .Value, false, 0, myUartData);
+                                        // Marked sent first: the reply can be handled before the lines after the send run.
                                         myUartData.sendFlag = true;
                                         myUartData.rwParaFlag = true;
                                         myUartData.sendRowNum++;
+                                        myMethod.UartSend((string)expara_form.read_para_dgv[1, myUartData.sendRowNum - 1]
+                                                            .Value, false, 0, myUartData);
                                     }
                                 }
                                 // 读参数结束
@@ -599,10 +601,10 @@ namespace ComTest
                                             // text in column 2. That lands in the outer catch,
                                             // which exits the process.
                                             uint data = Convert.ToUInt32((string)expara_form.write_para_dgv[2, myUartData.sendRowNum].Value);
-                                            myMethod.UartSend(index, true, data, myUartData);
                                             myUartData.sendFlag = true;
                                             myUartData.rwParaFlag = true;
                                             myUartData.sendRowNum++;
+                                            myMethod.UartSend(index, true, data, myUartData);
                                         }
                                     }
                                 }

@@ -153,6 +153,8 @@ namespace ComTest
             Main.amps.myUartData.sendRowNum = 0;
             Main.amps.myUartData.sendMachine = 17;
             Main.amps.myUartData.failCnt = 0;
+            // An upload of 100A cut off by the switch would send the list reads as segment requests.
+            Main.amps.myUartData.readsStrLength = 0;
             this.read_para_pb.Maximum = read_para_dgv.Rows.Count;
             this.read_para_pb.Value = 0;
             r_finish_tb.Clear();
@@ -231,8 +233,8 @@ namespace ComTest
             this.write_para_pb.Maximum = write_para_dgv.Rows.Count;
             this.write_para_pb.Value = 0;
             w_finish_tb.Clear();
-            // Clears the check value, result and yellow marking left by the previous pass, so they
-            // are not mistaken for this pass's outcome.
+            // Clears the check value, result and colour left by the previous pass, so they are not
+            // mistaken for this pass's outcome; rows the file marked Invalid keep their mark.
             ClearWriteDgv();
             controlEnable(false);
         }
@@ -284,6 +286,7 @@ namespace ComTest
         {
             for (int i = 0; i < write_para_dgv.Rows.Count; i++)
             {                
+                if ((string)write_para_dgv[4, i].Value == "Invalid") continue;
                 write_para_dgv[3, i].Value = "";
                 write_para_dgv[4, i].Value = "";
                 write_para_dgv.Rows[i].DefaultCellStyle.BackColor = Color.White;

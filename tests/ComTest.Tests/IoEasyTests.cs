@@ -33,12 +33,11 @@ namespace ComTest.Tests
             app.Drive("set 201002 0");
             app.Drive("set 20100F 0");
             app.Ui(() => Amps.io_form.Activate());
-            AppFixture.Until(() => app.Ui(() => (string)Function("din1_fun_cbb").SelectedValue) != null);
+            // Only a selector that has the focus sends, as when a user picks from it.
+            AppFixture.Until(() => app.Ui(() => Function("din1_fun_cbb").Focus() && Function("din1_fun_cbb").Focused));
             app.Ui(() =>
             {
-                myComboBox din1 = Function("din1_fun_cbb");
-                din1.Focus();
-                din1.SelectedValue = "2048";
+                Function("din1_fun_cbb").SelectedValue = "2048";
                 Amps.io_form.din2_cbb.Focus();
                 Amps.io_form.din2_cbb.SelectedIndex = 1 - Amps.io_form.din2_cbb.SelectedIndex;
                 Amps.io_form.din1_sim_pb.PerformClick();
