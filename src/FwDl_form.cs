@@ -154,8 +154,8 @@ namespace ComTest
             dl_bt.Enabled = false;
             open_bin_bt.Enabled = false;
             fw_pach_cb.Enabled = false;
-            // Set to 2 for the whole transfer; SendFirmware sets it back to 1 when it stops, on
-            // success or failure.
+            // Set to 2 for the whole transfer; SendFirmware sets it back to 1 (0 with the port
+            // closed) when it stops, on success or failure.
             UartSendState = 2;
             sendState = 0;
             finishState = 0;
@@ -431,7 +431,7 @@ namespace ComTest
                 // is then reported by FinishSendFirmware.
                 if (finishState != 0)
                 {
-                    UartSendState = 1;
+                    UartSendState = (ushort)(serialPort.IsOpen ? 1 : 0);
                     if (binReader != null)
                     {
                         binReader.Close();

@@ -438,6 +438,8 @@ namespace ComTest
             // 
             // describe_tb
             // 
+            this.describe_tb.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left)));
             this.describe_tb.Location = new System.Drawing.Point(10, 461);
             this.describe_tb.Margin = new System.Windows.Forms.Padding(1, 2, 1, 2);
             this.describe_tb.Multiline = true;

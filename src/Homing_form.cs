@@ -832,6 +832,10 @@ namespace ComTest
 
             try
             {
+                // The text may be negative, for example -17. Casting to uint keeps its
+                // two's-complement bits, which the read path in row 7 turns back into a signed
+                // value.
+                int value = Convert.ToInt32(str_text);
                 // UartSendState acts as a busy flag around each send. If UartSend throws, the
                 // catch never restores it to 1, so later writes from every handler that checks it
                 // stay blocked.
@@ -841,10 +845,6 @@ namespace ComTest
                     // The short pause after claiming the flag appears meant to let any send
                     // already in progress finish before this one starts.
                     Thread.Sleep(5);
-                    // The text may be negative, for example -17. Casting to uint keeps its
-                    // two's-complement bits, which the read path in row 7 turns back into a signed
-                    // value.
-                    int value = Convert.ToInt32(str_text);
                     myMethod.UartSend("60980008", true, (uint)value, Main.amps.myUartData);
                     Amps.UartSendState = 1;
                 }
@@ -883,7 +883,7 @@ namespace ComTest
                 switch (send_rowNum)
                 {
                     case 0:
-                        myMethod.setTb2Text(home_offset_tb, rece_str);
+                        myMethod.setTb2Text(home_offset_tb, ((int)Convert.ToUInt32(rece_str)).ToString());
                         break;
                     case 1:
                         // Converts the raw acceleration read back from the drive into rps/s, the
@@ -984,13 +984,13 @@ namespace ComTest
             {
                 try
                 {
+                    // Offset is signed, and a negative entry is sent as its two's-complement
+                    // bit pattern through the uint cast.
+                    int value = Convert.ToInt32(home_offset_tb.Text);
                     if (Amps.UartSendState == 1)
                     {
                         Amps.UartSendState = 0;
                         Thread.Sleep(5);
-                        // Offset is signed, and a negative entry is sent as its two's-complement
-                        // bit pattern through the uint cast.
-                        int value = Convert.ToInt32(home_offset_tb.Text);
                         myMethod.UartSend("607C0020", true, (uint)value, Main.amps.myUartData);
                         Amps.UartSendState = 1;
                     }

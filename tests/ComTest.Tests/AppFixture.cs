@@ -60,7 +60,7 @@ namespace ComTest.Tests
             ui.SetApartmentState(ApartmentState.STA);
             ui.IsBackground = true;
             ui.Start();
-            Until(() => Main.amps != null && Main.amps.IsHandleCreated && Ui(() => Amps.uart_page.com_cnct_bt.Enabled), 20000);
+            Until(() => Main.amps != null && Main.amps.IsHandleCreated && Ui(() => Amps.uart_page != null && Amps.uart_page.com_cnct_bt.Enabled), 20000);
             Connect();
         }
 

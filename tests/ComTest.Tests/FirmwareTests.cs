@@ -1,0 +1,95 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ComTest.Tests
+{
+    // Firmware download: FwDl_form's sender, Amps' firmware receive path and FwReceStateProcess
+    // against the stand-in drive's YMODEM bootloader.
+    [Collection("app")]
+    public class FirmwareTests
+    {
+        readonly AppFixture app;
+        public FirmwareTests(AppFixture app) { this.app = app; }
+
+        string Status(string item) => app.Ui(() => AppFixture.Field<ToolStripItem>(Main.amps, item).Text);
+
+        // Double-clicks "Load Firmware" in the work-area tree and takes the file as the file dialog does.
+        FwDl_form Open(string file)
+        {
+            return app.Ui(() =>
+            {
+                TreeNode node = Amps.work_area.drv_tv.Nodes.Find("down_node", true)[0];
+                typeof(TreeView).GetMethod("OnNodeMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(Amps.work_area.drv_tv, new object[] { new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0) });
+                FwDl_form.szBinPath = file;
+                Amps.fwdl_form.dl_bt.Enabled = true;
+                return Amps.fwdl_form;
+            });
+        }
+
+        static string BinFile(int length, out byte[] bytes)
+        {
+            bytes = new byte[length];
+            new Random(length).NextBytes(bytes);
+            string file = Path.Combine(Path.GetTempPath(), $"fw{length}-{System.Diagnostics.Process.GetCurrentProcess().Id}.Bin");
+            File.WriteAllBytes(file, bytes);
+            return file;
+        }
+
+        [Theory]
+        [InlineData(3000)]   // 1024-byte blocks, the last one part-filled
+        [InlineData(100)]    // one 128-byte block
+        public void DownloadLeavesTheSameFileOnTheDrive(int length)
+        {
+            string file = BinFile(length, out byte[] bytes), name = Path.GetFileName(file);
+            FwDl_form fw = Open(file);
+            app.ClearLog();
+            Assert.True(app.Ui(() => { fw.dl_bt.PerformClick(); return fw.Visible && !fw.dl_bt.Enabled && !fw.open_bin_bt.Enabled; }));
+            Assert.Equal("Finish Download", app.Message(ms: 10000));
+            Assert.Equal($"firmware {name} {length}", app.Log("firmware"));
+            Assert.Equal(bytes, File.ReadAllBytes(Path.Combine(app.Near + "-fw", name)));
+            AppFixture.Until(() => app.Ui(() => fw.fw_tb.Text.EndsWith("Finish Download\r\n") && fw.dl_bt.Enabled && fw.open_bin_bt.Enabled));
+            app.Ui(() =>
+            {
+                Assert.Equal(fw.fw_pb.Maximum, fw.fw_pb.Value);
+                Assert.Equal("100%", AppFixture.Field<Label>(fw, "fw_per_bl").Text);
+                Assert.Contains("Bootloader", fw.fw_tb.Text);
+                fw.Hide();
+            });
+            // The program polls the drive again.
+            Assert.Equal(1, Amps.UartSendState);
+            app.Drive("fault1 0x0004");
+            AppFixture.Until(() => Status("err_tsb") == "error");
+            app.Drive("fault1 0");
+            AppFixture.Until(() => Status("err_tsb") == "no error");
+            Assert.Equal("Connect State:On", Status("connect_tsl"));
+        }
+
+        [Fact]
+        public void DownloadWithThePortClosedIsReported()
+        {
+            FwDl_form fw = Open(BinFile(100, out _));
+            app.Ui(() => Amps.uart_page.com_cnct_bt.PerformClick());
+            try
+            {
+                app.Ui(() => fw.dl_bt.PerformClick());
+                Assert.Equal("COM is not open", app.Message());
+                AppFixture.Until(() => app.Ui(() => fw.dl_bt.Enabled && fw.open_bin_bt.Enabled && fw.fw_tb.Text.EndsWith("COM is not open\r\n")));
+                // The closed port is not taken for a drive that stopped answering.
+                Thread.Sleep(2500);
+                Assert.Null(app.Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")));
+                Assert.Equal("Connect State:Off", Status("connect_tsl"));
+            }
+            finally
+            {
+                app.Ui(() => fw.Hide());
+                app.Connect();
+            }
+        }
+    }
+}
