@@ -187,9 +187,9 @@ namespace ComTest
                 }
 
                 // Index 1 is the middle, current value of the three-item list; only a step up (0)
-                // or down (2) made by the user rebuilds the list, so setting SelectedIndex = 1
+                // or down (2) made by the user rebuilds the list, so setting SelectedIndex = -1 or 1
                 // below does not re-enter this work.
-                if (du.Focused && du.SelectedIndex != 1)
+                if (du.Focused && du.SelectedIndex != 1 && du.SelectedIndex != -1)
                 {
                     double offsety = -Convert.ToDouble(text);
                     string scaleS = du.Text;
@@ -233,6 +233,7 @@ namespace ComTest
                     string tailS = scale_tail.ToString("e0");
 
                     // 更新DomainUpDown控件的项
+                    du.SelectedIndex = -1;  // Mono keeps the old index through Items.Clear()
                     du.Items.Clear();
                     du.Items.Add(tailS);
                     du.Items.Add(scaleS);
@@ -620,7 +621,7 @@ namespace ComTest
                         break;
                 }
 
-                if (du.Focused && du.SelectedIndex != 1)
+                if (du.Focused && du.SelectedIndex != 1 && du.SelectedIndex != -1)
                 {
                     double scale = Convert.ToDouble(text);
                     string offsetS = du.Text;
@@ -635,6 +636,7 @@ namespace ComTest
                     string s2 = val.ToString();
 
                     // 更新DomainUpDown控件的项
+                    du.SelectedIndex = -1;  // Mono keeps the old index through Items.Clear()
                     du.Items.Clear();
                     du.Items.Add(s2);
                     du.Items.Add(offsetS);

@@ -606,6 +606,7 @@ namespace ComTest
             scale3str = (scale + minStep).ToString("e0");
             // Items go from largest to smallest, and the computed scale always sits in the middle
             // at index 1.
+            scale_dud.SelectedIndex = -1;                 // Mono keeps the old index through Items.Clear()
             scale_dud.Items.Clear();
             scale_dud.Items.Add(scale3str);
             scale_dud.Items.Add(scale2str);
@@ -622,6 +623,7 @@ namespace ComTest
             string scale1str = (-offset - scale / 2).ToString();
             string scale2str = (-offset).ToString();
             string scale3str = (-offset + scale / 2).ToString();
+            offset_dud.SelectedIndex = -1;                 // Mono keeps the old index through Items.Clear()
             offset_dud.Items.Clear();
             offset_dud.Items.Add(scale3str);
             offset_dud.Items.Add(scale2str);

@@ -58,6 +58,7 @@ namespace ComTest
         public Scope_form()
         {
             InitializeComponent();
+            SwitchLang();
             //对象下拉栏首项"无",值-1表示未选对象
             ComboBox[] objCbb = { ch1_obj_cbb, ch2_obj_cbb, ch3_obj_cbb, ch4_obj_cbb, trg_cbb };
             BindingSource[] objBs = { Ch1Bs, Ch2Bs, Ch3Bs, Ch4Bs, TrgBs };
@@ -109,6 +110,36 @@ namespace ComTest
             X2Pos = CursorX2.X;
             Y1Pos = CursorY1.Y;
             Y2Pos = CursorY2.Y;
+        }
+
+        //语言切换:设计器中为中文,英文时逐项替换
+        private void SwitchLang()
+        {
+            if (Amps.language == 0)
+            {
+                return;
+            }
+            string[] zh = { "触发示波器", "光标 ", "运行控制", "开始采集", "重读数据", "导出", "导入", "复制", "采样设置", "采样间隔", "触发偏移", "采集个数", "触发源", "触发电平", "单位", "触发边沿", "比较类型", "对象", "刻度", "隐藏", "Y轴偏移", "值" };
+            string[] en = { "Scope", "Cursor", "Run", "Start", "Re-read", "Export", "Import", "Copy", "Sampling", "Interval", "Offset", "Count", "Trigger", "Level", "Unit", "Edge", "Compare", "Object", "Scale", "Hide", "Y Offset", "Value" };
+            Action<Control> tr = null;
+            tr = c =>
+            {
+                int i = Array.IndexOf(zh, c.Text);
+                if (i >= 0)
+                {
+                    c.Text = en[i];
+                }
+                foreach (Control k in c.Controls)
+                {
+                    tr(k);
+                }
+            };
+            tr(this);
+            trg_edge_cbb.Items.Clear();
+            trg_edge_cbb.Items.AddRange(new object[] { "Falling", "Rising" });
+            compare_cbb.Items.Clear();
+            compare_cbb.Items.AddRange(new object[] { "Signed", "Absolute" });
+            cursor_tt.SetToolTip(cursor_cbb, "Channel");
         }
 
         //通道显示鼠标所在点数值
