@@ -80,6 +80,8 @@ namespace ComTest.Tests
                 "6041$00$状态字$Statusword$Unsigned16$h$RO$$State bits$[HEX]N$2$60410010",
             });
             ushort first = Main.amps.myUartData.firstObjCnt;
+            // Offline first, as the wizard closes the port before it replaces the dictionary.
+            app.Ui(() => { if (Amps.serialPort.IsOpen) Amps.uart_page.com_cnct_bt.PerformClick(); });
             try
             {
                 Do(() => myMethod.LoadObjDictionary(dat));
@@ -95,6 +97,7 @@ namespace ComTest.Tests
                 Do(() => myMethod.LoadObjDictionary(Sys("servo", "servo.dat")));
                 Main.amps.myUartData.firstObjCnt = first;
                 app.Ui(() => Amps.obj_dict.Hide());
+                app.Connect();
             }
         }
 
