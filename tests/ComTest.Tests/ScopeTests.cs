@@ -67,6 +67,7 @@ namespace ComTest.Tests
         void Run(bool reread = false)
         {
             app.ClearLog();
+            double[] before = app.Ui(() => Data("Ys1"));
             app.Ui(() =>
             {
                 if (reread) AppFixture.Click(S, "rerun_bt");
@@ -75,6 +76,10 @@ namespace ComTest.Tests
             });
             AppFixture.Until(() => app.Ui(() => !S.run_cb.Checked), 15000);
             Assert.Equal("Start", app.Ui(() => S.run_cb.Text));
+            // The receive thread decodes the last packet 600 ms later, on the UI thread.
+            string log = app.Log("scope ");
+            if (reread || (log != null && !log.EndsWith(", 0 bytes")))
+                AppFixture.Until(() => app.Ui(() => Data("Ys1") != before));
         }
 
         // Pixel column / row of an axis value (the plot maps mouse positions linearly).
