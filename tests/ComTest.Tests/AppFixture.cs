@@ -121,6 +121,13 @@ namespace ComTest.Tests
 
         public static void Click(object form, string button) => Field<Button>(form, button).PerformClick();
 
+        // Raises a control's event through its protected On... method, as the control itself would.
+        public static void Raise(Control c, string on, EventArgs e) =>
+            c.GetType().GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
+
+        // The text of a status-bar item of the main window.
+        public string Status(string item) => Ui(() => Field<ToolStripItem>(Main.amps, item).Text);
+
         public static void Until(Func<bool> cond, int ms = 5000)
         {
             var sw = Stopwatch.StartNew();

@@ -18,9 +18,6 @@ namespace ComTest.Tests
 
         static string Sys(string family, string file) => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sys", family, file);
 
-        static void Raise(Control c, Type t, string method, EventArgs e) =>
-            t.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { e });
-
         // Runs an action of the program; a message box it opens fails the test.
         void Do(Action a)
         {
@@ -88,7 +85,7 @@ namespace ComTest.Tests
                 app.Ui(() =>
                 {
                     TreeNode node = Amps.work_area.drv_tv.Nodes.Find("obj_dictionary_node", true)[0];
-                    Raise(Amps.work_area.drv_tv, typeof(TreeView), "OnNodeMouseDoubleClick", new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0));
+                    AppFixture.Raise(Amps.work_area.drv_tv, "OnNodeMouseDoubleClick", new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0));
                 });
                 f();
             }
@@ -145,9 +142,9 @@ namespace ComTest.Tests
             app.Ui(() =>
             {
                 TreeNode node = Amps.work_area.drv_tv.Nodes.Find("parameter_node", true)[0];
-                Raise(Amps.work_area.drv_tv, typeof(TreeView), "OnNodeMouseDoubleClick", new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0));
+                AppFixture.Raise(Amps.work_area.drv_tv, "OnNodeMouseDoubleClick", new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0));
                 TreeNodeCollection groups = Amps.para_form.para_tv.Nodes[0].Nodes[0].Nodes;
-                Raise(Amps.para_form.para_tv, typeof(TreeView), "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(groups[1], MouseButtons.Left, 1, 0, 0));
+                AppFixture.Raise(Amps.para_form.para_tv, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(groups[1], MouseButtons.Left, 1, 0, 0));
                 var con = (Base_control)Amps.para_form.para_gb.Controls[0];
                 Assert.Equal("Position Loop", con.Name);
                 var ini = new IniFile(Sys("servo", "Sheet2.ini"));
@@ -158,7 +155,7 @@ namespace ComTest.Tests
                 Assert.Equal(new object[] { 1, "Position loop Kp", "RW", null }, new[] { kp.Cells[0].Value, kp.Cells[3].Value, kp.Cells[5].Value, kp.Cells[6].Value });
                 Assert.Equal(new object[] { "Position actual value", "RO", "---", "Unit inc" }, new[] { pos.Cells[3].Value, pos.Cells[5].Value, pos.Cells[6].Value, pos.Cells[8].Value });
                 Assert.NotNull(((DataGridViewComboBoxCell)pos.Cells[9]).DataSource);
-                Raise(Amps.para_form.para_tv, typeof(TreeView), "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(groups[0], MouseButtons.Left, 1, 0, 0));
+                AppFixture.Raise(Amps.para_form.para_tv, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(groups[0], MouseButtons.Left, 1, 0, 0));
             });
         }
 

@@ -18,13 +18,12 @@ namespace ComTest.Tests
         DataGridView Grid(string name) => AppFixture.Field<DataGridView>(Page, name);
         string Cell(string grid, int c, int r) => app.Ui(() => Grid(grid)[c, r].Value?.ToString() ?? "");
         string Text(string box) => app.Ui(() => AppFixture.Field<TextBox>(Page, box).Text);
-        string Status() => app.Ui(() => AppFixture.Field<ToolStripItem>(Main.amps, "err_tsb").Text);
 
         void Clear()
         {
             app.Drive("fault1 0");
             app.Drive("fault2 0");
-            AppFixture.Until(() => Cell("err_dgv", 1, 0) == "None" && Status() == "no error");
+            AppFixture.Until(() => Cell("err_dgv", 1, 0) == "None" && app.Status("err_tsb") == "no error");
             app.Ui(() => { AppFixture.Field<TabControl>(Page, "err_tc").SelectedIndex = 0; Page.Hide(); });
         }
 
@@ -40,7 +39,7 @@ namespace ComTest.Tests
                 new[] { 1, 2, 3, 4, 5 }.Select(c => Cell("err_dgv", c, 0)));
             Assert.Equal(new[] { "0x7306", "Encoder data error", "No" }, new[] { 1, 2, 3 }.Select(c => Cell("err_dgv", c, 1)));
             Assert.Equal("", Cell("err_dgv", 1, 2));
-            Assert.Equal("error", Status());
+            Assert.Equal("error", app.Status("err_tsb"));
             Assert.Equal("error", app.Ui(() => Amps.save_form.fault_tsb.Text));
 
             app.Ui(() =>
@@ -60,13 +59,13 @@ namespace ComTest.Tests
             app.Ui(() => Page.Activate());
             app.Drive("fault1 0x0010");
             app.Drive("fault2 0x0001");
-            AppFixture.Until(() => Status() == "error" && Cell("err_dgv", 1, 1) == "0x4210");
+            AppFixture.Until(() => app.Status("err_tsb") == "error" && Cell("err_dgv", 1, 1) == "0x4210");
             app.ClearLog();
             app.Ui(() => AppFixture.Click(Page, "reset_bt"));
             AppFixture.Until(() => Log("fault 2602 = 0x0000") && Log("fault 2601 = 0x0000"));
             Assert.NotNull(app.Log("write 6040:00 = 0x00000006"));
             Assert.Equal("write 6040:00 = 0x00000086", app.Log("write 6040:00"));
-            AppFixture.Until(() => Cell("err_dgv", 1, 0) == "None" && Status() == "no error");
+            AppFixture.Until(() => Cell("err_dgv", 1, 0) == "None" && app.Status("err_tsb") == "no error");
             Assert.Equal("", Cell("err_dgv", 1, 1));
             Assert.Equal("no error", app.Ui(() => Amps.save_form.fault_tsb.Text));
             Clear();

@@ -16,8 +16,6 @@ namespace ComTest.Tests
         readonly AppFixture app;
         public FirmwareTests(AppFixture app) { this.app = app; }
 
-        string Status(string item) => app.Ui(() => AppFixture.Field<ToolStripItem>(Main.amps, item).Text);
-
         // Double-clicks "Load Firmware" in the work-area tree and takes the file as the file dialog does.
         FwDl_form Open(string file)
         {
@@ -64,10 +62,10 @@ namespace ComTest.Tests
             // The program polls the drive again.
             Assert.Equal(1, Amps.UartSendState);
             app.Drive("fault1 0x0004");
-            AppFixture.Until(() => Status("err_tsb") == "error");
+            AppFixture.Until(() => app.Status("err_tsb") == "error");
             app.Drive("fault1 0");
-            AppFixture.Until(() => Status("err_tsb") == "no error");
-            Assert.Equal("Connect State:On", Status("connect_tsl"));
+            AppFixture.Until(() => app.Status("err_tsb") == "no error");
+            Assert.Equal("Connect State:On", app.Status("connect_tsl"));
         }
 
         [Fact]
@@ -83,7 +81,7 @@ namespace ComTest.Tests
                 // The closed port is not taken for a drive that stopped answering.
                 Thread.Sleep(2500);
                 Assert.Null(app.Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")));
-                Assert.Equal("Connect State:Off", Status("connect_tsl"));
+                Assert.Equal("Connect State:Off", app.Status("connect_tsl"));
             }
             finally
             {

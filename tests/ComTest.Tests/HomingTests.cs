@@ -20,7 +20,7 @@ namespace ComTest.Tests
             app.Ui(() =>
             {
                 TreeNode node = Amps.work_area.drv_tv.Nodes.Find("home_node", true)[0];
-                Raise(Amps.work_area.drv_tv, typeof(TreeView), "OnNodeMouseDoubleClick", new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0));
+                AppFixture.Raise(Amps.work_area.drv_tv, "OnNodeMouseDoubleClick", new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0));
             });
         }
 
@@ -29,16 +29,13 @@ namespace ComTest.Tests
         static T F<T>(string name) => AppFixture.Field<T>(Amps.home_form, name);
         string Text(string box) => app.Ui(() => F<Control>(box).Text);
 
-        static void Raise(Control c, Type t, string method, EventArgs e) =>
-            t.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { e });
-
         // Types into a field and presses Enter, as the user does (the field has the focus).
         void Enter(string box, string text) => app.Ui(() =>
         {
             TextBox tb = F<TextBox>(box);
             tb.Focus();
             tb.Text = text;
-            Raise(tb, typeof(Control), "OnKeyPress", new KeyPressEventArgs('\r'));
+            AppFixture.Raise(tb, "OnKeyPress", new KeyPressEventArgs('\r'));
         });
 
         // Runs a choice on the page; a "resource missing" box fails the test.

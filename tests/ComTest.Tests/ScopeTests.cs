@@ -41,9 +41,6 @@ namespace ComTest.Tests
 
         void Close() => app.Ui(() => S.Hide());
 
-        static void Raise(Control c, string on, EventArgs e) =>
-            c.GetType().GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
-
         // The drive's channel registers 2300:01..06 (16-bit slots, then the 32-bit pair slots).
         void Channels(params string[] codes)
         {
@@ -71,7 +68,7 @@ namespace ComTest.Tests
             app.Ui(() =>
             {
                 if (reread) AppFixture.Click(S, "rerun_bt");
-                else Raise(S.run_cb, "OnClick", EventArgs.Empty);
+                else AppFixture.Raise(S.run_cb, "OnClick", EventArgs.Empty);
                 Assert.Equal("Collecting", S.run_cb.Text);
             });
             AppFixture.Until(() => app.Ui(() => !S.run_cb.Checked), 15000);
@@ -93,7 +90,7 @@ namespace ComTest.Tests
         }
 
         static void Mouse(string on, MouseButtons b, PointF p) =>
-            Raise(Plot, on, new MouseEventArgs(b, 1, (int)Math.Round(p.X), (int)Math.Round(p.Y), 0));
+            AppFixture.Raise(Plot, on, new MouseEventArgs(b, 1, (int)Math.Round(p.X), (int)Math.Round(p.Y), 0));
 
         static void Move(float x, float y, MouseButtons b = MouseButtons.None) => Mouse("OnMouseMove", b, new PointF(x, y));
 
@@ -134,7 +131,7 @@ namespace ComTest.Tests
                         Assert.True(Amps.obj_dict.Visible);
                         DataGridView g = Amps.obj_dict.Obj_dgv;
                         int row = myMethod.SeacrchIndex(pick.Item2, Amps.obj_dict.Obj_dgv, 0);
-                        Raise(g, "OnCellMouseDoubleClick", new DataGridViewCellMouseEventArgs(2, row, 5, 5, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0)));
+                        AppFixture.Raise(g, "OnCellMouseDoubleClick", new DataGridViewCellMouseEventArgs(2, row, 5, 5, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0)));
                         Assert.True(S.Visible && !Amps.obj_dict.Visible);
                     });
                 }

@@ -10,33 +10,31 @@ namespace ComTest.Tests
         readonly AppFixture app;
         public SerialLinkTests(AppFixture app) { this.app = app; }
 
-        string Status(string item) => app.Ui(() => AppFixture.Field<ToolStripItem>(Main.amps, item).Text);
-
         [Fact]
         public void ConnectedPollShowsVersionAndFaultWord()
         {
-            AppFixture.Until(() => Status("ver_tsl").EndsWith("V1.02"));
-            Assert.Equal("Connect State:On", Status("connect_tsl"));
+            AppFixture.Until(() => app.Status("ver_tsl").EndsWith("V1.02"));
+            Assert.Equal("Connect State:On", app.Status("connect_tsl"));
             Assert.False(app.Ui(() => Amps.uart_page.id_tb.Enabled));
             app.Drive("fault1 0x0004");
-            AppFixture.Until(() => Status("err_tsb") == "error");
+            AppFixture.Until(() => app.Status("err_tsb") == "error");
             Assert.Equal("error", app.Ui(() => Amps.save_form.fault_tsb.Text));
             app.Drive("fault1 0");
-            AppFixture.Until(() => Status("err_tsb") == "no error");
+            AppFixture.Until(() => app.Status("err_tsb") == "no error");
         }
 
         [Fact]
         public void DisconnectAndBadIdLeaveThePageOffline()
         {
             app.Ui(() => Amps.uart_page.com_cnct_bt.PerformClick());
-            Assert.Equal("Connect State:Off", Status("connect_tsl"));
+            Assert.Equal("Connect State:Off", app.Status("connect_tsl"));
             Assert.True(app.Ui(() => Amps.uart_page.id_tb.Enabled));
             Assert.False(Amps.serialPort.IsOpen);
 
             app.Post(() => { Amps.uart_page.id_tb.Text = "abc"; Amps.uart_page.com_cnct_bt.PerformClick(); });
             Assert.Contains("0 to 255", app.Message());
             Assert.False(Amps.serialPort.IsOpen);
-            Assert.Equal("Connect State:Off", Status("connect_tsl"));
+            Assert.Equal("Connect State:Off", app.Status("connect_tsl"));
             app.Connect();
         }
 
@@ -48,7 +46,7 @@ namespace ComTest.Tests
             {
                 Assert.Contains("No drive found", app.Message(ms: 4000));
                 Assert.False(Amps.serialPort.IsOpen);
-                Assert.Equal("Connect State:Off", Status("connect_tsl"));
+                Assert.Equal("Connect State:Off", app.Status("connect_tsl"));
                 Assert.True(app.Ui(() => Amps.uart_page.com_cnct_bt.Enabled && Amps.uart_page.com_cb.Enabled));
             }
             finally
