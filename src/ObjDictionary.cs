@@ -99,7 +99,7 @@ namespace ComTest
         private void search_bt_Click(object sender, EventArgs e)
         {
             // The form is refreshed only when ObjSearch returns true.
-            if (myMethod.ObjSearch(search_tb.Text, Obj_dgv, 0, 2))
+            if (myMethod.ObjSearch(search_tb.Text, Obj_dgv, 0, 12))
             {
                 UpdataObjUI();
             }

@@ -130,10 +130,29 @@ namespace ComTest.Tests
                 d.Obj_dgv.CurrentCell = d.Obj_dgv[0, 0];
                 Assert.Equal(3, Find("604"));
                 Assert.Equal(0, Find("604"));            // wraps round
-                Assert.Equal(1, Find("速度"));            // Chinese name
-                Assert.Equal("6081", d.index_lb.Text);
-                Assert.Equal(1, Find("zzz"));            // no match: the selection stays
             }));
+        }
+
+        [Fact]
+        public void SearchFindsTheShippedDictionaryByItsShownEnglishName()
+        {
+            app.Ui(() =>
+            {
+                TreeNode node = Amps.work_area.drv_tv.Nodes.Find("obj_dictionary_node", true)[0];
+                AppFixture.Raise(Amps.work_area.drv_tv, "OnNodeMouseDoubleClick", new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0));
+                ObjDictionary d = Amps.obj_dict;
+                string Find(string text)
+                {
+                    AppFixture.Field<TextBox>(d, "search_tb").Text = text;
+                    AppFixture.Click(d, "search_bt");
+                    return d.index_lb.Text + ":" + AppFixture.Field<Label>(d, "sub_lb").Text;
+                }
+                d.Obj_dgv.CurrentCell = d.Obj_dgv[0, 0];
+                Assert.Equal("2010:01", Find("Input polarity"));
+                Assert.Equal("6041:00", Find("Statusword"));
+                Assert.Equal("6041:00", Find("ZZZZ"));
+                d.Hide();
+            });
         }
 
         [Fact]
