@@ -96,7 +96,7 @@ namespace ComTest
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 20F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(600, 40);
+            this.ClientSize = new System.Drawing.Size(720, 40);
             this.Controls.Add(this.save_ts);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "Save_form";

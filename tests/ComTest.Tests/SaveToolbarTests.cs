@@ -15,19 +15,25 @@ namespace ComTest.Tests
         bool Enabled() => app.Ui(() => Bar.save_ctr_bt.Enabled && Bar.init_bt.Enabled && Bar.direct_bt.Enabled);
 
         [Fact]
-        public void FaultButtonShowsErrorAndOpensTheFaultPage()
+        public void FaultButtonStaysOnTheToolbarInCcwShowsErrorAndOpensTheFaultPage()
         {
+            app.Ui(() => Amps.uart_page.com_cnct_bt.PerformClick());
+            app.Drive("set 607E00 0xC0");
+            app.Connect();
+            AppFixture.Until(() => app.Ui(() => Bar.direct_bt.Text) == "Direction:CCW");
             AppFixture.Until(() => app.Ui(() => Bar.fault_tsb.Text) != "error");
             var before = app.Ui(() => Bar.fault_tsb.Image);
             app.Ui(() => Amps.err_form.Hide());
             app.Drive("fault1 0x0008");
             AppFixture.Until(() => app.Ui(() => Bar.fault_tsb.Text) == "error");
             Assert.NotSame(before, app.Ui(() => Bar.fault_tsb.Image));
+            Assert.Equal(ToolStripItemPlacement.Main, app.Ui(() => Bar.fault_tsb.Placement));
             app.Ui(() => Bar.fault_tsb.PerformClick());
             Assert.True(app.Ui(() => Amps.err_form.Visible && Amps.err_form.Pane.ActiveContent == Amps.err_form));
             app.Drive("fault1 0");
             AppFixture.Until(() => app.Ui(() => Bar.fault_tsb.Text) == "no error");
             app.Ui(() => Amps.err_form.Hide());
+            app.Drive("set 607E00 0");
         }
 
         [Fact]
