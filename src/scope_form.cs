@@ -828,9 +828,10 @@ namespace ComTest
             {
                 int si;
                 string add;
-                // The device is written only when the user has focus on the combo box. Selection
-                // changes from data binding refresh the unit list without sending.
-                if (trg_cbb.Focused)
+                // The device is written when the user has focus on the combo box, or when the pick
+                // comes from the dictionary (recordCbb set); other selection changes from data
+                // binding refresh the unit list without sending.
+                if (trg_cbb.Focused || recordCbb != null)
                 {
                     si = Convert.ToInt32((string)trg_cbb.SelectedValue, 10);
                     uint msk;

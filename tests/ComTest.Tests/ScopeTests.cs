@@ -116,14 +116,15 @@ namespace ComTest.Tests
         }
 
         [Fact]
-        public void DictionaryPickBecomesTheChannelObject()
+        public void DictionaryPickBecomesTheChannelOrTriggerObject()
         {
             Open();
             try
             {
                 Channels("0", "0", "0", "0", "0x606C0020", "0");   // a 32-bit object holds channels 1/2
-                AppFixture.Until(() => app.Ui(() => Text("ch1_obj_cbb") == "Velocity actual value"));
-                foreach (var pick in new[] { ("ch1_obj_bt", "607700"), ("ch2_obj_bt", "604100") })
+                app.Drive("set 23000C 0");
+                AppFixture.Until(() => app.Ui(() => Text("ch1_obj_cbb") == "Velocity actual value" && Text("trg_cbb") == "None"));
+                foreach (var pick in new[] { ("ch1_obj_bt", "604100"), ("ch2_obj_bt", "607700"), ("trg_bt", "604100") })
                 {
                     app.Ui(() =>
                     {
@@ -135,11 +136,14 @@ namespace ComTest.Tests
                         Assert.True(S.Visible && !Amps.obj_dict.Visible);
                     });
                 }
-                Assert.Equal(0x60770010u, app.Get("230001"));
-                Assert.Equal(0x60410010u, app.Get("230002"));
+                Assert.Equal(0x60410010u, app.Get("230001"));
+                Assert.Equal(0x60770010u, app.Get("230002"));
                 Assert.Equal(0u, app.Get("230005"));
-                AppFixture.Until(() => app.Ui(() => Text("ch1_obj_cbb") == "Torque actual value" && F<CheckBox>("ch1_select_cb").Checked
-                    && Text("ch2_obj_cbb") == "Statusword" && F<CheckBox>("ch2_select_cb").Checked && Text("ch1_unit_cbb") == "A"));
+                Assert.Equal(0x60410010u, app.Get("23000C"));
+                AppFixture.Until(() => app.Ui(() => Text("ch1_obj_cbb") == "Statusword" && F<CheckBox>("ch1_select_cb").Checked
+                    && Text("ch2_obj_cbb") == "Torque actual value" && F<CheckBox>("ch2_select_cb").Checked && Text("ch2_unit_cbb") == "A"));
+                Assert.Equal("Statusword", app.Ui(() => Text("trg_cbb")));
+                app.Drive("set 23000C 0");
             }
             finally { Close(); }
         }
