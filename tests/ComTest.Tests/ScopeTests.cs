@@ -304,7 +304,8 @@ namespace ComTest.Tests
 
                 app.Post(() => AppFixture.Click(S, "export_bt"));
                 FileBox(path, "Save");
-                AppFixture.Until(() => File.Exists(path) && File.ReadAllLines(path).Length == 106);
+                // Mono refuses a read while the program still has the file open for writing.
+                AppFixture.Until(() => { try { return File.ReadAllLines(path).Length == 106; } catch (IOException) { return false; } });
                 string[] lines = File.ReadAllLines(path);
                 Assert.Equal(new[] { "16,100", "True,60770010", "True,60410010", "True,60640020", "False,0" }, lines.Take(1).Concat(lines.Skip(2).Take(4)));
                 Assert.Equal(row0.Replace('\t', ',').TrimEnd(','), lines[6]);
