@@ -125,6 +125,10 @@ namespace ComTest.Tests
         public static void Raise(Control c, string on, EventArgs e) =>
             c.GetType().GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
 
+        // Double-clicks a node of the work-area tree, as the user opens a page (on the UI thread).
+        public static void OpenPage(string node) => Raise(Amps.work_area.drv_tv, "OnNodeMouseDoubleClick",
+            new TreeNodeMouseClickEventArgs(Amps.work_area.drv_tv.Nodes.Find(node, true)[0], MouseButtons.Left, 2, 0, 0));
+
         // The text of a status-bar item of the main window.
         public string Status(string item) => Ui(() => Field<ToolStripItem>(Main.amps, item).Text);
 

@@ -82,11 +82,7 @@ namespace ComTest.Tests
             try
             {
                 Do(() => myMethod.LoadObjDictionary(dat));
-                app.Ui(() =>
-                {
-                    TreeNode node = Amps.work_area.drv_tv.Nodes.Find("obj_dictionary_node", true)[0];
-                    AppFixture.Raise(Amps.work_area.drv_tv, "OnNodeMouseDoubleClick", new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0));
-                });
+                app.Ui(() => AppFixture.OpenPage("obj_dictionary_node"));
                 f();
             }
             finally
@@ -115,6 +111,13 @@ namespace ComTest.Tests
             }));
         }
 
+        // Types into the dictionary page's search box and presses Search.
+        static void Search(ObjDictionary d, string text)
+        {
+            AppFixture.Field<TextBox>(d, "search_tb").Text = text;
+            AppFixture.Click(d, "search_bt");
+        }
+
         [Fact]
         public void SearchFindsTheNextRowAndWrapsRound()
         {
@@ -123,8 +126,7 @@ namespace ComTest.Tests
                 ObjDictionary d = Amps.obj_dict;
                 int Find(string text)
                 {
-                    AppFixture.Field<TextBox>(d, "search_tb").Text = text;
-                    AppFixture.Click(d, "search_bt");
+                    Search(d, text);
                     return d.Obj_dgv.CurrentRow.Index;
                 }
                 d.Obj_dgv.CurrentCell = d.Obj_dgv[0, 0];
@@ -138,13 +140,11 @@ namespace ComTest.Tests
         {
             app.Ui(() =>
             {
-                TreeNode node = Amps.work_area.drv_tv.Nodes.Find("obj_dictionary_node", true)[0];
-                AppFixture.Raise(Amps.work_area.drv_tv, "OnNodeMouseDoubleClick", new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0));
+                AppFixture.OpenPage("obj_dictionary_node");
                 ObjDictionary d = Amps.obj_dict;
                 string Find(string text)
                 {
-                    AppFixture.Field<TextBox>(d, "search_tb").Text = text;
-                    AppFixture.Click(d, "search_bt");
+                    Search(d, text);
                     return d.index_lb.Text + ":" + AppFixture.Field<Label>(d, "sub_lb").Text;
                 }
                 d.Obj_dgv.CurrentCell = d.Obj_dgv[0, 0];
@@ -160,8 +160,7 @@ namespace ComTest.Tests
         {
             app.Ui(() =>
             {
-                TreeNode node = Amps.work_area.drv_tv.Nodes.Find("parameter_node", true)[0];
-                AppFixture.Raise(Amps.work_area.drv_tv, "OnNodeMouseDoubleClick", new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0));
+                AppFixture.OpenPage("parameter_node");
                 TreeNodeCollection groups = Amps.para_form.para_tv.Nodes[0].Nodes[0].Nodes;
                 AppFixture.Raise(Amps.para_form.para_tv, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(groups[1], MouseButtons.Left, 1, 0, 0));
                 var con = (Base_control)Amps.para_form.para_gb.Controls[0];

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -21,9 +20,7 @@ namespace ComTest.Tests
         {
             return app.Ui(() =>
             {
-                TreeNode node = Amps.work_area.drv_tv.Nodes.Find("down_node", true)[0];
-                typeof(TreeView).GetMethod("OnNodeMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(Amps.work_area.drv_tv, new object[] { new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0) });
+                AppFixture.OpenPage("down_node");
                 FwDl_form.szBinPath = file;
                 Amps.fwdl_form.dl_bt.Enabled = true;
                 return Amps.fwdl_form;

@@ -17,11 +17,7 @@ namespace ComTest.Tests
         public HomingTests(AppFixture app)
         {
             this.app = app;
-            app.Ui(() =>
-            {
-                TreeNode node = Amps.work_area.drv_tv.Nodes.Find("home_node", true)[0];
-                AppFixture.Raise(Amps.work_area.drv_tv, "OnNodeMouseDoubleClick", new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0));
-            });
+            app.Ui(() => AppFixture.OpenPage("home_node"));
         }
 
         public void Dispose() => app.Ui(() => { F<Button>("w_home_bt").Focus(); Amps.home_form.Hide(); });
