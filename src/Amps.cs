@@ -379,10 +379,11 @@ namespace ComTest
                                 {
                                     // Only the first 8 characters of each firstObj entry are sent
                                     // as the object index.
-                                    myMethod.UartSend(myUartData.firstObj[myUartData.sendRowNum].Substring(0, 8),
-                                                false, 0, myUartData);
-                                    myUartData.sendRowNum++;
+                                    // Marked sent first: the reply can be handled before the lines after the send run.
                                     myUartData.sendFlag = true;
+                                    myUartData.sendRowNum++;
+                                    myMethod.UartSend(myUartData.firstObj[myUartData.sendRowNum - 1].Substring(0, 8),
+                                                false, 0, myUartData);
                                 }
                                 else
                                 {
@@ -394,9 +395,9 @@ namespace ComTest
                             {
                                 if (myUartData.sendRowNum < myUartData.stateObj.Length)
                                 {
-                                    myMethod.UartSend(myUartData.stateObj[myUartData.sendRowNum], false, 0, myUartData);
-                                    myUartData.sendRowNum++;
                                     myUartData.sendFlag = true;
+                                    myUartData.sendRowNum++;
+                                    myMethod.UartSend(myUartData.stateObj[myUartData.sendRowNum - 1], false, 0, myUartData);
                                 }
                                 else
                                 {
@@ -412,10 +413,10 @@ namespace ComTest
                                     // 电流环、速度环、位置环 Base控件
                                     if (myUartData.sendRowNum < myUartData.SendBaseCon.base_dgv.RowCount)
                                     {
-                                        myMethod.UartSend((string)myUartData.SendBaseCon.base_dgv[10,
-                                            myUartData.sendRowNum].Value, false, 0, myUartData);
-                                        myUartData.sendRowNum++;
                                         myUartData.sendFlag = true;
+                                        myUartData.sendRowNum++;
+                                        myMethod.UartSend((string)myUartData.SendBaseCon.base_dgv[10,
+                                            myUartData.sendRowNum - 1].Value, false, 0, myUartData);
                                     }
                                     else
                                     {
@@ -428,9 +429,9 @@ namespace ComTest
                                 // IO窗口
                                 if (myUartData.sendRowNum < myUartData.ioObj.Length)
                                 {
-                                    myMethod.UartSend(myUartData.ioObj[myUartData.sendRowNum], false, 0, myUartData);
-                                    myUartData.sendRowNum++;
                                     myUartData.sendFlag = true;
+                                    myUartData.sendRowNum++;
+                                    myMethod.UartSend(myUartData.ioObj[myUartData.sendRowNum - 1], false, 0, myUartData);
                                 }
                                 else
                                 {
@@ -444,9 +445,9 @@ namespace ComTest
                                     string index =
                                         myUartData.sendRowNum == 0 ? "606C0020" :
                                         (myUartData.sendRowNum == 1 ? "60630020" : "23100510");
-                                    myMethod.UartSend(index, false, 0, myUartData);
-                                    myUartData.sendRowNum++;
                                     myUartData.sendFlag = true;
+                                    myUartData.sendRowNum++;
+                                    myMethod.UartSend(index, false, 0, myUartData);
                                 }
                                 else
                                 {
@@ -461,10 +462,11 @@ namespace ComTest
                                     // index (row % 8) selects the base in hisErrObj, and the
                                     // record number (row / 8) is added in steps of 0x10000. For
                                     // example, row 19 gives hisErrObj[3] + 0x20000.
-                                    myMethod.UartSend(Convert.ToString(myUartData.hisErrObj[myUartData.sendRowNum % 8]
-                                        + (0x10000 * (myUartData.sendRowNum / 8)), 16), false, 0, myUartData);
-                                    myUartData.sendRowNum++;
+                                    string index = Convert.ToString(myUartData.hisErrObj[myUartData.sendRowNum % 8]
+                                        + (0x10000 * (myUartData.sendRowNum / 8)), 16);
                                     myUartData.sendFlag = true;
+                                    myUartData.sendRowNum++;
+                                    myMethod.UartSend(index, false, 0, myUartData);
                                 }
                                 else
                                 {
@@ -478,9 +480,9 @@ namespace ComTest
                                 // and the cycle then ends at state 21.
                                 if (myUartData.sendRowNum < 13 && !myUartData.scopeImportFlag)
                                 {
-                                    myMethod.UartSend(Convert.ToString(myUartData.scopeObj[myUartData.sendRowNum], 16), false, 0, myUartData);
-                                    myUartData.sendRowNum++;
                                     myUartData.sendFlag = true;
+                                    myUartData.sendRowNum++;
+                                    myMethod.UartSend(Convert.ToString(myUartData.scopeObj[myUartData.sendRowNum - 1], 16), false, 0, myUartData);
                                 }
                                 else
                                 {
@@ -627,9 +629,9 @@ namespace ComTest
                             {
                                 if (myUartData.sendRowNum < myUartData.homeObj.Length)
                                 {
-                                    myMethod.UartSend(myUartData.homeObj[myUartData.sendRowNum], false, 0, myUartData);
-                                    myUartData.sendRowNum++;
                                     myUartData.sendFlag = true;
+                                    myUartData.sendRowNum++;
+                                    myMethod.UartSend(myUartData.homeObj[myUartData.sendRowNum - 1], false, 0, myUartData);
                                 }
                                 else
                                 {
@@ -722,12 +724,14 @@ namespace ComTest
                 }
                 else if (UartSendState == 2)
                 {
-                    // In firmware mode the raw bytes are echoed as UTF-8 text into fw_tb. The same
-                    // buffer is then handed to the upgrade state handler.
+                    // In firmware mode the raw bytes are echoed as UTF-8 text into fw_tb, decoded
+                    // here before the next read can overwrite them. The same buffer is then handed
+                    // to the upgrade state handler.
                     int read_byte = serialPort.Read(UartReceBuff, 0, 1024);
+                    string fw_text = Encoding.UTF8.GetString(UartReceBuff, 0, read_byte);
                     BeginInvoke((MethodInvoker)delegate ()
                     {
-                        fwdl_form.fw_tb.AppendText(Encoding.UTF8.GetString(UartReceBuff, 0, read_byte));
+                        fwdl_form.fw_tb.AppendText(fw_text);
                     });
                     FwReceStateProcess(read_byte);
                 }
@@ -813,7 +817,7 @@ namespace ComTest
                         {
                             // 固件版本信息接收
                             case 0:
-                                ver_tsl.Text = CnnctText + rece;
+                                this.BeginInvoke((MethodInvoker)delegate () { ver_tsl.Text = CnnctText + rece; });
                                 break;
                             // 状态和故障信息接收
                             case 1:
@@ -860,7 +864,7 @@ namespace ComTest
                             // 故障码处理
                             case 2:
                                 myUartData.err2 = Convert.ToUInt16(rece);
-                                err_form.ProcessErrUI(myUartData);
+                                this.BeginInvoke(new Action<myUart>(err_form.ProcessErrUI), myUartData);
                                 break;
                             // 状态字接收（简易调试界面）
                             case 3:
@@ -1148,19 +1152,26 @@ namespace ComTest
                     // steps sendRowNum back so the same row is asked for again.
                     myUartData.rwParaFlag = false;
                     // 读取出错
+                    // The grid is changed on the UI thread.
                     if (rece_para == "???")
                     {
-                        expara_form.read_para_dgv[2, (int)last_row].Value = "0";
-                        expara_form.read_para_dgv[3, (int)last_row].Value = "False";
-                        expara_form.read_para_dgv.Rows[(int)last_row].DefaultCellStyle.BackColor = Color.Red;
+                        this.BeginInvoke((MethodInvoker)delegate ()
+                        {
+                            expara_form.read_para_dgv[2, (int)last_row].Value = "0";
+                            expara_form.read_para_dgv[3, (int)last_row].Value = "False";
+                            expara_form.read_para_dgv.Rows[(int)last_row].DefaultCellStyle.BackColor = Color.Red;
+                        });
                         myUartData.failCnt += 1;
                     }
                     // 读取成功
                     else if (rece_para != null)
                     {
-                        expara_form.read_para_dgv[2, (int)last_row].Value = rece_para;
-                        expara_form.read_para_dgv[3, (int)last_row].Value = "True";
-                        expara_form.read_para_dgv.Rows[(int)last_row].DefaultCellStyle.BackColor = Color.White;
+                        this.BeginInvoke((MethodInvoker)delegate ()
+                        {
+                            expara_form.read_para_dgv[2, (int)last_row].Value = rece_para;
+                            expara_form.read_para_dgv[3, (int)last_row].Value = "True";
+                            expara_form.read_para_dgv.Rows[(int)last_row].DefaultCellStyle.BackColor = Color.White;
+                        });
                     }
                     // 串口重发
                     if (rece_para == null)
@@ -1189,17 +1200,23 @@ namespace ComTest
                     // 出错及校验错误
                     else if (rece_para == "???" || rece_para != (string)expara_form.write_para_dgv[2, (int)last_row].Value)
                     {
-                        expara_form.write_para_dgv[3, (int)last_row].Value = rece_para;
-                        expara_form.write_para_dgv[4, (int)last_row].Value = "False";
-                        expara_form.write_para_dgv.Rows[(int)last_row].DefaultCellStyle.BackColor = Color.Red;
+                        this.BeginInvoke((MethodInvoker)delegate ()
+                        {
+                            expara_form.write_para_dgv[3, (int)last_row].Value = rece_para;
+                            expara_form.write_para_dgv[4, (int)last_row].Value = "False";
+                            expara_form.write_para_dgv.Rows[(int)last_row].DefaultCellStyle.BackColor = Color.Red;
+                        });
                         myUartData.failCnt += 1;
                     }
                     // 无问题的
                     else
                     {
-                        expara_form.write_para_dgv[3, (int)last_row].Value = rece_para;
-                        expara_form.write_para_dgv[4, (int)last_row].Value = "True";
-                        expara_form.write_para_dgv.Rows[(int)last_row].DefaultCellStyle.BackColor = Color.White;
+                        this.BeginInvoke((MethodInvoker)delegate ()
+                        {
+                            expara_form.write_para_dgv[3, (int)last_row].Value = rece_para;
+                            expara_form.write_para_dgv[4, (int)last_row].Value = "True";
+                            expara_form.write_para_dgv.Rows[(int)last_row].DefaultCellStyle.BackColor = Color.White;
+                        });
                     }
                     this.BeginInvoke(new pbIncDel(myMethod.progressBarInc), expara_form.write_para_pb, 1);
                     break;
@@ -1250,16 +1267,15 @@ namespace ComTest
                 case 3:
                     for (short i = 0; i < read_byte; i++)
                     {
-                        // Reads UartReceBuff[i + 1], which for the last byte received is data left
-                        // over from an earlier read.
-                        if (UartReceBuff[i] == 06 && UartReceBuff[i + 1] == 67)
+                        // The byte after i is looked at only where this read received it.
+                        if (UartReceBuff[i] == 06 && i + 1 < read_byte && UartReceBuff[i + 1] == 67)
                         {
                             fwdl_form.sendState = 5;
                             fwdl_form.checktimeBase = fwdl_form.timeBase;
                             fwdl_form.packNum += 1;
                             break;
                         }
-                        if (UartReceBuff[i] == 06 && UartReceBuff[i + 1] == 21)
+                        if (UartReceBuff[i] == 06 && i + 1 < read_byte && UartReceBuff[i + 1] == 21)
                         {
                             fwdl_form.checktimeBase = fwdl_form.timeBase;
                             fwdl_form.sendState = 2;

@@ -184,29 +184,27 @@ namespace ComTest
                     IRow? row = sheet.GetRow(i);
                     if (row == null) continue;
                     int rowIndex = errDict_dgv.Rows.Add();
-                    // A missing cell returns null from GetCell, and the ToString call then throws;
-                    // the catch below shows the message and the dictionary rows added so far are
-                    // kept.
-                    errDict_dgv[0, rowIndex].Value = row.GetCell(0).ToString();
-                    errDict_dgv[1, rowIndex].Value = row.GetCell(1).ToString();
-                    errDict_dgv[2, rowIndex].Value = row.GetCell(2).ToString();
-                    errDict_dgv[3, rowIndex].Value = row.GetCell(3).ToString();
-                    string str = row.GetCell(4).ToString();
+                    // A missing (blank) cell returns null from GetCell and leaves its column empty.
+                    errDict_dgv[0, rowIndex].Value = row.GetCell(0)?.ToString();
+                    errDict_dgv[1, rowIndex].Value = row.GetCell(1)?.ToString();
+                    errDict_dgv[2, rowIndex].Value = row.GetCell(2)?.ToString();
+                    errDict_dgv[3, rowIndex].Value = row.GetCell(3)?.ToString();
+                    string str = row.GetCell(4)?.ToString();
                     // Line breaks inside the cause and solution cells are changed to CRLF so that
                     // the multiline TextBoxes break the lines.
                     if (str != null) str = str.Replace("\n", "\r\n");
                     errDict_dgv[4, rowIndex].Value = str;
-                    str = row.GetCell(5).ToString();
+                    str = row.GetCell(5)?.ToString();
                     if (str != null) str = str.Replace("\n", "\r\n");
                     errDict_dgv[5, rowIndex].Value = str;
-                    str = row.GetCell(6).ToString();
+                    str = row.GetCell(6)?.ToString();
                     if (str != null) str = str.Replace("\n", "\r\n");
                     errDict_dgv[6, rowIndex].Value = str;
-                    str = row.GetCell(7).ToString();
+                    str = row.GetCell(7)?.ToString();
                     if (str != null) str = str.Replace("\n", "\r\n");
                     errDict_dgv[7, rowIndex].Value = str;
-                    errDict_dgv[8, rowIndex].Value = row.GetCell(8).ToString();
-                    errDict_dgv[9, rowIndex].Value = row.GetCell(9).ToString();
+                    errDict_dgv[8, rowIndex].Value = row.GetCell(8)?.ToString();
+                    errDict_dgv[9, rowIndex].Value = row.GetCell(9)?.ToString();
                 }
                 work_book.Close();
             }
@@ -223,8 +221,7 @@ namespace ComTest
             // text, so repeated zero frames do not reset the grid each time.
             if ((myData.err1 == 0) && (myData.err2 == 0) && ((string)err_dgv[1, 0].Value != ((Amps.language == 0) ? "无" : "None")))
             {
-                // These calls go through Invoke because this method runs off the UI thread, while
-                // the filling of err_dgv below does not.
+                // Amps hands this method to the UI thread, so these Invoke calls run directly.
                 this.Invoke(new tbTextDelegate(myMethod.setTbText), err_reason_tb, "");
                 this.Invoke(new tbTextDelegate(myMethod.setTbText), solution_tb, "");
                 this.Invoke(new dgvInitDelegate(InitErrDgv));
@@ -238,10 +235,9 @@ namespace ComTest
                 // and so on.
                 for (int j = 0; j < 16; j++)
                 {
-                    // err_dgv has only 8 rows; once 8 faults are shown the method returns,
-                    // skipping the blanking of the unused rows and the refresh of the cause and
-                    // solution boxes.
-                    if (i >= 8) return;
+                    // err_dgv has only 8 rows; once 8 faults are shown the scan stops and the cause
+                    // and solution boxes are refreshed below.
+                    if (i >= 8) break;
                     if ((myData.err1 & (1 << j)) != 0)
                     {
                         err_dgv[1, i].Value = errDict_dgv[1, j].Value;
@@ -266,7 +262,7 @@ namespace ComTest
                         }
                         i++;
                     }
-                    if (i >= 8) return;
+                    if (i >= 8) break;
                     if ((myData.err2 & (1 << j)) != 0)
                     {
                         err_dgv[1, i].Value = errDict_dgv[1, j + 16].Value;

@@ -419,7 +419,7 @@ namespace ComTest
                     string sObj = Main.amps.myUartData.ioObj[this.TabIndex];
                     string data = (string)this.SelectedValue;
                     // SelectedValue must be a decimal string; a non-numeric value throws and is
-                    // dropped by the empty catch, which also skips base.OnSelectedValueChanged.
+                    // dropped by the empty catch.
                     aimValue = Convert.ToUInt32(data, 10);
                     if (Amps.UartSendState == 1)
                     {
@@ -429,12 +429,12 @@ namespace ComTest
                         Amps.UartSendState = 1;
                     }
                 }
-                base.OnSelectedValueChanged(e);
             }
             catch (Exception)
             {
 
             }
+            base.OnSelectedValueChanged(e);
         }
     }
 
@@ -639,6 +639,7 @@ namespace ComTest
                     pointLst[2] = new Point(tabRect.Right - delta, tabRect.Top);
                     pointLst[3] = new Point(tabRect.Right, tabRect.Bottom);
                     e.Graphics.FillPolygon(bb, pointLst);
+                    bb.Dispose();
                     e.Graphics.DrawString(Controls[i].Text, drawFont, fb, tabRect, drawFormat);
                     // Each slanted edge stops w pixels short of the corner and a 90-degree arc of
                     // radius w rounds the corner.
@@ -655,6 +656,8 @@ namespace ComTest
             {
                 drawFont.Dispose();
                 fb.Dispose();
+                p.Dispose();
+                drawFormat.Dispose();
                 return;
             }
             bb = new SolidBrush(SystemColors.Window);
@@ -682,6 +685,8 @@ namespace ComTest
             bb.Dispose();
             drawFont.Dispose();
             fb.Dispose();
+            p.Dispose();
+            drawFormat.Dispose();
         }
     }
 

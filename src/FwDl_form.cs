@@ -162,8 +162,19 @@ namespace ComTest
             // Starts the 500-tick timeout window from now, so an old value cannot trip it at once.
             checktimeBase = timeBase;
             packNum = 0;           
-            // FileMode.Open throws if the file has gone since it was chosen.
-            fileStream = new FileStream(szBinPath, FileMode.Open);
+            // The file is only read. If it has gone or cannot be opened since it was chosen, the
+            // page and the polling are given back, as at the end of a transfer.
+            try
+            {
+                fileStream = new FileStream(szBinPath, FileMode.Open, FileAccess.Read);
+            }
+            catch (Exception ex)
+            {
+                UartSendState = (ushort)(serialPort.IsOpen ? 1 : 0);
+                MessageBox.Show(ex.Message);
+                ChangeFwUI("\r\n" + ex.Message);
+                return;
+            }
             binReader = new BinaryReader(fileStream);
             long FileLength = fileStream.Length;
 

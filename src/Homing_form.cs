@@ -137,7 +137,7 @@ namespace ComTest
         {
             // Stretches the description box down to the form's bottom edge so that it fills the
             // remaining height.
-            describe_tb.Height = this.Bottom - describe_tb.Top;
+            describe_tb.Height = this.ClientSize.Height - describe_tb.Top;
             home_sign_cbb.SelectedIndex = 0; //尽量以后不要改变，一直原点设置为上电后电机找Z信号
         }
 
@@ -864,15 +864,14 @@ namespace ComTest
         {
             try
             {
-                // Every scaled row needs this value, so a missing entry drops the whole sample,
-                // including rows 0, 5, 6 and 7, which do not use it.
+                // Rows 1 to 3 are scaled by this value, so a missing entry drops only those rows.
                 string limit_p_str = myMethod.searchForValue("64100320");
-                UInt32 limit_p;
+                UInt32 limit_p = 0;
                 if (limit_p_str != null)
                 {
                     limit_p = Convert.ToUInt32(limit_p_str);
                 }
-                else
+                else if (send_rowNum >= 1 && send_rowNum <= 3)
                 {
                     return;
                 }

@@ -79,10 +79,19 @@ namespace ComTest
 			this.stopwatch = new Stopwatch();
 		}
 
+		// True while a loop runs; guarded, with isStart, by the stopwatch's lock.
+		private bool running;
+
 		public void Start()
 		{
-			this.isStart = true;
-			this.stopwatch.Start();
+			lock (this.stopwatch)
+			{
+				this.isStart = true;
+				this.stopwatch.Start();
+				// A loop still running (also one that Stop has not yet ended) goes on ticking.
+				if (this.running) return;
+				this.running = true;
+			}
 
 			this.TickAsync();
 		}
@@ -122,14 +131,31 @@ namespace ComTest
 
 				Console.WriteLine(this.stopwatch.ElapsedMilliseconds);
 
-				this.TimeTick?.Invoke();
+				// A handler's exception is dropped, so that it neither ends the loop nor the process.
+				try
+				{
+					this.TimeTick?.Invoke();
+				}
+				catch (Exception)
+				{
+				}
 
 				// The clock restarts after the handlers return, so each period is the interval
 				// plus the handler time.
 				this.stopwatch.Restart();
 			}
 
-			this.stopwatch.Reset();
+			lock (this.stopwatch)
+			{
+				// Started again after the loop's last check: Start left the ticking to this loop.
+				if (this.isStart)
+				{
+					this.TickAsync();
+					return;
+				}
+				this.running = false;
+				this.stopwatch.Reset();
+			}
 		}
 	}
 

@@ -105,6 +105,31 @@ namespace ComTest.Tests
             });
         }
 
+        // Runs an action of the program; a message box it opens fails the test.
+        public void Do(Action a)
+        {
+            Post(a);
+            if (Ui(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm")))
+                Assert.Fail(Message());
+        }
+
+        // Runs f and tells whether a cell of grid g changed off the UI thread meanwhile.
+        public bool ChangedOffUi(DataGridView g, Action f)
+        {
+            bool off = false;
+            DataGridViewCellEventHandler h = (s, e) => off |= g.InvokeRequired;
+            Ui(() => g.CellValueChanged += h);
+            try
+            {
+                f();
+            }
+            finally
+            {
+                Ui(() => g.CellValueChanged -= h);
+            }
+            return off;
+        }
+
         // Pauses or resumes the stand-in drive's process (a drive that stops answering).
         public void Pause(bool stop) => Process.Start("kill", (stop ? "-STOP " : "-CONT ") + drive.Id).WaitForExit();
         public T Ui<T>(Func<T> f) => (T)Main.amps.Invoke(f);

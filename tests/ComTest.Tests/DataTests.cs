@@ -18,14 +18,6 @@ namespace ComTest.Tests
 
         static string Sys(string family, string file) => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sys", family, file);
 
-        // Runs an action of the program; a message box it opens fails the test.
-        void Do(Action a)
-        {
-            app.Post(a);
-            if (app.Ui(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm")))
-                Assert.Fail(app.Message());
-        }
-
         // Opens the project wizard (modal, as at the program's start) and waits for it.
         Prj_Wizard Wizard()
         {
@@ -47,7 +39,7 @@ namespace ComTest.Tests
                     Amps.work_area.drv_tv.Enabled = Amps.uart_page.com_cnct_bt.Enabled = Amps.prj_form.save_prj_bt.Enabled = false;
                     AppFixture.Field<RadioButton>(w, rb).Checked = true;
                 });
-                Do(() => AppFixture.Click(w, "finish_bt"));
+                app.Do(() => AppFixture.Click(w, "finish_bt"));
                 AppFixture.Until(() => app.Ui(() => !Application.OpenForms.OfType<Prj_Wizard>().Any()));
                 app.Ui(() =>
                 {
@@ -81,13 +73,13 @@ namespace ComTest.Tests
             app.Ui(() => { if (Amps.serialPort.IsOpen) Amps.uart_page.com_cnct_bt.PerformClick(); });
             try
             {
-                Do(() => myMethod.LoadObjDictionary(dat));
+                app.Do(() => myMethod.LoadObjDictionary(dat));
                 app.Ui(() => AppFixture.OpenPage("obj_dictionary_node"));
                 f();
             }
             finally
             {
-                Do(() => myMethod.LoadObjDictionary(Sys("servo", "servo.dat")));
+                app.Do(() => myMethod.LoadObjDictionary(Sys("servo", "servo.dat")));
                 Main.amps.myUartData.firstObjCnt = first;
                 app.Ui(() => Amps.obj_dict.Hide());
                 app.Connect();
@@ -191,7 +183,7 @@ namespace ComTest.Tests
             Assert.True(app.Ui(() => w.Visible));
             // The user goes on with a new servo project.
             app.Ui(() => AppFixture.Field<RadioButton>(w, "asdb_rb").Checked = true);
-            Do(() => AppFixture.Click(w, "finish_bt"));
+            app.Do(() => AppFixture.Click(w, "finish_bt"));
             AppFixture.Until(() => app.Ui(() => !Application.OpenForms.OfType<Prj_Wizard>().Any()));
             Assert.Equal("servo", Amps.prjProductName);
             app.Connect();

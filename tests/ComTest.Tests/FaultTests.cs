@@ -1,8 +1,11 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using NPOI.SS.UserModel;
+using NPOI.XSSF.UserModel;
 using Xunit;
 
 namespace ComTest.Tests
@@ -31,10 +34,14 @@ namespace ComTest.Tests
         public void FaultWordsListNamedFaultsWithCauseAndRemedy()
         {
             app.Ui(() => Page.Activate());
-            app.Drive("fault1 0x0004");
-            app.Drive("fault2 0x0002");
-            // err1 bit 2 is dictionary row 2, err2 bit 1 is row 17; bit 1 is taken before bit 2.
-            AppFixture.Until(() => Cell("err_dgv", 1, 1) == "0x7306");
+            // The fault rows are filled on the UI thread.
+            Assert.False(app.ChangedOffUi(Grid("err_dgv"), () =>
+            {
+                app.Drive("fault1 0x0004");
+                app.Drive("fault2 0x0002");
+                // err1 bit 2 is dictionary row 2, err2 bit 1 is row 17; bit 1 is taken before bit 2.
+                AppFixture.Until(() => Cell("err_dgv", 1, 1) == "0x7306");
+            }));
             Assert.Equal(new[] { "0x3130", "Mains phase loss", "Yes", "0x0004", "0x0002" },
                 new[] { 1, 2, 3, 4, 5 }.Select(c => Cell("err_dgv", c, 0)));
             Assert.Equal(new[] { "0x7306", "Encoder data error", "No" }, new[] { 1, 2, 3 }.Select(c => Cell("err_dgv", c, 1)));
@@ -92,6 +99,41 @@ namespace ComTest.Tests
             }
             Assert.True(double.Parse(Cell("hisErr_dgv", 7, 0)) > double.Parse(Cell("hisErr_dgv", 7, 1)));
             Clear();
+        }
+
+        [Fact]
+        public void BlankDictionaryCellLeavesItsColumnEmptyAndLaterRowsLoaded()
+        {
+            string product = "blank-" + System.Diagnostics.Process.GetCurrentProcess().Id, dir = Path.Combine(Application.StartupPath, "sys", product);
+            Directory.CreateDirectory(dir);
+            IWorkbook book = new XSSFWorkbook();
+            ISheet sheet = book.CreateSheet("Sheet1");
+            for (int r = 0; r <= 32; r++)
+            {
+                IRow row = sheet.CreateRow(r);
+                for (int c = 0; c < 10; c++)
+                    if (r != 3 || c != 7) row.CreateCell(c).SetCellValue(r + "." + c);   // row 3 has no English solution
+            }
+            using (var fs = File.Create(Path.Combine(dir, "ErrorDictionary.xlsx"))) book.Write(fs);
+            string shown = Amps.prjProductName;
+            void Load(string name)
+            {
+                Amps.prjProductName = name;
+                Grid("errDict_dgv").Rows.Clear();
+                typeof(Err_form).GetMethod("LoadErrDictionary", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Page, null);
+            }
+            try
+            {
+                app.Do(() => Load(product));
+                Assert.Equal(32, app.Ui(() => Grid("errDict_dgv").RowCount));
+                Assert.Equal(new[] { "3.6", "", "3.8" }, new[] { 6, 7, 8 }.Select(c => Cell("errDict_dgv", c, 2)));
+                Assert.Equal("32.9", Cell("errDict_dgv", 9, 31));
+            }
+            finally
+            {
+                app.Ui(() => Load(shown));
+                Directory.Delete(dir, true);
+            }
         }
 
         [Fact]

@@ -66,6 +66,51 @@ namespace ComTest.Tests
         }
 
         [Fact]
+        public void DownloadOfAFileGoneSinceItWasChosenIsReportedAndPollingGoesOn()
+        {
+            string file = BinFile(100, out _);
+            FwDl_form fw = Open(file);
+            File.Delete(file);
+            app.Post(() => fw.dl_bt.PerformClick());
+            Assert.Contains(Path.GetFileName(file), app.Message());
+            AppFixture.Until(() => app.Ui(() => fw.dl_bt.Enabled && fw.open_bin_bt.Enabled));
+            app.Ui(() => fw.Hide());
+            Assert.Equal(1, Amps.UartSendState);
+            app.Drive("fault1 0x0004");
+            AppFixture.Until(() => app.Status("err_tsb") == "error");
+            app.Drive("fault1 0");
+            AppFixture.Until(() => app.Status("err_tsb") == "no error");
+        }
+
+        // An ACK that ends a read is not paired with a byte left in the buffer by an earlier read.
+        [Fact]
+        public void AckAfterTheFirstBlockIsTakenOnlyWithTheCThatFollowsIt()
+        {
+            app.Ui(() => Amps.uart_page.com_cnct_bt.PerformClick());
+            using (var pty = new PtyPair())
+            {
+                Amps.UartSendState = 2;
+                Amps.fwdl_form.sendState = 3;
+                try
+                {
+                    pty.Write(new byte[] { 0x00, 0x43 });
+                    Thread.Sleep(300);
+                    pty.Write(new byte[] { 0x06 });
+                    Thread.Sleep(300);
+                    Assert.Equal(3, Amps.fwdl_form.sendState);
+                    pty.Write(new byte[] { 0x06, 0x43 });
+                    AppFixture.Until(() => Amps.fwdl_form.sendState == 5);
+                }
+                finally
+                {
+                    Amps.UartSendState = 1;
+                    Amps.fwdl_form.sendState = 0;
+                }
+            }
+            app.Connect();
+        }
+
+        [Fact]
         public void DownloadWithThePortClosedIsReported()
         {
             FwDl_form fw = Open(BinFile(100, out _));

@@ -1,3 +1,5 @@
+using System;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -36,6 +38,36 @@ namespace ComTest.Tests
             Assert.False(Amps.serialPort.IsOpen);
             Assert.Equal("Connect State:Off", app.Status("connect_tsl"));
             app.Connect();
+        }
+
+        // The polling clock: one loop however often it is started, and a handler that throws
+        // neither stops it nor the program.
+        [Fact]
+        public void ClockRunsOneLoopAndOutlivesAThrowingHandler()
+        {
+            // Each loop takes a pool thread; the program's two clocks already hold two.
+            ThreadPool.GetMinThreads(out int workers, out int io);
+            ThreadPool.SetMinThreads(Math.Max(workers, 8), io);
+            var clock = new StopWatchTick { Tick = 20 };
+            var loops = new System.Collections.Concurrent.ConcurrentDictionary<int, bool>();
+            int ticks = 0;
+            clock.TimeTick += () =>
+            {
+                loops[Thread.CurrentThread.ManagedThreadId] = true;
+                Interlocked.Increment(ref ticks);
+                throw new InvalidOperationException();
+            };
+            clock.Start();
+            clock.Start();
+            Thread.Sleep(500);
+            clock.Stop();
+            clock.Start();
+            Thread.Sleep(500);
+            int seen = ticks;
+            Thread.Sleep(300);
+            clock.Stop();
+            Assert.Single(loops);
+            Assert.True(ticks > seen);
         }
 
         [Fact]

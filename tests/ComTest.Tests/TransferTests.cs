@@ -54,8 +54,12 @@ namespace ComTest.Tests
             AppFixture.Until(() => app.Ui(() => g.Rows.Count) == 5);
             Assert.Equal(List, Enumerable.Range(0, 5).Select(r => Cell(g, 1, r)));
             Assert.Equal(new[] { "Profile velocity", "", "Polarity" }, new[] { 0, 3, 4 }.Select(r => Cell(g, 4, r)));
-            app.Ui(() => AppFixture.Click(Page, "read_bt"));
-            AppFixture.Until(() => app.Ui(() => Page.r_finish_tb.Text) != "");
+            // The replies fill the grid on the UI thread.
+            Assert.False(app.ChangedOffUi(g, () =>
+            {
+                app.Ui(() => AppFixture.Click(Page, "read_bt"));
+                AppFixture.Until(() => app.Ui(() => Page.r_finish_tb.Text) != "");
+            }));
             Assert.Equal("Finished!\r\nFail:1", app.Ui(() => Page.r_finish_tb.Text));
             foreach (int r in new[] { 0, 1, 2, 4 })
             {
