@@ -632,7 +632,7 @@ namespace ComTest
                 left = formula.IndexOf('[');
                 int right = formula.IndexOf(']');
 
-                //不含"[]"或 ']'在'['前，退出循环
+                //不含'['时退出循环
                 if (right != -1 && left != -1 && (right - left) == 9)
                 {
                     //查找关键字
@@ -647,6 +647,11 @@ namespace ComTest
                     {
                         formula = formula.Replace("[" + key + "]", key_str);
                     }
+                }
+                //括号不成对或其间不是8位地址，无法匹配
+                else if (left != -1)
+                {
+                    return null;
                 }
             } while (left != -1);
 

@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Threading.Tasks;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -80,6 +81,15 @@ namespace ComTest.Tests
             Assert.Equal("100", myMethod.calcFormula("100*1/1"));
             Assert.Equal("1.5", myMethod.calcFormula("1500/1000"));
             Assert.Equal("3", myMethod.calcFormula("sqrt(9)"));
+        }
+
+        [Fact]
+        public void FormulaWithABadKeyGivesNone()
+        {
+            // A bracket pair that is no eight-digit object key gives no formula.
+            var bad = Task.Run(() => myMethod.formulaValidity("N*[6410032]"));
+            Assert.True(bad.Wait(3000));
+            Assert.Null(bad.Result);
         }
     }
 }
