@@ -229,7 +229,7 @@ namespace ComTest
                 addParaNodes(Amps.prjProductName);
             }
             //初始化IO功能映射
-            if (Amps.prjProductName == "L2DB")
+            if (Amps.prjProductName == "wheel")
                 Main.amps.myUartData.ioObj = new string[] { "20101D10", "20100410", "20100510", "20100610", "20100710", "20100810", "20100910", "20100310",
                 "20100110", "20100210", "20100A10", "20100B10", "20100F10", "20101010", "20101110", "20101210", "20101310", "20101E10", "20100D10", "20100E10", "20101410" };
             else

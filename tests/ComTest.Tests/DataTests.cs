@@ -44,6 +44,7 @@ namespace ComTest.Tests
                 app.Ui(() =>
                 {
                     Assert.Equal(family, Amps.prjProductName);
+                    Assert.Equal(family == "wheel" ? "20101D10" : "20100A10", Main.amps.myUartData.ioObj[0]);   // the wheel's I/O mapping
                     Assert.True(Amps.work_area.drv_tv.Enabled && Amps.uart_page.com_cnct_bt.Enabled && Amps.prj_form.save_prj_bt.Enabled);
                     string rows = (string)myMethod.DecryptObject(Sys(family, family + ".dat"));
                     Assert.Equal(rows.Split('\n').Count(r => r != ""), Amps.obj_dict.Obj_dgv.RowCount);
