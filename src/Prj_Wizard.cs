@@ -941,11 +941,11 @@ namespace ComTest
                     // This is why the dictionary must be loaded before rPrjPara runs.
                     index = myMethod.SeacrchIndex(datas[1], Amps.obj_dict.Obj_dgv, 0);
                     // Only rows found in the dictionary are added. The PDO check below compares
-                    // the control name, which is the node text set from the file header.
+                    // the control itself, since its name is the node text in the active language.
                     if (index != -1)
                     {
                         //加入该表格
-                        if ((base_con.Name == "TPDO配置") || (base_con.Name == "RPDO配置"))
+                        if ((base_con == Amps.para_form.tpdo_con) || (base_con == Amps.para_form.rpdo_con))
                             myMethod.AddToParaDgv(base_con.base_dgv, index, true);
                         else
                             myMethod.AddToParaDgv(base_con.base_dgv, index);

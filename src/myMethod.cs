@@ -1349,7 +1349,7 @@ namespace ComTest
                         to_dgv_row = SeacrchIndex(iniReadValue.Substring(0, 6), Amps.obj_dict.Obj_dgv, 0);
                         if (to_dgv_row != -1)
                         {
-                            if(father_con.Name == "TPDO配置" || father_con.Name == "RPDO配置")
+                            if(father_con == Amps.para_form.tpdo_con || father_con == Amps.para_form.rpdo_con)
                             {
                                 AddToParaDgv(father_con.base_dgv, to_dgv_row, true);
                                 father_con.base_dgv.MouseUp -= father_con.base_dgv_MouseUp;

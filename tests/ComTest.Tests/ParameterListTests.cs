@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -198,10 +199,15 @@ namespace ComTest.Tests
             Assert.Equal(count, app.Ui(() => Para.costom_count));
         }
 
+        // The PDO groups' rows are coloured by PDO (PDO 1 of the shipped lists: all Azure), not row by row.
+        bool PdoColours() => app.Ui(() => new[] { Para.tpdo_con, Para.rpdo_con }.All(c =>
+            c.base_dgv.Rows.Count > 1 && c.base_dgv.Rows.Cast<DataGridViewRow>().All(r => r.DefaultCellStyle.BackColor == Color.Azure)));
+
         [Fact]
         public void SavedProjectOpensWithTheSameGroups()
         {
             string path = Path.Combine(Path.GetTempPath(), "comtest-" + Guid.NewGuid().ToString("N") + ".prj");
+            Assert.True(PdoColours());
             Base_control v = Show(() => Para.velocity_con);
             app.Ui(() => { v.base_dgv[6, Row(v, "60FF00")].Value = "123"; Unit(v, "60FF00", "DEC"); });
             AddObjects("新建自定义组ToolStripMenuItem", "Job5", "60FF00", "606C00");
@@ -234,6 +240,7 @@ namespace ComTest.Tests
             try
             {
                 Assert.Equal(before, Groups());
+                Assert.True(PdoColours());
                 Assert.NotNull(CustomNode("Job5"));
                 DeleteCustom("Job5");
             }
