@@ -163,12 +163,14 @@ namespace ComTest
 
         private void open_write_bt_Click(object sender, EventArgs e)
         {
+            // Declared outside the try so that the catch can release the file.
+            FileStream fs = null;
             try
             {
                 if (wParaOpenDlg.ShowDialog() == DialogResult.OK)
                 {
                     string file_name = wParaOpenDlg.FileName;
-                    FileStream fs = File.Open(file_name, FileMode.Open);
+                    fs = File.Open(file_name, FileMode.Open);
                     StreamReader sr = new StreamReader(fs);
                     w_path_tb.Text = file_name;
                     // Loading replaces any earlier write list.
@@ -215,6 +217,7 @@ namespace ComTest
             }
             catch (Exception er)
             {
+                if (fs != null) fs.Close();
                 if (Amps.language == 0) MessageBox.Show("打开的文件有错\r\n" + er.Message);
                 else MessageBox.Show("Open file have error\r\n" + er.Message);
             }

@@ -116,6 +116,9 @@ namespace ComTest.Tests
             Assert.Contains("Open file have error", app.Message());
             Assert.Equal("1500", Cell(Page.write_para_dgv, 2, 0));
             Assert.True(app.Ui(() => AppFixture.Field<Button>(Page, "write_bt").Enabled && Page.driver_save_bt.Enabled));
+            // The file is not held: the user mends the line and opens it again.
+            Pick("open_write_bt", "wParaOpenDlg", File("bad.iparam", "60650020,1500,True", "60F90110,350,True"));
+            AppFixture.Until(() => Cell(Page.write_para_dgv, 2, 1) == "350");
         }
     }
 }
