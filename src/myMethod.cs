@@ -752,7 +752,7 @@ namespace ComTest
                         }
                         if (str.Length < 11)    //防止数据溢出
                         {
-                            u32 = Convert.ToUInt32(str, 10);
+                            u32 = str.StartsWith("-") ? (uint)Convert.ToInt32(str, 10) : Convert.ToUInt32(str, 10);
                             str = Convert.ToString(u32, 16);
                         }
                     }
@@ -772,7 +772,7 @@ namespace ComTest
                     }
                     if (str.Length < 11)    //防止数据溢出
                     {
-                        u32 = Convert.ToUInt32(str, 10);
+                        u32 = str.StartsWith("-") ? (uint)Convert.ToInt32(str, 10) : Convert.ToUInt32(str, 10);
                         str = Convert.ToString(u32, 16);
                     }
                     break;
@@ -784,7 +784,7 @@ namespace ComTest
                     {
                         str = str.Substring(0, dot);
                     }
-                    u32 = Convert.ToUInt32(str, 10);
+                    u32 = str.StartsWith("-") ? (uint)Convert.ToInt32(str, 10) : Convert.ToUInt32(str, 10);
                     if (dis_uint == "HEX")
                         str = Convert.ToString(u32, 16);
                     else if (dis_uint == "ASCII")

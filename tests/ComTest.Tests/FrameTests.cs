@@ -84,12 +84,16 @@ namespace ComTest.Tests
         }
 
         [Fact]
-        public void FormulaWithABadKeyGivesNone()
+        public void FormulaWithABadKeyAndNegativeValuesInHex()
         {
             // A bracket pair that is no eight-digit object key gives no formula.
             var bad = Task.Run(() => myMethod.formulaValidity("N*[6410032]"));
             Assert.True(bad.Wait(3000));
             Assert.Null(bad.Result);
+            // A signed value below zero is shown in hex as its 32-bit two's complement.
+            Assert.Equal("fffffffb", myMethod.readFormulaTrans(-5, "N", "Integer32", "d", "HEX"));
+            Assert.Equal("fffffffb", myMethod.readFormulaTrans(-5, "N", "Integer16", "h", "DEC"));
+            Assert.Equal("fffffffb", myMethod.readFormulaTrans(-5, "N", "Integer8", "c", "HEX"));
         }
     }
 }
