@@ -139,8 +139,13 @@ namespace ComTest
                     // characters of "product:", so the tag has to start the line. For example,
                     // "product:wheel" becomes "wheel".
                     string line = streamR.ReadLine();
-                    // An empty file returns here, so the wizard stays open.
-                    if (line == null) return;
+                    // An empty file returns here, so the wizard stays open. The file is released
+                    // first, as on the other early return below.
+                    if (line == null)
+                    {
+                        streamR.Close();
+                        return;
+                    }
                     if (line.Contains("product:"))
                         Amps.prjProductName = line.Remove(0, 8);
                     // Only the three family names are accepted. A missing tag leaves
@@ -156,6 +161,7 @@ namespace ComTest
                         {
                             MessageBox.Show("There is an error in the opened file\r\n");
                         }
+                        streamR.Close();
                         return;
                     }
 
