@@ -44,12 +44,12 @@ namespace ComTest
         {
             // 创建文件流
             using (Stream file = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.Read))
+            // 创建aes
+            using (Aes aes = Aes.Create())
+            using (ICryptoTransform decryptor = aes.CreateDecryptor(key, iv))
+            // 创建加密流
+            using (CryptoStream ctyptoStream = new CryptoStream(file, decryptor, CryptoStreamMode.Read))
             {
-                // 创建aes
-                Aes aes = Aes.Create();
-                // 创建加密流
-                CryptoStream ctyptoStream = new CryptoStream(file, aes.CreateDecryptor(key, iv), CryptoStreamMode.Read);
-
                 // 读取解密内容
                 object obj = xmlSerializer.Deserialize(ctyptoStream);
 
