@@ -1065,7 +1065,7 @@ namespace ComTest
                         // per full pass.
                         if (last_row == 63)
                         {
-                            err_form.sortHisErrDgv();
+                            this.BeginInvoke(new MethodInvoker(err_form.sortHisErrDgv));
                         }
                     }
                     break;

@@ -87,8 +87,12 @@ namespace ComTest.Tests
             app.Drive("fault2 0x0008");
             AppFixture.Until(() => Cell("hisErr_dgv", 1, 0) == "8");
             Thread.Sleep(1100);                 // the stand-in stamps records in whole seconds
-            app.Drive("fault2 0x0018");
-            AppFixture.Until(() => Cell("hisErr_dgv", 1, 0) == "18" && Cell("hisErr_dgv", 1, 1) == "8");
+            // The history rows are filled on the UI thread.
+            Assert.False(app.ChangedOffUi(Grid("hisErr_dgv"), () =>
+            {
+                app.Drive("fault2 0x0018");
+                AppFixture.Until(() => Cell("hisErr_dgv", 1, 0) == "18" && Cell("hisErr_dgv", 1, 1) == "8");
+            }));
             for (int r = 0; r < 2; r++)
             {
                 string rec = (0x2610 + r).ToString("X4");
