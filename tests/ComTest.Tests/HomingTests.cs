@@ -34,14 +34,6 @@ namespace ComTest.Tests
             AppFixture.Raise(tb, "OnKeyPress", new KeyPressEventArgs('\r'));
         });
 
-        // Runs a choice on the page; a "resource missing" box fails the test.
-        void Do(Action a)
-        {
-            app.Post(a);
-            if (app.Ui(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm")))
-                Assert.Fail(app.Message());
-        }
-
         void Method(string number, string picture, string description)
         {
             string pic = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HomePic");
@@ -66,17 +58,17 @@ namespace ComTest.Tests
         [Fact]
         public void MethodFromChoicesIsShownAndWritten()
         {
-            Do(() => { F<ComboBox>("home_sign_cbb").SelectedIndex = 0; F<ComboBox>("home_turn_cbb").SelectedIndex = 1; });
-            Do(() => F<CheckBox>("limit_cb").Checked = false);
-            Do(() => F<ComboBox>("ini_direct_cbb").SelectedIndex = 1);
+            app.Do(() => { F<ComboBox>("home_sign_cbb").SelectedIndex = 0; F<ComboBox>("home_turn_cbb").SelectedIndex = 1; });
+            app.Do(() => F<CheckBox>("limit_cb").Checked = false);
+            app.Do(() => F<ComboBox>("ini_direct_cbb").SelectedIndex = 1);
             Method("5", "5_En.jpg", "5_6_En.txt");
-            Do(() => F<ComboBox>("stop_pos_cbb").SelectedIndex = 1);
+            app.Do(() => F<ComboBox>("stop_pos_cbb").SelectedIndex = 1);
             Method("6", "6_En.jpg", "5_6_En.txt");
-            Do(() => F<ComboBox>("home_sign_cbb").SelectedIndex = 3);
+            app.Do(() => F<ComboBox>("home_sign_cbb").SelectedIndex = 3);
             Method("17", "17_En.jpg", "17_30_En.txt");
-            Do(() => F<ComboBox>("home_sign_cbb").SelectedIndex = 5);
+            app.Do(() => F<ComboBox>("home_sign_cbb").SelectedIndex = 5);
             Method("-18", "-17_-18_En.jpg", "-17_-18_En.txt");
-            Do(() => F<ComboBox>("ini_direct_cbb").SelectedIndex = 1);
+            app.Do(() => F<ComboBox>("ini_direct_cbb").SelectedIndex = 1);
             Method("-17", "-17_-18_En.jpg", "-17_-18_En.txt");
 
             app.ClearLog();
@@ -85,7 +77,7 @@ namespace ComTest.Tests
             Assert.Equal(0xEFu, app.Get("609800"));
             AppFixture.Until(() => Text("r_home_tb") == "-17");
 
-            Do(() => F<ComboBox>("home_sign_cbb").SelectedIndex = 0);
+            app.Do(() => F<ComboBox>("home_sign_cbb").SelectedIndex = 0);
             app.Drive("set 609800 1");
             AppFixture.Until(() => Text("r_home_tb") == "1");
         }
@@ -115,11 +107,14 @@ namespace ComTest.Tests
         }
 
         [Fact]
-        public void NonNumberOffsetIsNotSentAndPollingGoesOn()
+        public void NonNumberOffsetOrMethodIsNotSentAndPollingGoesOn()
         {
             app.ClearLog();
             Enter("home_offset_tb", "abc");
             Assert.Equal(1, Amps.UartSendState);
+            app.Ui(() => { F<TextBox>("w_home_tb").Text = ""; F<Button>("w_home_bt").PerformClick(); });
+            Assert.Equal(1, Amps.UartSendState);
+            Assert.Null(app.Log("write 6098"));
             app.Drive("set 609A00 4096");
             AppFixture.Until(() => Text("home_acc_tb") == "25.000");
             Assert.Null(app.Log("write 607C"));
