@@ -895,7 +895,9 @@ namespace ComTest
                         }
                         // 数组中ID对应值近似赋值(启动传入控件 or 直接赋值)
                         myUartData.connectTimeSmp = timeBase;
-                        myUartData.SendBaseCon.base_dgv[7, last_row].Value = rece_err;
+                        // The grid is changed on the UI thread, in the control that was polled.
+                        Base_control con = myUartData.SendBaseCon;
+                        this.BeginInvoke((MethodInvoker)delegate () { con.base_dgv[7, last_row].Value = rece_err; });
                     }
                     
                     

@@ -115,8 +115,9 @@ namespace ComTest.Tests
             Base_control v = Show(() => Para.velocity_con);
             app.Ui(() => Unit(v, "60FF00", "rpm"));
             app.Drive("set 60FF0020 81920");
-            // rpm = N*1875/512/[64100320], the encoder resolution from the first library (10000)
-            AppFixture.Until(() => Cell(v, 7, "60FF00") == "30");
+            // rpm = N*1875/512/[64100320], the encoder resolution from the first library (10000);
+            // the polled values are written on the UI thread.
+            Assert.False(app.ChangedOffUi(v.base_dgv, () => AppFixture.Until(() => Cell(v, 7, "60FF00") == "30")));
             app.Drive("set 64100320 20000");
             try
             {
