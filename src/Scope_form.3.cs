@@ -430,8 +430,8 @@ namespace ComTest
             {
                 start_index = scale_Equation.IndexOf('[');
                 end_index = scale_Equation.IndexOf(']');
-                // Only a bracketed reference of exactly 8 characters is replaced. The loop repeats
-                // until no '[' is left.
+                // Only a bracketed reference of exactly 8 characters is replaced; any other bracket
+                // counts as a reference that cannot be resolved. The loop repeats until no '[' is left.
                 if ((end_index !=-1)&&(start_index !=-1)&&((end_index-start_index)==9))
                 {
                     lib = scale_Equation.Substring(start_index + 1, 8);
@@ -445,6 +445,8 @@ namespace ComTest
                         return 1.0;
                     scale_Equation = scale_Equation.Replace("[" + lib + "]", searchResult);
                 }
+                else if (start_index != -1)
+                    return 1.0;
             } while (start_index!=-1);
             // Every "N" in the formula stands for the raw value. It is set to 1 so the formula
             // yields the factor each sample is multiplied by.

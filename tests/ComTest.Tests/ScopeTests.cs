@@ -41,6 +41,16 @@ namespace ComTest.Tests
 
         void Close() => app.Ui(() => S.Hide());
 
+        // Picks a dictionary row for a channel or the trigger as the user does: its button, then a
+        // double-click on the row (on the UI thread).
+        static void Pick(string button, int row)
+        {
+            AppFixture.Click(S, button);
+            Assert.True(Amps.obj_dict.Visible);
+            AppFixture.Raise(Amps.obj_dict.Obj_dgv, "OnCellMouseDoubleClick", new DataGridViewCellMouseEventArgs(2, row, 5, 5, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0)));
+            Assert.True(S.Visible && !Amps.obj_dict.Visible);
+        }
+
         // The drive's channel registers 2300:01..06 (16-bit slots, then the 32-bit pair slots).
         void Channels(params string[] codes)
         {
@@ -125,17 +135,7 @@ namespace ComTest.Tests
                 app.Drive("set 23000C 0");
                 AppFixture.Until(() => app.Ui(() => Text("ch1_obj_cbb") == "Velocity actual value" && Text("trg_cbb") == "None"));
                 foreach (var pick in new[] { ("ch1_obj_bt", "604100"), ("ch2_obj_bt", "607700"), ("trg_bt", "604100") })
-                {
-                    app.Ui(() =>
-                    {
-                        AppFixture.Click(S, pick.Item1);
-                        Assert.True(Amps.obj_dict.Visible);
-                        DataGridView g = Amps.obj_dict.Obj_dgv;
-                        int row = myMethod.SeacrchIndex(pick.Item2, Amps.obj_dict.Obj_dgv, 0);
-                        AppFixture.Raise(g, "OnCellMouseDoubleClick", new DataGridViewCellMouseEventArgs(2, row, 5, 5, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0)));
-                        Assert.True(S.Visible && !Amps.obj_dict.Visible);
-                    });
-                }
+                    app.Ui(() => Pick(pick.Item1, myMethod.SeacrchIndex(pick.Item2, Amps.obj_dict.Obj_dgv, 0)));
                 Assert.Equal(0x60410010u, app.Get("230001"));
                 Assert.Equal(0x60770010u, app.Get("230002"));
                 Assert.Equal(0u, app.Get("230005"));
@@ -329,6 +329,45 @@ namespace ComTest.Tests
             {
                 Run(reread: true);                                                                     // back to the drive's capture
                 Close();
+            }
+        }
+
+        // The project's dictionary with a unit formula whose bracket is not an 8-character object
+        // reference (one digit short): choosing that unit for a channel, and a trigger level typed in
+        // it, leave the program answering.
+        [Fact]
+        public void UnitWithAnOddReferenceLeavesTheProgramAnswering()
+        {
+            string servo = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sys", "servo", "servo.dat"), dat = app.Near + "-dict.dat";
+            string[] rows = ((string)myMethod.DecryptObject(servo)).Split('\n'), row0 = rows[0].Split('$');    // row 0: Device type
+            row0[9] = "[HEX]N￥[DEC]N*1/[1234567]";
+            rows[0] = string.Join("$", row0);
+            DictionaryWriter.Write(dat, rows);
+            bool answered = true;
+            void Answers(Action a) => Assert.True(answered = Main.amps.BeginInvoke(a).AsyncWaitHandle.WaitOne(5000), "the program hangs");
+            Open();
+            app.Ui(() => Amps.uart_page.com_cnct_bt.PerformClick());                                  // offline, as the wizard replaces a dictionary
+            try
+            {
+                app.Do(() => myMethod.LoadObjDictionary(dat));
+                foreach (var (button, unit) in new[] { ("ch1_obj_bt", "ch1_unit_cbb"), ("trg_bt", "trg_uint_cbb") })
+                {
+                    app.Ui(() => Pick(button, 0));
+                    FocusOn(unit);
+                    Answers(() => F<ComboBox>(unit).SelectedIndex = 1);                              // DEC
+                }
+                FocusOn("trg_level_tb");
+                Answers(() => { F<TextBox>("trg_level_tb").Text = "5"; AppFixture.Raise(F<TextBox>("trg_level_tb"), "OnKeyPress", new KeyPressEventArgs('\r')); });
+            }
+            finally
+            {
+                if (answered)                                                                          // a hung program cannot be set back
+                {
+                    app.Do(() => myMethod.LoadObjDictionary(servo));
+                    FocusOn("scope");
+                    Close();
+                    app.Connect();
+                }
             }
         }
 
