@@ -576,7 +576,10 @@ namespace ComTest
                         upX = (int)((FormsPlot)sender).GetMouseCoordinates(xAxisIndex: 1).x;
                         // A left-to-right drag at least ignoreX samples wide zooms X to [downX,
                         // upX]. Y ranges are then fitted to only the samples in that window.
-                        // Indexes are used directly, so the drag must stay within the data length.
+                        // A drag that starts left of sample 0 or ends past the last sample is cut
+                        // to the data, so the window holds only samples that exist.
+                        downX = Math.Max(downX, 0);
+                        upX = Math.Min(upX, Yss1.Length);
                         if (upX - downX >= ignoreX)
                         {
                             scope.Plot.SetAxisLimits(xMin: downX, xMax: upX, xAxisIndex: 1);

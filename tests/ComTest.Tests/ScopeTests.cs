@@ -240,6 +240,9 @@ namespace ComTest.Tests
                     F<CheckBox>("ch1_hide_cb").Checked = false;
                     Assert.True(F<ScatterPlot>("Signal1").IsVisible);
                 });
+                PointF beforeStart = app.Ui(() => Px(-3, 0, 1, 1)), pastEnd = app.Ui(() => Px(104, 0, 1, 1));  // a drag past both ends zooms to the trace
+                app.Do(() => { Mouse("OnMouseDown", MouseButtons.Middle, beforeStart); Mouse("OnMouseUp", MouseButtons.Middle, pastEnd); });
+                Assert.Equal(new[] { 0.0, 100 }, app.Ui(() => new[] { Plot.Plot.GetAxisLimits(1, 1).XMin, Plot.Plot.GetAxisLimits(1, 1).XMax }));
                 FocusOn("ch1_unit_cbb");
                 app.Ui(() => F<ComboBox>("ch1_unit_cbb").SelectedIndex = 1);                          // DEC: the raw values
                 Assert.Equal(app.Ui(() => Data("Ys1")), app.Ui(() => F<ScatterPlot>("Signal1").Ys));
