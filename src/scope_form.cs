@@ -301,9 +301,8 @@ namespace ComTest
             // and Yval returns null, so callers leave Y1AxisVal/Y2AxisVal untouched.
             if (yvisible == false)
             {
-                // If the channel has no data, scale stays at the X-range width and is reported as
-                // the Y value.
-                scale = diff;
+                // If the channel has no data, scale stays 0 and is reported as the Y value.
+                scale = 0;
                 switch (i)
                 {
                     default:
