@@ -291,8 +291,8 @@ namespace ComTest
                 exSaveDlg.FileName = "";
                 if (exSaveDlg.ShowDialog() == DialogResult.OK)
                 {
-                    FileStream fs = File.Open(exSaveDlg.FileName, FileMode.Create);
-                    StreamWriter sw = new StreamWriter(fs);
+                    using FileStream fs = File.Open(exSaveDlg.FileName, FileMode.Create);
+                    using StreamWriter sw = new StreamWriter(fs);
 
                     // Header line is "<sample time>,<sample count>", then a line of firstObj
                     // entries, four channel lines, then one "ch1,ch2,ch3,ch4" line per sample;
@@ -361,8 +361,8 @@ namespace ComTest
                 {
 
                     Main.amps.myUartData.scopeImportFlag = true;
-                    FileStream fs = File.Open(imOpenDlg.FileName, FileMode.Open);
-                    StreamReader sr = new StreamReader(fs);
+                    using FileStream fs = File.Open(imOpenDlg.FileName, FileMode.Open);
+                    using StreamReader sr = new StreamReader(fs);
                     // The first two lines are read before the channel loop; the four ReadLine
                     // calls inside the loop always consume the channel lines in ch1..ch4 order.
                     string s = sr.ReadLine();//先把文件数据读到缓冲区
