@@ -24,9 +24,9 @@ namespace ComTest
                     // is updated.
                     status = (bool)Invoke(new tbTextDel(myMethod.setTb2Text), new object[] { smp_t_tb, rece_str });
                     rece_dec = Convert.ToInt32(rece_str);
-                    // The received count is in units of 62.5. For example, 40 gives 2500, which is
+                    // The received count is in units of 62.5 us. For example, 40 gives 2500, which is
                     // shown as "2.50ms".
-                    result = rece_dec * 62.5;       //62.5ns 为单位
+                    result = rece_dec * 62.5;       //62.5us 为单位
                     string unit = "us";
                     if (result >= 1000)
                     {

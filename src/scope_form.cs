@@ -269,7 +269,7 @@ namespace ComTest
             // Elapsed time is pos × 62.5 × imf, truncated to whole units. Example: pos 200, imf 4
             // gives 50000 and is shown as 50.000ms. The returned Xval is always this raw value,
             // never the scaled display value.
-            double xfp = (int)(pos * 62.5 * imf);  //采样周期62.5ns
+            double xfp = (int)(pos * 62.5 * imf);  //采样周期62.5us
             String str = "us";
             // Unit ladder: above one million the value is shown in s, above one thousand in ms,
             // otherwise in the base unit "us". Negative values are checked symmetrically.
