@@ -36,6 +36,16 @@ namespace ComTest.Tests
             return file;
         }
 
+        // The program polls the drive again after the firmware page is done.
+        void PollingGoesOn()
+        {
+            Assert.Equal(1, Amps.UartSendState);
+            app.Drive("fault1 0x0004");
+            AppFixture.Until(() => app.Status("err_tsb") == "error");
+            app.Drive("fault1 0");
+            AppFixture.Until(() => app.Status("err_tsb") == "no error");
+        }
+
         [Theory]
         [InlineData(3000)]   // 1024-byte blocks, the last one part-filled
         [InlineData(100)]    // one 128-byte block
@@ -56,12 +66,7 @@ namespace ComTest.Tests
                 Assert.Contains("Bootloader", fw.fw_tb.Text);
                 fw.Hide();
             });
-            // The program polls the drive again.
-            Assert.Equal(1, Amps.UartSendState);
-            app.Drive("fault1 0x0004");
-            AppFixture.Until(() => app.Status("err_tsb") == "error");
-            app.Drive("fault1 0");
-            AppFixture.Until(() => app.Status("err_tsb") == "no error");
+            PollingGoesOn();
             Assert.Equal("Connect State:On", app.Status("connect_tsl"));
         }
 
@@ -75,11 +80,7 @@ namespace ComTest.Tests
             Assert.Contains(Path.GetFileName(file), app.Message());
             AppFixture.Until(() => app.Ui(() => fw.dl_bt.Enabled && fw.open_bin_bt.Enabled));
             app.Ui(() => fw.Hide());
-            Assert.Equal(1, Amps.UartSendState);
-            app.Drive("fault1 0x0004");
-            AppFixture.Until(() => app.Status("err_tsb") == "error");
-            app.Drive("fault1 0");
-            AppFixture.Until(() => app.Status("err_tsb") == "no error");
+            PollingGoesOn();
         }
 
         // An ACK that ends a read is not paired with a byte left in the buffer by an earlier read.
