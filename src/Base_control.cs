@@ -28,7 +28,7 @@ namespace ComTest
         {
             if (e.Button == MouseButtons.Right)
             {
-                Amps.para_form.recoredCon = this;
+                Amps.para_form.recordCon = this;
                 Amps.para_form.recordDgvIndex = base_dgv.HitTest(e.X, e.Y).RowIndex;
                 Amps.para_form.dgv_add_cms.Show(base_dgv, e.Location);
             }

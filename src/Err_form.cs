@@ -78,7 +78,7 @@ namespace ComTest
             // Rebuilding the fault grid clears any decoded faults, so they reappear only when
             // ProcessErrUI next runs.
             InitErrDgv();
-            int index = myMethod.SeacrchIndex("603F00", Amps.obj_dict.Obj_dgv, 0);
+            int index = myMethod.SearchIndex("603F00", Amps.obj_dict.Obj_dgv, 0);
             if (index > -1)
             {
                 // Column 13 of the object dictionary row for 603F00 is shown in the error-code
@@ -129,7 +129,7 @@ namespace ComTest
             }
             // 加载错误索引表
             LoadErrDictionary();
-            int index = myMethod.SeacrchIndex("603F00", Amps.obj_dict.Obj_dgv, 0);
+            int index = myMethod.SearchIndex("603F00", Amps.obj_dict.Obj_dgv, 0);
             if (index > -1)
             {
                 errCode_tb.Text = Amps.obj_dict.Obj_dgv[13, index].Value.ToString();

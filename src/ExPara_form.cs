@@ -85,7 +85,7 @@ namespace ComTest
                         // Looks the whole line up in column 11 of the object dictionary grid. On a
                         // hit, the name comes from column 12 of that row. A miss (-1) leaves the
                         // name blank.
-                        int index = myMethod.SeacrchIndex(line, Amps.obj_dict.Obj_dgv, 11);
+                        int index = myMethod.SearchIndex(line, Amps.obj_dict.Obj_dgv, 11);
                         // The N column is 1-based.
                         read_para_dgv[0, row].Value = row + 1;
                         read_para_dgv[1, row].Value = line;
@@ -188,7 +188,7 @@ namespace ComTest
                         // before it remain in the grid.
                         string[] l = line.Split(new[] { "," }, StringSplitOptions.None);
                         // Same lookup as the read list, keyed on the first field only.
-                        int index = myMethod.SeacrchIndex(l[0], Amps.obj_dict.Obj_dgv, 11);
+                        int index = myMethod.SearchIndex(l[0], Amps.obj_dict.Obj_dgv, 11);
                         write_para_dgv[0, row].Value = row + 1;
                         write_para_dgv[1, row].Value = l[0];
                         write_para_dgv[2, row].Value = l[1];

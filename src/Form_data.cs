@@ -61,12 +61,12 @@ namespace ComTest
 
 
 
-    public class myUint
+    public class myUnit
     {
         string _RealValue = "";
         string _DisplayText = "";
         //构造函数 
-        public myUint(string ShowText, string RealVal)
+        public myUnit(string ShowText, string RealVal)
         {
             _DisplayText = ShowText;
             _RealValue = RealVal;

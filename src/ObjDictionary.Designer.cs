@@ -44,7 +44,7 @@ namespace ComTest
             this.Property = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.CommentCh = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.CommentEn = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.UintName = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.UnitName = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.DataSize = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ObjAddress = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Variable = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -87,7 +87,7 @@ namespace ComTest
             this.Property,
             this.CommentCh,
             this.CommentEn,
-            this.UintName,
+            this.UnitName,
             this.DataSize,
             this.ObjAddress,
             this.Variable,
@@ -367,16 +367,16 @@ namespace ComTest
             this.CommentEn.Visible = false;
             this.CommentEn.Width = 125;
             // 
-            // UintName
+            // UnitName
             // 
-            this.UintName.HeaderText = "单位名称";
-            this.UintName.MaxDropDownItems = 10;
-            this.UintName.MinimumWidth = 6;
-            this.UintName.Name = "UintName";
-            this.UintName.ReadOnly = true;
-            this.UintName.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.UintName.Visible = false;
-            this.UintName.Width = 125;
+            this.UnitName.HeaderText = "单位名称";
+            this.UnitName.MaxDropDownItems = 10;
+            this.UnitName.MinimumWidth = 6;
+            this.UnitName.Name = "UnitName";
+            this.UnitName.ReadOnly = true;
+            this.UnitName.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.UnitName.Visible = false;
+            this.UnitName.Width = 125;
             // 
             // DataSize
             // 
@@ -467,7 +467,7 @@ namespace ComTest
         private System.Windows.Forms.DataGridViewTextBoxColumn Property;
         private System.Windows.Forms.DataGridViewTextBoxColumn CommentCh;
         private System.Windows.Forms.DataGridViewTextBoxColumn CommentEn;
-        private System.Windows.Forms.DataGridViewComboBoxColumn UintName;
+        private System.Windows.Forms.DataGridViewComboBoxColumn UnitName;
         private System.Windows.Forms.DataGridViewTextBoxColumn DataSize;
         private System.Windows.Forms.DataGridViewTextBoxColumn ObjAddress;
         public System.Windows.Forms.DataGridViewTextBoxColumn Variable;

@@ -116,7 +116,7 @@ namespace ComTest
                 //从上到下逐行询问绑定表中的索引号，如果存在当前索引号的数据通道已被绑定，则不改变显示的通道
                 string selectedIndex = (string)Obj_dgv[11, e.RowIndex].Value;
                 bool flag = false;
-                foreach (myUint cy in temp)
+                foreach (myUnit cy in temp)
                 {
                     string objIndex;
                     // Each entry's text is a row number in Obj_dgv, or -1. A -1 entry is compared
@@ -148,7 +148,7 @@ namespace ComTest
                     // Not bound yet: insert at position 1 and select it, so position 0 keeps its
                     // place. The new entry carries the shown-language name (column 12) and this
                     // row number as text.
-                    temp.Insert(1, new myUint((string)Obj_dgv[12, e.RowIndex].Value, e.RowIndex.ToString()));
+                    temp.Insert(1, new myUnit((string)Obj_dgv[12, e.RowIndex].Value, e.RowIndex.ToString()));
                     Amps.scope_form.recordCbb.SelectedIndex = 1;
                 }
 

@@ -243,15 +243,15 @@ namespace ComTest
         public Base_control mulpos_con;
         public Base_control mulvel_con;
         public Base_control pulse_con;
-        public Base_control[] costom_con;
-        public int costom_count;
+        public Base_control[] custom_con;
+        public int custom_count;
         public System.Windows.Forms.TextBox comment_tb;
         public System.Windows.Forms.ContextMenuStrip dgv_add_cms;
-        public Base_control recoredCon;
+        public Base_control recordCon;
         public int recordDgvIndex = -1;
         public string[,] NodeName;
         private int NodeCnt;
-        private int baceCnt;
+        private int baseCnt;
 
     }
 }

@@ -86,20 +86,20 @@ namespace ComTest
             {
                 rpdo_con.SwitchLang();
             }
-            for (int i = 0; i < costom_count; i++)
+            for (int i = 0; i < custom_count; i++)
             {
-                if (costom_con[i] != null)
+                if (custom_con[i] != null)
                 {
-                    costom_con[i].SwitchLang();
+                    custom_con[i].SwitchLang();
                 }
             }
         }
 
         private void Parameter_form_Load(object sender, EventArgs e)
         {
-            recoredCon = new Base_control();
-            // Ten custom groups at most, since costom_count indexes this array.
-            costom_con = new Base_control[10];
+            recordCon = new Base_control();
+            // Ten custom groups at most, since custom_count indexes this array.
+            custom_con = new Base_control[10];
             para_tv.ExpandAll();
         }
 
@@ -129,7 +129,7 @@ namespace ComTest
                     {
                         // Only the first six characters of the entry are used as the lookup key in
                         // Obj_dgv column 0. Entries not found there are skipped without notice.
-                        index = (short)myMethod.SeacrchIndex(cnt.Substring(0, 6), Amps.obj_dict.Obj_dgv, 0);
+                        index = (short)myMethod.SearchIndex(cnt.Substring(0, 6), Amps.obj_dict.Obj_dgv, 0);
                         if (index != -1)
                         {
                             // PDO groups are matched by their Chinese Name and added with the
@@ -254,12 +254,12 @@ namespace ComTest
             }
             // Custom groups are checked last, so a custom group whose name matches a fixed group
             // replaces it in the panel.
-            for (int i = 0; i < costom_count; i++)
+            for (int i = 0; i < custom_count; i++)
             {
-                if (e.Node.Text == costom_con[i].Name)
+                if (e.Node.Text == custom_con[i].Name)
                 {
                     para_gb.Controls.Clear();
-                    para_gb.Controls.Add(costom_con[i]);
+                    para_gb.Controls.Add(custom_con[i]);
                 }
             }
 
@@ -268,23 +268,23 @@ namespace ComTest
         private void 添加ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             addObj_form form = new addObj_form();
-            form.name_tb.Text = recoredCon.Name;
+            form.name_tb.Text = recordCon.Name;
             form.ShowDialog();
         }
 
         private void 删除ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // recordDgvIndex is -1 when no row is recorded, so nothing is removed.
-            if (recoredCon.base_dgv.RowCount > 0)
+            if (recordCon.base_dgv.RowCount > 0)
             {
                 if (recordDgvIndex > -1)
                 {
-                    recoredCon.base_dgv.Rows.RemoveAt(recordDgvIndex);
+                    recordCon.base_dgv.Rows.RemoveAt(recordDgvIndex);
                     //重新排序
-                    int curIndex = recoredCon.base_dgv.RowCount;
+                    int curIndex = recordCon.base_dgv.RowCount;
                     for (int i = recordDgvIndex; i < curIndex; i++)
                     {
-                        recoredCon.base_dgv[0, i].Value = i + 1;
+                        recordCon.base_dgv[0, i].Value = i + 1;
                     }
                 }
             }
@@ -311,9 +311,9 @@ namespace ComTest
                     {
                         tv_cms.Show(MousePosition.X, MousePosition.Y);
                     }
-                    for (int i = 0; i < costom_count; i++)
+                    for (int i = 0; i < custom_count; i++)
                     {
-                        if (tn.Text == costom_con[i].Name)
+                        if (tn.Text == custom_con[i].Name)
                         {
                             tv_cms.Show(MousePosition.X, MousePosition.Y);
                         }
@@ -324,9 +324,9 @@ namespace ComTest
 
         private void 新建自定义组ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // recoredCon is set to null before the dialog opens, which is how this differs from
+            // recordCon is set to null before the dialog opens, which is how this differs from
             // the Add item that passes a group name.
-            recoredCon = null;
+            recordCon = null;
             addObj_form form = new addObj_form();
             form.ShowDialog();
 
@@ -343,29 +343,29 @@ namespace ComTest
             if (para_tv.SelectedNode.Text != name)
             {
                 int index, cnt;
-                for (index = 0; index < costom_count; index++)
+                for (index = 0; index < custom_count; index++)
                 {
-                    if (para_tv.SelectedNode.Text == costom_con[index].Name)
+                    if (para_tv.SelectedNode.Text == custom_con[index].Name)
                     {
                         para_tv.SelectedNode.Remove();
                         break;
                     }
                 }
                 //移动指针
-                for (cnt = index; cnt < costom_count; cnt++)
+                for (cnt = index; cnt < custom_count; cnt++)
                 {
-                    if (cnt == costom_count - 1)
+                    if (cnt == custom_count - 1)
                     {
-                        costom_con[cnt] = null;
+                        custom_con[cnt] = null;
                     }
                     else
                     {
-                        costom_con[cnt] = costom_con[cnt + 1];
+                        custom_con[cnt] = custom_con[cnt + 1];
                     }
                 }
-                --costom_count;
+                --custom_count;
                 para_gb.Controls.Clear();
-                para_gb.Controls.Add(costom_con[index]);
+                para_gb.Controls.Add(custom_con[index]);
             }
         }
 
@@ -384,7 +384,7 @@ namespace ComTest
             // children from the start. Custom groups pass false and take neither a row nor a tree
             // slot.
             NodeCnt = 0;
-            baceCnt = 0;
+            baseCnt = 0;
             reLoad(base_con, true);
             reLoad(position_con, true);
             reLoad(velocity_con, true);
@@ -396,9 +396,9 @@ namespace ComTest
             reLoad(pulse_con, true);
             reLoad(tpdo_con, true);
             reLoad(rpdo_con, true);
-            for (int i = 0; i < costom_count; i++)
+            for (int i = 0; i < custom_count; i++)
             {
-                reLoad(costom_con[i], false);
+                reLoad(custom_con[i], false);
             }
         }
         private void reLoad(Base_control base_c, bool nodeName)
@@ -416,8 +416,8 @@ namespace ComTest
                 {
                     // Renames the control as well as its tree node, because NodeMouseClick and the
                     // menus find a control by comparing node text with control Name.
-                    base_c.Name = NodeName[baceCnt, shift];
-                    para_tv.Nodes[0].Nodes[0].Nodes[NodeCnt].Text = NodeName[baceCnt, shift];
+                    base_c.Name = NodeName[baseCnt, shift];
+                    para_tv.Nodes[0].Nodes[0].Nodes[NodeCnt].Text = NodeName[baseCnt, shift];
                     // NodeCnt only advances for non-null controls, because tree children exist
                     // only for loaded groups. Tree child n is the n-th non-null control in the
                     // call order of SwLangUpdataObj, which must match the order the nodes were
@@ -429,7 +429,7 @@ namespace ComTest
                     // Column 1 of a row holds the key looked up in Obj_dgv column 0. Columns 3 and
                     // 8 are refilled from Obj_dgv columns 12 and 13, so those must already hold
                     // the current language's text.
-                    int index = myMethod.SeacrchIndex(((string)base_c.base_dgv[1, i].Value), Amps.obj_dict.Obj_dgv, 0);
+                    int index = myMethod.SearchIndex(((string)base_c.base_dgv[1, i].Value), Amps.obj_dict.Obj_dgv, 0);
                     base_c.base_dgv[3, i].Value = Amps.obj_dict.Obj_dgv[12, index].Value;
                     base_c.base_dgv[8, i].Value = Amps.obj_dict.Obj_dgv[13, index].Value;
 
@@ -438,7 +438,7 @@ namespace ComTest
             // Runs even when base_c is null, so each fixed control keeps its own NodeName row:
             // SwLangUpdataObj calls them in a set order, and row k names the k-th call. For
             // example, a null velocity_con still uses row 2, so current_con reads row 3.
-            baceCnt++;
+            baseCnt++;
         }
     }
 }

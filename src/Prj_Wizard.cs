@@ -312,12 +312,12 @@ namespace ComTest
             Amps.para_form.pulse_con = null;
             Amps.para_form.tpdo_con = null;
             Amps.para_form.rpdo_con = null;
-            Amps.para_form.costom_count = 0;
-            // costom_con must have at least ten slots. This matches the cap of ten custom nodes
+            Amps.para_form.custom_count = 0;
+            // custom_con must have at least ten slots. This matches the cap of ten custom nodes
             // when reading a project.
             for (int i = 0; i < 10; i++)
             {
-                Amps.para_form.costom_con[i] = null;
+                Amps.para_form.custom_con[i] = null;
             }
             // This clears the old controls before new ones are added, so a second run doesn't
             // stack them.
@@ -619,10 +619,10 @@ namespace ComTest
             Amps.para_form.pulse_con = null;
             Amps.para_form.tpdo_con = null;
             Amps.para_form.rpdo_con = null;
-            Amps.para_form.costom_count = 0;
+            Amps.para_form.custom_count = 0;
             for (int i = 0; i < 10; i++)
             {
-                Amps.para_form.costom_con[i] = null;
+                Amps.para_form.custom_con[i] = null;
             }
             Amps.para_form.para_gb.Controls.Clear();
 
@@ -649,9 +649,9 @@ namespace ComTest
                         // "[C:Group1]" becomes "Group1".
                         objStrID = line.Remove(0, 3);
                         objStrID = objStrID.Replace("]", "");
-                        // costom_con holds ten slots. An eleventh custom header ends the whole
+                        // custom_con holds ten slots. An eleventh custom header ends the whole
                         // read with break, so every line after it is ignored.
-                        if (Amps.para_form.costom_count >= 10) break;
+                        if (Amps.para_form.custom_count >= 10) break;
                         TreeNode node1 = new TreeNode();
                         node1.Text = objStrID;
                         node1.ImageIndex = 1;
@@ -660,12 +660,12 @@ namespace ComTest
                         Amps.para_form.para_tv.ExpandAll();
                         // The new custom control becomes the target for the data lines that
                         // follow.
-                        Amps.para_form.costom_con[Amps.para_form.costom_count] = new Base_control();
-                        Amps.para_form.costom_con[Amps.para_form.costom_count].Name = objStrID;
-                        Amps.para_form.costom_con[Amps.para_form.costom_count].Show();
-                        Amps.para_form.costom_con[Amps.para_form.costom_count].Dock = DockStyle.Fill;
-                        base_con = Amps.para_form.costom_con[Amps.para_form.costom_count];
-                        Amps.para_form.costom_count++;
+                        Amps.para_form.custom_con[Amps.para_form.custom_count] = new Base_control();
+                        Amps.para_form.custom_con[Amps.para_form.custom_count].Name = objStrID;
+                        Amps.para_form.custom_con[Amps.para_form.custom_count].Show();
+                        Amps.para_form.custom_con[Amps.para_form.custom_count].Dock = DockStyle.Fill;
+                        base_con = Amps.para_form.custom_con[Amps.para_form.custom_count];
+                        Amps.para_form.custom_count++;
                         continue;
                     }
                     int fiv = line.IndexOf("]");
@@ -945,7 +945,7 @@ namespace ComTest
                     // The object is searched in column 0 of the loaded dictionary grid. -1 means
                     // the family's dictionary lacks it, and the line is dropped without a message.
                     // This is why the dictionary must be loaded before rPrjPara runs.
-                    index = myMethod.SeacrchIndex(datas[1], Amps.obj_dict.Obj_dgv, 0);
+                    index = myMethod.SearchIndex(datas[1], Amps.obj_dict.Obj_dgv, 0);
                     // Only rows found in the dictionary are added. The PDO check below compares
                     // the control itself, since its name is the node text in the active language.
                     if (index != -1)

@@ -41,12 +41,12 @@ namespace ComTest
                             writeRows(sw, fixedCons[i]);
                         }
                     }
-                    for (int i = 0; i < para.costom_count; i++)
+                    for (int i = 0; i < para.custom_count; i++)
                     {
-                        if (para.costom_con[i] != null)
+                        if (para.custom_con[i] != null)
                         {
-                            sw.WriteLine("[C:" + para.costom_con[i].Name + "]");
-                            writeRows(sw, para.costom_con[i]);
+                            sw.WriteLine("[C:" + para.custom_con[i].Name + "]");
+                            writeRows(sw, para.custom_con[i]);
                         }
                     }
                 }

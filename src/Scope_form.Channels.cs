@@ -26,11 +26,11 @@ namespace ComTest
                     // rather than from live device data.
                     if (Main.amps.myUartData.scopeImportFlag)
                     {
-                        Cal = getUintScale(ch2_unit_cbb, Main.amps.myUartData.imWaveObj);
+                        Cal = getUnitScale(ch2_unit_cbb, Main.amps.myUartData.imWaveObj);
                     }
                     else
                     {
-                        Cal = getUintScale(ch2_unit_cbb, null);
+                        Cal = getUnitScale(ch2_unit_cbb, null);
                     }
 
                     if (Yss2 != null && Ys2 != null)
@@ -62,11 +62,11 @@ namespace ComTest
                     double Cal;
                     if (Main.amps.myUartData.scopeImportFlag)
                     {
-                        Cal = getUintScale(ch3_unit_cbb, Main.amps.myUartData.imWaveObj);
+                        Cal = getUnitScale(ch3_unit_cbb, Main.amps.myUartData.imWaveObj);
                     }
                     else
                     {
-                        Cal = getUintScale(ch3_unit_cbb, null);
+                        Cal = getUnitScale(ch3_unit_cbb, null);
                     }
 
                     if (Yss3 != null && Ys3 != null)
@@ -96,11 +96,11 @@ namespace ComTest
                     double Cal;
                     if (Main.amps.myUartData.scopeImportFlag)
                     {
-                        Cal = getUintScale(ch4_unit_cbb, Main.amps.myUartData.imWaveObj);
+                        Cal = getUnitScale(ch4_unit_cbb, Main.amps.myUartData.imWaveObj);
                     }
                     else
                     {
-                        Cal = getUintScale(ch4_unit_cbb, null);
+                        Cal = getUnitScale(ch4_unit_cbb, null);
                     }
 
                     if (Yss4 != null && Ys4 != null)
@@ -384,7 +384,7 @@ namespace ComTest
                             str = "ms";
                         }
 
-                        s_uint_lb.Text = c.ToString("F2") + str;
+                        s_unit_lb.Text = c.ToString("F2") + str;
                         smp_c_tb.Text = ss[1];
                     }
                     //读取首项数据,存入数组
@@ -457,14 +457,14 @@ namespace ComTest
                                 // shorter than 6 characters throws here and lands in the
                                 // corrupted-data message.
                                 string objStr = ss[1].Substring(0, 6);
-                                index = myMethod.SeacrchIndex(objStr, Amps.obj_dict.Obj_dgv, 0);
+                                index = myMethod.SearchIndex(objStr, Amps.obj_dict.Obj_dgv, 0);
                                 if (index == -1)
                                 {
                                     obj_cbb.SelectedValue = "-1";
                                 }
                                 else
                                 {
-                                    bs.Insert(1, new myUint((string)Amps.obj_dict.Obj_dgv[12, index].Value, index.ToString()));
+                                    bs.Insert(1, new myUnit((string)Amps.obj_dict.Obj_dgv[12, index].Value, index.ToString()));
                                     obj_cbb.SelectedValue = index.ToString();
                                 }
                             }
@@ -479,10 +479,10 @@ namespace ComTest
                     double[] Yssss4 = new double[4096];
 
                     //读取数据
-                    double rate1 = getUintScale(ch1_unit_cbb, Main.amps.myUartData.imWaveObj);
-                    double rate2 = getUintScale(ch2_unit_cbb, Main.amps.myUartData.imWaveObj);
-                    double rate3 = getUintScale(ch3_unit_cbb, Main.amps.myUartData.imWaveObj);
-                    double rate4 = getUintScale(ch4_unit_cbb, Main.amps.myUartData.imWaveObj);
+                    double rate1 = getUnitScale(ch1_unit_cbb, Main.amps.myUartData.imWaveObj);
+                    double rate2 = getUnitScale(ch2_unit_cbb, Main.amps.myUartData.imWaveObj);
+                    double rate3 = getUnitScale(ch3_unit_cbb, Main.amps.myUartData.imWaveObj);
+                    double rate4 = getUnitScale(ch4_unit_cbb, Main.amps.myUartData.imWaveObj);
 
                     int j;
                     // On exit, j is the number of rows actually read, which sizes the arrays
@@ -733,7 +733,7 @@ namespace ComTest
                         scale_unit = ch2_unit_cbb;
                         ws0 = ch2_select_cb;
                         ws1 = ch1_select_cb;
-                        unitS = Ch2UintBs;
+                        unitS = Ch2UnitBs;
                         objOffset = 3;
                         break;
                     case 3:
@@ -741,7 +741,7 @@ namespace ComTest
                         scale_unit = ch3_unit_cbb;
                         ws0 = ch3_select_cb;
                         ws1 = ch4_select_cb;
-                        unitS = Ch3UintBs;
+                        unitS = Ch3UnitBs;
                         objOffset = 3;
                         break;
                     case 4:
@@ -749,7 +749,7 @@ namespace ComTest
                         scale_unit = ch4_unit_cbb;
                         ws0 = ch4_select_cb;
                         ws1 = ch3_select_cb;
-                        unitS = Ch4UintBs;
+                        unitS = Ch4UnitBs;
                         objOffset = 2;
                         break;
                     default:
@@ -757,7 +757,7 @@ namespace ComTest
                         scale_unit = ch1_unit_cbb;
                         ws0 = ch1_select_cb;
                         ws1 = ch2_select_cb;
-                        unitS = Ch1UintBs;
+                        unitS = Ch1UnitBs;
                         objOffset = 4;
                         break;
                 }
@@ -832,14 +832,14 @@ namespace ComTest
                 }
 
 
-                int i = myMethod.SeacrchIndex(s_index, Amps.obj_dict.Obj_dgv, 0);
+                int i = myMethod.SearchIndex(s_index, Amps.obj_dict.Obj_dgv, 0);
 
                 // The unit list is cleared before the search, so a selected object missing from
                 // column 0 leaves the channel with no units.
                 unitS.Clear();
                 if (i == -1)
                     return;
-                foreach (myUint item in (System.Collections.ArrayList)((DataGridViewComboBoxCell)Amps.obj_dict.Obj_dgv[9, i]).DataSource)//填充单位列表
+                foreach (myUnit item in (System.Collections.ArrayList)((DataGridViewComboBoxCell)Amps.obj_dict.Obj_dgv[9, i]).DataSource)//填充单位列表
                 {
                     unitS.Add(item);
                 }

@@ -90,7 +90,7 @@ namespace ComTest
             compare_cbb = new System.Windows.Forms.ComboBox();
             trg_edge_lb = new System.Windows.Forms.Label();
             trg_edge_cbb = new System.Windows.Forms.ComboBox();
-            trg_uint_cbb = new System.Windows.Forms.ComboBox();
+            trg_unit_cbb = new System.Windows.Forms.ComboBox();
             trg_level_lb = new System.Windows.Forms.Label();
             trg_level_tb = new myTextBox();
             trg_bt = new System.Windows.Forms.Button();
@@ -101,7 +101,7 @@ namespace ComTest
             smp_t_tb = new myTextBox();
             smp_t_lb = new System.Windows.Forms.Label();
             smp_offset_tb = new myTextBox();
-            s_uint_lb = new System.Windows.Forms.Label();
+            s_unit_lb = new System.Windows.Forms.Label();
             smp_c_tb = new myTextBox();
             cursor_tt = new System.Windows.Forms.ToolTip(components);
             exSaveDlg = new System.Windows.Forms.SaveFileDialog();
@@ -1012,7 +1012,7 @@ namespace ComTest
             smp_gb.Controls.Add(compare_cbb);
             smp_gb.Controls.Add(trg_edge_lb);
             smp_gb.Controls.Add(trg_edge_cbb);
-            smp_gb.Controls.Add(trg_uint_cbb);
+            smp_gb.Controls.Add(trg_unit_cbb);
             smp_gb.Controls.Add(trg_level_lb);
             smp_gb.Controls.Add(trg_level_tb);
             smp_gb.Controls.Add(trg_bt);
@@ -1023,7 +1023,7 @@ namespace ComTest
             smp_gb.Controls.Add(smp_t_tb);
             smp_gb.Controls.Add(smp_t_lb);
             smp_gb.Controls.Add(smp_offset_tb);
-            smp_gb.Controls.Add(s_uint_lb);
+            smp_gb.Controls.Add(s_unit_lb);
             smp_gb.Controls.Add(smp_c_tb);
             smp_gb.Location = new System.Drawing.Point(0, 10);
             smp_gb.Name = "smp_gb";
@@ -1082,14 +1082,14 @@ namespace ComTest
             trg_edge_cbb.TabIndex = 4;
             trg_edge_cbb.SelectedIndexChanged += trg_edge_cbb_SelectedIndexChanged;
             // 
-            // trg_uint_cbb
+            // trg_unit_cbb
             // 
-            trg_uint_cbb.Font = new System.Drawing.Font("Microsoft YaHei UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
-            trg_uint_cbb.FormattingEnabled = true;
-            trg_uint_cbb.Location = new System.Drawing.Point(276, 114);
-            trg_uint_cbb.Name = "trg_uint_cbb";
-            trg_uint_cbb.Size = new System.Drawing.Size(74, 28);
-            trg_uint_cbb.TabIndex = 12;
+            trg_unit_cbb.Font = new System.Drawing.Font("Microsoft YaHei UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            trg_unit_cbb.FormattingEnabled = true;
+            trg_unit_cbb.Location = new System.Drawing.Point(276, 114);
+            trg_unit_cbb.Name = "trg_unit_cbb";
+            trg_unit_cbb.Size = new System.Drawing.Size(74, 28);
+            trg_unit_cbb.TabIndex = 12;
             // 
             // trg_level_lb
             // 
@@ -1191,14 +1191,14 @@ namespace ComTest
             cursor_tt.SetToolTip(smp_offset_tb, "100");
             smp_offset_tb.KeyPress += smp_offset_tb_KeyPress;
             // 
-            // s_uint_lb
+            // s_unit_lb
             // 
-            s_uint_lb.AutoSize = true;
-            s_uint_lb.Location = new System.Drawing.Point(120, 23);
-            s_uint_lb.Name = "s_uint_lb";
-            s_uint_lb.Size = new System.Drawing.Size(56, 20);
-            s_uint_lb.TabIndex = 2;
-            s_uint_lb.Text = "62.5us";
+            s_unit_lb.AutoSize = true;
+            s_unit_lb.Location = new System.Drawing.Point(120, 23);
+            s_unit_lb.Name = "s_unit_lb";
+            s_unit_lb.Size = new System.Drawing.Size(56, 20);
+            s_unit_lb.TabIndex = 2;
+            s_unit_lb.Text = "62.5us";
             // 
             // smp_c_tb
             // 
@@ -1345,7 +1345,7 @@ namespace ComTest
         private System.Windows.Forms.Label label25;
         private System.Windows.Forms.ComboBox trg_edge_cbb;
         private System.Windows.Forms.Label trg_edge_lb;
-        private System.Windows.Forms.ComboBox trg_uint_cbb;
+        private System.Windows.Forms.ComboBox trg_unit_cbb;
         private System.Windows.Forms.Label trg_level_lb;
         private myTextBox trg_level_tb;
         private System.Windows.Forms.Button trg_bt;
@@ -1356,7 +1356,7 @@ namespace ComTest
         private myTextBox smp_t_tb;
         private System.Windows.Forms.Label smp_t_lb;
         private myTextBox smp_offset_tb;
-        private System.Windows.Forms.Label s_uint_lb;
+        private System.Windows.Forms.Label s_unit_lb;
         private myTextBox smp_c_tb;
         private System.Windows.Forms.GroupBox smp_gb;
         private System.Windows.Forms.GroupBox cursor_gb;

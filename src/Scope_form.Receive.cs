@@ -34,7 +34,7 @@ namespace ComTest
                         unit = "ms";
                     }
                     if (status)
-                        BeginInvoke(new lbTextDel(myMethod.setTbText), new object[] { s_uint_lb, result.ToString("F2") + unit });
+                        BeginInvoke(new lbTextDel(myMethod.setTbText), new object[] { s_unit_lb, result.ToString("F2") + unit });
                     break;
                 case 1:              //第一路偏移量
                     BeginInvoke(new tbTextDel(myMethod.setTb2Text), new object[] { smp_offset_tb, rece_str });
@@ -43,7 +43,7 @@ namespace ComTest
                     BeginInvoke(new tbTextDel(myMethod.setTb2Text), new object[] { smp_c_tb, rece_str });
                     break;
                 case 3:              //触发阈值
-                    BeginInvoke(new tbTextDel2(myMethod.setTb3Text), new object[] { trg_level_tb, trg_uint_cbb, rece_str });
+                    BeginInvoke(new tbTextDel2(myMethod.setTb3Text), new object[] { trg_level_tb, trg_unit_cbb, rece_str });
                     break;
                 case 4:              //触发方式
                     // Byte 1 of the trigger mode is handled by setTrgLevel on the UI thread.
@@ -83,7 +83,7 @@ namespace ComTest
                         {
                             // If ch2 is already selected and its list holds this object, ch2 keeps
                             // it and ch1 is turned off. Otherwise the object goes to ch1.
-                            foreach (myUint line in Ch2Bs)                                                 //搜索各个track
+                            foreach (myUnit line in Ch2Bs)                                                 //搜索各个track
                             {
                                 rece_dec = Convert.ToInt32(line.ToString());
                                 if (rece_dec != -1)
@@ -127,7 +127,7 @@ namespace ComTest
                         status = true;
                         if ((bool)Invoke(new getCbStateDel(myMethod.getCbState), new object[] { ch4_select_cb }))    //ch4Select被点击
                         {
-                            foreach (myUint line in Ch4Bs)                                                 //搜索各个track
+                            foreach (myUnit line in Ch4Bs)                                                 //搜索各个track
                             {
                                 rece_dec = Convert.ToInt32(line.ToString());
                                 if (rece_dec != -1)
@@ -213,7 +213,7 @@ namespace ComTest
                 int col;
                 string strIndex;
                 //搜索cbb的所有track
-                foreach(myUint line in bs)
+                foreach(myUnit line in bs)
                 {
                     col = Convert.ToInt32(line.ToString());
                     // A list entry of -1 stands for "no object" and matches the string "0".
@@ -228,11 +228,11 @@ namespace ComTest
                     }
                 }
                 //在cbb中未找到该track，则新建
-                col = myMethod.SeacrchIndex(rece_str.Substring(0,6), Amps.obj_dict.Obj_dgv,0);
+                col = myMethod.SearchIndex(rece_str.Substring(0,6), Amps.obj_dict.Obj_dgv,0);
                 if (col == -1)
                     Invoke(new funCbbDel(myMethod.cbbSelValue), new object[] { cbb, "-1" });
                 else
-                    Invoke(new cbbBdSelDel(myMethod.cbbBindingIndex), new object[] { cbb,col.ToString(),bs,new myUint((string)Amps.obj_dict.Obj_dgv[12, col].Value, col.ToString()) });
+                    Invoke(new cbbBdSelDel(myMethod.cbbBindingIndex), new object[] { cbb,col.ToString(),bs,new myUnit((string)Amps.obj_dict.Obj_dgv[12, col].Value, col.ToString()) });
 
             }
             catch(Exception) { }
@@ -313,27 +313,27 @@ namespace ComTest
             byte cb2len = getChLen(cb2rowindex, 2);
             byte cb3len = getChLen(cb3rowindex, 3);
             byte cb4len = getChLen(cb4rowindex, 4);
-            double cb1Uintsc, cb2Uintsc, cb3Uintsc, cb4Uintsc;
+            double cb1Unitsc, cb2Unitsc, cb3Unitsc, cb4Unitsc;
             int channelLen = cb1len + cb2len + cb3len + cb4len;
             //数据接收不完整
             if ((mUt.scopeDataCnt / c) != channelLen)
                 return;
-            cb1Uintsc = getUintScale(ch1_unit_cbb, null);
-            cb2Uintsc = getUintScale(ch2_unit_cbb, null);
-            cb3Uintsc = getUintScale(ch3_unit_cbb, null);
-            cb4Uintsc = getUintScale(ch4_unit_cbb, null);
+            cb1Unitsc = getUnitScale(ch1_unit_cbb, null);
+            cb2Unitsc = getUnitScale(ch2_unit_cbb, null);
+            cb3Unitsc = getUnitScale(ch3_unit_cbb, null);
+            cb4Unitsc = getUnitScale(ch4_unit_cbb, null);
             // Each sample is laid out as ch1, ch2, ch3, ch4, back to back. An unselected channel
             // has length 0, takes no bytes and decodes to 0.
             for (int i = 0; i < c; i++)
             {
                 Ys1[i] = getChData(mUt, cb1rowindex, i * channelLen, 0, cb1len);
-                Yss1[i] = Ys1[i] * cb1Uintsc;
+                Yss1[i] = Ys1[i] * cb1Unitsc;
                 Ys2[i] = getChData(mUt, cb2rowindex, i * channelLen, cb1len, cb1len + cb2len);
-                Yss2[i] = Ys2[i] * cb2Uintsc;
+                Yss2[i] = Ys2[i] * cb2Unitsc;
                 Ys3[i] = getChData(mUt, cb3rowindex, i * channelLen, cb1len + cb2len, cb1len + cb2len + cb3len);
-                Yss3[i] = Ys3[i] * cb3Uintsc;
+                Yss3[i] = Ys3[i] * cb3Unitsc;
                 Ys4[i] = getChData(mUt, cb4rowindex, i * channelLen, cb1len + cb2len + cb3len, channelLen);
-                Yss4[i] = Ys4[i] * cb4Uintsc;
+                Yss4[i] = Ys4[i] * cb4Unitsc;
             }
 
             //曲线绘制
@@ -414,7 +414,7 @@ namespace ComTest
             return chData;
         }
 
-        private double getUintScale(ComboBox cbb,string[] first_lib)
+        private double getUnitScale(ComboBox cbb,string[] first_lib)
         {
             string lib,searchResult;
             int start_index, end_index;
@@ -506,7 +506,7 @@ namespace ComTest
             return scale;
         }
 
-        private void calcAixsLimit(double yMin, double yMax, double scale, out double offset, out double axisMin, out double axisMax)
+        private void calcAxisLimit(double yMin, double yMax, double scale, out double offset, out double axisMin, out double axisMax)
         {
             // The axis spans 10 divisions centred on the middle of the data. For data 0..7.2 with
             // scale 2, the offset is 3.6 and the axis runs from -6.4 to 13.6.
@@ -566,7 +566,7 @@ namespace ComTest
             yMAX = y.Max();
             yMin = y.Min();
             scale = calcScale(yMin, yMAX);
-            calcAixsLimit(yMin, yMAX, scale, out offset, out axisMin, out axisMax);
+            calcAxisLimit(yMin, yMAX, scale, out offset, out axisMin, out axisMax);
             scope.Plot.SetAxisLimits(null, null, axisMin, axisMax, 0, yaxisindex);
             // A hidden channel is still added and scaled, only made invisible. Unchecking hide
             // later needs no redraw.

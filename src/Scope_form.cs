@@ -42,7 +42,7 @@ namespace ComTest
         public BindingSource recordBs;
         public ComboBox recordCbb;
         private BindingSource Ch1Bs = new BindingSource(), Ch2Bs = new BindingSource(), Ch3Bs = new BindingSource(), Ch4Bs = new BindingSource(), TrgBs = new BindingSource();
-        private BindingSource Ch1UintBs = new BindingSource(), Ch2UintBs = new BindingSource(), Ch3UintBs = new BindingSource(), Ch4UintBs = new BindingSource(), TrgUintBs = new BindingSource();
+        private BindingSource Ch1UnitBs = new BindingSource(), Ch2UnitBs = new BindingSource(), Ch3UnitBs = new BindingSource(), Ch4UnitBs = new BindingSource(), TrgUnitBs = new BindingSource();
 
         private delegate void cbStateDel(CheckBox cb, bool state);
         private delegate void funCbbDel(ComboBox cbb, string value);
@@ -53,7 +53,7 @@ namespace ComTest
         private delegate void setPbValueDel(ProgressBar pb, int value);
         private delegate void scopeDel(myUart mUt);
         private delegate void lbTextDel(Label lb, string text);
-        private delegate void cbbBdSelDel(ComboBox cbb, string value, BindingSource Bs, myUint mUt);
+        private delegate void cbbBdSelDel(ComboBox cbb, string value, BindingSource Bs, myUnit mUt);
 
         public Scope_form()
         {
@@ -62,11 +62,11 @@ namespace ComTest
             //对象下拉栏首项"无",值-1表示未选对象
             ComboBox[] objCbb = { ch1_obj_cbb, ch2_obj_cbb, ch3_obj_cbb, ch4_obj_cbb, trg_cbb };
             BindingSource[] objBs = { Ch1Bs, Ch2Bs, Ch3Bs, Ch4Bs, TrgBs };
-            ComboBox[] unitCbb = { ch1_unit_cbb, ch2_unit_cbb, ch3_unit_cbb, ch4_unit_cbb, trg_uint_cbb };
-            BindingSource[] unitBs = { Ch1UintBs, Ch2UintBs, Ch3UintBs, Ch4UintBs, TrgUintBs };
+            ComboBox[] unitCbb = { ch1_unit_cbb, ch2_unit_cbb, ch3_unit_cbb, ch4_unit_cbb, trg_unit_cbb };
+            BindingSource[] unitBs = { Ch1UnitBs, Ch2UnitBs, Ch3UnitBs, Ch4UnitBs, TrgUnitBs };
             for (int i = 0; i < objCbb.Length; i++)
             {
-                objBs[i].Add(new myUint(Amps.language == 0 ? "无" : "None", "-1"));
+                objBs[i].Add(new myUnit(Amps.language == 0 ? "无" : "None", "-1"));
                 objCbb[i].DataSource = objBs[i];
                 objCbb[i].DisplayMember = "DisplayText";
                 objCbb[i].ValueMember = "RealValue";
@@ -614,7 +614,7 @@ namespace ComTest
                         maxVal = Ys1Temp.Max();
                         minVal = Ys1Temp.Min();
                         scale = calcScale(minVal, maxVal);
-                        calcAixsLimit(minVal, maxVal, scale, out axisOffset, out axisMin, out axisMax);
+                        calcAxisLimit(minVal, maxVal, scale, out axisOffset, out axisMin, out axisMax);
                         scope.Plot.SetAxisLimits(yMin: axisMin, yMax: axisMax, yAxisIndex: 1);
                         //计算并显示放大倍数/Y偏移值/Y差值
                         calcScaleOption(ch1_scale_dud, scale);
@@ -623,7 +623,7 @@ namespace ComTest
                         maxVal = Ys2Temp.Max();
                         minVal = Ys2Temp.Min();
                         scale = calcScale(minVal, maxVal);
-                        calcAixsLimit(minVal, maxVal, scale, out axisOffset, out axisMin, out axisMax);
+                        calcAxisLimit(minVal, maxVal, scale, out axisOffset, out axisMin, out axisMax);
                         scope.Plot.SetAxisLimits(yMin: axisMin, yMax: axisMax, yAxisIndex: 2);
 
                         //计算并显示放大倍数/Y偏移值/Y差值
@@ -633,7 +633,7 @@ namespace ComTest
                         maxVal = Ys3Temp.Max();
                         minVal = Ys3Temp.Min();
                         scale = calcScale(minVal, maxVal);
-                        calcAixsLimit(minVal, maxVal, scale, out axisOffset, out axisMin, out axisMax);
+                        calcAxisLimit(minVal, maxVal, scale, out axisOffset, out axisMin, out axisMax);
                         scope.Plot.SetAxisLimits(yMin: axisMin, yMax: axisMax, yAxisIndex: 3);
 
                         //计算并显示放大倍数/Y偏移值/Y差值
@@ -643,7 +643,7 @@ namespace ComTest
                         maxVal = Ys4Temp.Max();
                         minVal = Ys4Temp.Min();
                         scale = calcScale(minVal, maxVal);
-                        calcAixsLimit(minVal, maxVal, scale, out axisOffset, out axisMin, out axisMax);
+                        calcAxisLimit(minVal, maxVal, scale, out axisOffset, out axisMin, out axisMax);
                         scope.Plot.SetAxisLimits(yMin: axisMin, yMax: axisMax, yAxisIndex: 4);
                         //计算并显示放大倍数/Y偏移值/Y差值
                         calcScaleOption(ch4_scale_dud, scale);
@@ -885,8 +885,8 @@ namespace ComTest
                 {
                     return;
                 }
-                si = myMethod.SeacrchIndex(addr, Amps.obj_dict.Obj_dgv, 0); //删除掩码
-                TrgUintBs.Clear();
+                si = myMethod.SearchIndex(addr, Amps.obj_dict.Obj_dgv, 0); //删除掩码
+                TrgUnitBs.Clear();
                 if (si == -1)
                 {
                     return;
@@ -895,15 +895,15 @@ namespace ComTest
                 Amps.trgDisplayType = (string)Amps.obj_dict.Obj_dgv[5, si].Value;
                 // Column 9 of that row holds the object's unit list. Each unit's RealValue is the
                 // conversion formula later used by trg_level_tb_KeyPress.
-                foreach (myUint u in (ArrayList)((DataGridViewComboBoxCell)Amps.obj_dict.Obj_dgv[9, si]).DataSource)
+                foreach (myUnit u in (ArrayList)((DataGridViewComboBoxCell)Amps.obj_dict.Obj_dgv[9, si]).DataSource)
                 { //读取解析计算公式  
-                    TrgUintBs.Add(u);
+                    TrgUnitBs.Add(u);
                 }
 
-                trg_uint_cbb.DataSource = TrgUintBs;
-                trg_uint_cbb.DisplayMember = "DisplayText";
-                trg_uint_cbb.ValueMember = "RealValue";
-                trg_uint_cbb.SelectedIndex = 0;
+                trg_unit_cbb.DataSource = TrgUnitBs;
+                trg_unit_cbb.DisplayMember = "DisplayText";
+                trg_unit_cbb.ValueMember = "RealValue";
+                trg_unit_cbb.SelectedIndex = 0;
             }
             catch (Exception ex)
             {
@@ -938,7 +938,7 @@ namespace ComTest
                     temp = temp / 1000;
                     str = "ms";
                 }
-                s_uint_lb.Text = temp.ToString("F2") + str;
+                s_unit_lb.Text = temp.ToString("F2") + str;
             }
         }
 
@@ -993,9 +993,9 @@ namespace ComTest
                     int idx;
                     int len;
 
-                    String formulatxt = (String)trg_uint_cbb.SelectedValue;
+                    String formulatxt = (String)trg_unit_cbb.SelectedValue;
 
-                    String uinttxt = trg_uint_cbb.Text;
+                    String unittxt = trg_unit_cbb.Text;
                     int jj;
                     // A '-' anywhere makes the value negative, but only the first character is
                     // removed. The sign is applied afterward as a two's-complement uint. Example:
@@ -1006,7 +1006,7 @@ namespace ComTest
                         valtb = valtb.Substring(1);
                     }
 
-                    if (uinttxt == "HEX")
+                    if (unittxt == "HEX")
                     {
                         // HEX input is limited to 8 digits so it fits in 32 bits.
                         if (valtb.Length > 8)
@@ -1019,7 +1019,7 @@ namespace ComTest
                             val = (uint)(-(long)(val));
                         }
                     }
-                    else if (uinttxt == "ASCII")
+                    else if (unittxt == "ASCII")
                     {
                         byte[] encasc;
 
@@ -1058,14 +1058,14 @@ namespace ComTest
                             return;
                         }
                         formulatxt = formulatxt.Replace("N", valtb);
-                        uinttxt = myMethod.calcFormula(formulatxt);
-                        idx = uinttxt.IndexOf('.');
+                        unittxt = myMethod.calcFormula(formulatxt);
+                        idx = unittxt.IndexOf('.');
                         if (idx != -1)
                         {
-                            uinttxt = uinttxt.Substring(0, idx);
+                            unittxt = unittxt.Substring(0, idx);
                         }
 
-                        val = Convert.ToUInt32(uinttxt, 10);
+                        val = Convert.ToUInt32(unittxt, 10);
                         if (m != -1)
                         {
                             val = (uint)(-(long)(val));
@@ -1107,7 +1107,7 @@ namespace ComTest
         }
 
 
-        private void processObjSeclt(Byte channel)                     //波形对象选择
+        private void processObjSelect(Byte channel)                     //波形对象选择
         {
             try
             {
@@ -1201,22 +1201,22 @@ namespace ComTest
         //示波器通道选择
         private void ch1_select_cb_CheckedChanged(object sender, EventArgs e)
         {
-            processObjSeclt(1);
+            processObjSelect(1);
         }
 
         private void ch2_select_cb_CheckedChanged(object sender, EventArgs e)
         {
-            processObjSeclt(2);
+            processObjSelect(2);
         }
 
         private void ch3_select_cb_CheckedChanged(object sender, EventArgs e)
         {
-            processObjSeclt(3);
+            processObjSelect(3);
         }
 
         private void ch4_select_cb_CheckedChanged(object sender, EventArgs e)
         {
-            processObjSeclt(4);
+            processObjSelect(4);
         }
 
         private void ch1_hide_cb_CheckedChanged(object sender, EventArgs e)
@@ -1265,11 +1265,11 @@ namespace ComTest
                     double scale;
                     if (Main.amps.myUartData.scopeImportFlag)
                     {
-                        scale = getUintScale(ch1_unit_cbb, Main.amps.myUartData.imWaveObj);
+                        scale = getUnitScale(ch1_unit_cbb, Main.amps.myUartData.imWaveObj);
                     }
                     else
                     {
-                        scale = getUintScale(ch1_unit_cbb, null);
+                        scale = getUnitScale(ch1_unit_cbb, null);
                     }
                     if (Yss1 != null && Ys1 != null)
                     {

@@ -16,7 +16,7 @@ namespace ComTest
 			get { return this.clockFrequency; }
 		}
 
-		public long PreviousTickOunt
+		public long PreviousTickCount
 		{
 			get { return this.previousTickCount; }
 		}

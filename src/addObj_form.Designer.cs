@@ -28,7 +28,7 @@ namespace ComTest
             this.Index = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.objName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.add_bt = new System.Windows.Forms.Button();
-            this.delete__bt = new System.Windows.Forms.Button();
+            this.delete_bt = new System.Windows.Forms.Button();
             this.add_dgv2 = new DataGridViewEx();
             this.Num2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Index2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -172,17 +172,17 @@ namespace ComTest
             this.add_bt.UseVisualStyleBackColor = false;
             this.add_bt.Click += new System.EventHandler(this.add_bt_Click);
             // 
-            // delete__bt
+            // delete_bt
             // 
-            this.delete__bt.BackColor = System.Drawing.SystemColors.ControlLight;
-            this.delete__bt.Font = new System.Drawing.Font("Microsoft YaHei UI", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
-            this.delete__bt.Location = new System.Drawing.Point(391, 290);
-            this.delete__bt.Name = "delete__bt";
-            this.delete__bt.Size = new System.Drawing.Size(94, 31);
-            this.delete__bt.TabIndex = 7;
-            this.delete__bt.Text = "<<";
-            this.delete__bt.UseVisualStyleBackColor = false;
-            this.delete__bt.Click += new System.EventHandler(this.delete__bt_Click);
+            this.delete_bt.BackColor = System.Drawing.SystemColors.ControlLight;
+            this.delete_bt.Font = new System.Drawing.Font("Microsoft YaHei UI", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.delete_bt.Location = new System.Drawing.Point(391, 290);
+            this.delete_bt.Name = "delete_bt";
+            this.delete_bt.Size = new System.Drawing.Size(94, 31);
+            this.delete_bt.TabIndex = 7;
+            this.delete_bt.Text = "<<";
+            this.delete_bt.UseVisualStyleBackColor = false;
+            this.delete_bt.Click += new System.EventHandler(this.delete_bt_Click);
             // 
             // add_dgv2
             // 
@@ -297,7 +297,7 @@ namespace ComTest
             this.Controls.Add(this.cancel_bt);
             this.Controls.Add(this.ensure_bt);
             this.Controls.Add(this.add_dgv2);
-            this.Controls.Add(this.delete__bt);
+            this.Controls.Add(this.delete_bt);
             this.Controls.Add(this.add_bt);
             this.Controls.Add(this.add_dgv);
             this.Controls.Add(this.search_bt2);
@@ -324,7 +324,7 @@ namespace ComTest
         private System.Windows.Forms.Button search_bt2;
         private DataGridViewEx add_dgv;
         private System.Windows.Forms.Button add_bt;
-        private System.Windows.Forms.Button delete__bt;
+        private System.Windows.Forms.Button delete_bt;
         private DataGridViewEx add_dgv2;
         private System.Windows.Forms.Button ensure_bt;
         private System.Windows.Forms.Button cancel_bt;

@@ -67,8 +67,8 @@ namespace ComTest
                 addObjDgv_Load();
                 // The existing contents are loaded only when a group is being edited and it
                 // already has rows.
-                if (Amps.para_form.recoredCon != null)
-                    if (Amps.para_form.recoredCon.base_dgv.RowCount > 0)
+                if (Amps.para_form.recordCon != null)
+                    if (Amps.para_form.recordCon.base_dgv.RowCount > 0)
                         nowObjDgv_Load();
             }
             catch (Exception ex)
@@ -98,13 +98,13 @@ namespace ComTest
         {
             int rowIndex, count;
             int num = 0;
-            count = Amps.para_form.recoredCon.base_dgv.RowCount;
+            count = Amps.para_form.recordCon.base_dgv.RowCount;
             for (int i = 0; i < count; i++)
             {
                 rowIndex = this.add_dgv2.Rows.Add();
                 this.add_dgv2[0, rowIndex].Value = ++num;
-                this.add_dgv2[1, rowIndex].Value = Amps.para_form.recoredCon.base_dgv[1, i].Value;
-                this.add_dgv2[2, rowIndex].Value = Amps.para_form.recoredCon.base_dgv[3, i].Value;
+                this.add_dgv2[1, rowIndex].Value = Amps.para_form.recordCon.base_dgv[1, i].Value;
+                this.add_dgv2[2, rowIndex].Value = Amps.para_form.recordCon.base_dgv[3, i].Value;
             }
             // Clearing the selection makes the first additions go to the end of the list rather
             // than after a row selected by default.
@@ -149,7 +149,7 @@ namespace ComTest
                         {
                             // A name already in add_dgv2 is not inserted again, so the group never
                             // holds duplicates.
-                            if (myMethod.SeacrchIndex((string)add_dgv[1, i].Value, add_dgv2, 1) == -1)
+                            if (myMethod.SearchIndex((string)add_dgv[1, i].Value, add_dgv2, 1) == -1)
                             {
                                 // Rows.Add returns the new last index, so rowIndex is the distance
                                 // from the insertion row to the end. The loop shifts rows down one
@@ -194,7 +194,7 @@ namespace ComTest
             }
         }
         //当公控件包含多个对象，删除todelete的单个对象
-        private void delete__bt_Click(object sender, EventArgs e)
+        private void delete_bt_Click(object sender, EventArgs e)
         {
             int sNum = add_dgv2.SelectedRows.Count;
             int i;
@@ -251,9 +251,9 @@ namespace ComTest
                     return;
                 }
 
-                // A null recoredCon means a new group is being created; otherwise the existing
+                // A null recordCon means a new group is being created; otherwise the existing
                 // group control is edited in place.
-                if (Amps.para_form.recoredCon == null)
+                if (Amps.para_form.recordCon == null)
                 {
                     int cou = Amps.para_form.para_tv.Nodes[0].Nodes[1].Nodes.Count;
                     for (i = 0; i < cou; i++)
@@ -271,8 +271,8 @@ namespace ComTest
                     }
                     if (flag)
                     {
-                        // costom_count indexes costom_con, so creation stops at 10 groups.
-                        if (Amps.para_form.costom_count < 10)
+                        // custom_count indexes custom_con, so creation stops at 10 groups.
+                        if (Amps.para_form.custom_count < 10)
                         {
                             TreeNode node = new TreeNode();
                             node.Text = name_tb.Text;
@@ -281,15 +281,15 @@ namespace ComTest
                             Amps.para_form.para_tv.Nodes[0].Nodes[1].Nodes.Add(node);
                             Amps.para_form.para_tv.ExpandAll();
 
-                            Amps.para_form.costom_con[Amps.para_form.costom_count] = new Base_control();
-                            Amps.para_form.costom_con[Amps.para_form.costom_count].Name = name_tb.Text;
-                            Amps.para_form.costom_con[Amps.para_form.costom_count].Show();
-                            Amps.para_form.costom_con[Amps.para_form.costom_count].Dock = DockStyle.Fill;
+                            Amps.para_form.custom_con[Amps.para_form.custom_count] = new Base_control();
+                            Amps.para_form.custom_con[Amps.para_form.custom_count].Name = name_tb.Text;
+                            Amps.para_form.custom_con[Amps.para_form.custom_count].Show();
+                            Amps.para_form.custom_con[Amps.para_form.custom_count].Dock = DockStyle.Fill;
                             // The new group's control replaces whatever para_gb was showing.
                             Amps.para_form.para_gb.Controls.Clear();
-                            Amps.para_form.para_gb.Controls.Add(Amps.para_form.costom_con[Amps.para_form.costom_count]);
-                            baseCon = Amps.para_form.costom_con[Amps.para_form.costom_count];
-                            Amps.para_form.costom_count++;
+                            Amps.para_form.para_gb.Controls.Add(Amps.para_form.custom_con[Amps.para_form.custom_count]);
+                            baseCon = Amps.para_form.custom_con[Amps.para_form.custom_count];
+                            Amps.para_form.custom_count++;
                         }
                         else
                         {
@@ -302,7 +302,7 @@ namespace ComTest
                     }
                 }
                 else
-                    baseCon = Amps.para_form.recoredCon;
+                    baseCon = Amps.para_form.recordCon;
                 if (flag)
                 {
                     // The group's grid is emptied and rebuilt entirely from add_dgv2, so its order
@@ -319,9 +319,9 @@ namespace ComTest
                             name = (string)add_dgv2[1, i].Value;
                             // A name already added to base_dgv is skipped, so duplicates in the
                             // list do not duplicate rows.
-                            if (myMethod.SeacrchIndex(name, baseCon.base_dgv, 1) == -1)
+                            if (myMethod.SearchIndex(name, baseCon.base_dgv, 1) == -1)
                             {
-                                index = myMethod.SeacrchIndex(name, Amps.obj_dict.Obj_dgv, 0);
+                                index = myMethod.SearchIndex(name, Amps.obj_dict.Obj_dgv, 0);
                                 // A name not found in column 0 of Obj_dgv is silently left out of
                                 // the group.
                                 if (index != -1)
@@ -362,7 +362,7 @@ namespace ComTest
                         }
                     }
                 }
-                if (myMethod.SeacrchIndex((string)add_dgv[1, e.RowIndex].Value, add_dgv2, 1) == -1)
+                if (myMethod.SearchIndex((string)add_dgv[1, e.RowIndex].Value, add_dgv2, 1) == -1)
                 {
                     rowIndex = add_dgv2.Rows.Add() - index;
                     for (; rowIndex > 1; rowIndex--)

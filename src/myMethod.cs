@@ -117,7 +117,7 @@ namespace ComTest
         /// <param name="dgv">对象dgv表</param>
         /// <param name="index_column">对应索引列号</param>
         /// <returns>-1=未查到对应对象</returns>
-        public static int SeacrchIndex(string index, DataGridViewEx dgv, int index_column)
+        public static int SearchIndex(string index, DataGridViewEx dgv, int index_column)
         {
             int tr_row = dgv.RowCount;
             string s;
@@ -296,7 +296,7 @@ namespace ComTest
                             displayStr = iniReadValue.Substring(0, dotIndex);
                             iniReadValue = iniReadValue.Substring(dotIndex + 1);
                             iniReadValue = Convert.ToUInt16(iniReadValue, 16).ToString();
-                            arrayList.Add(new myUint(displayStr, iniReadValue));
+                            arrayList.Add(new myUnit(displayStr, iniReadValue));
                         }
                     }
                 }
@@ -695,8 +695,8 @@ namespace ComTest
         /// <param name="r_formula">为公式，需进行字符替换</param>
         /// <param name="data_type">数据类型</param>
         /// <param name="dis">数据进制</param>
-        /// <param name="dis_uint">数据进制补充</param>
-        public static string readFormulaTrans(int data, string r_formula, string data_type, string dis, string dis_uint)
+        /// <param name="dis_unit">数据进制补充</param>
+        public static string readFormulaTrans(int data, string r_formula, string data_type, string dis, string dis_unit)
         {
             uint u32;
             UInt16 u16;
@@ -743,7 +743,7 @@ namespace ComTest
             {
                 case "d":
                 default:
-                    if (dis_uint == "HEX")
+                    if (dis_unit == "HEX")
                     {
                         if (dot != -1)
                         {
@@ -785,9 +785,9 @@ namespace ComTest
                         str = str.Substring(0, dot);
                     }
                     u32 = str.StartsWith("-") ? (uint)Convert.ToInt32(str, 10) : Convert.ToUInt32(str, 10);
-                    if (dis_uint == "HEX")
+                    if (dis_unit == "HEX")
                         str = Convert.ToString(u32, 16);
-                    else if (dis_uint == "ASCII")
+                    else if (dis_unit == "ASCII")
                     {
                         byte[] bytes = BitConverter.GetBytes(u32);
                         str = Encoding.ASCII.GetString(bytes);
@@ -1057,7 +1057,7 @@ namespace ComTest
         /// <param name="Bs"></param>
         /// <param name="mUt"></param>
 
-        public static void cbbBindingIndex(ComboBox cbb, string value,BindingSource Bs, myUint mUt)
+        public static void cbbBindingIndex(ComboBox cbb, string value,BindingSource Bs, myUnit mUt)
         {
             Bs.Insert(1, mUt);
             if (cbb.Focused == false)
@@ -1114,7 +1114,7 @@ namespace ComTest
                         }
                         else
                             readOnlyFlag = false;
-                        if (!ProcessUintCell(s, i, readOnlyFlag))
+                        if (!ProcessUnitCell(s, i, readOnlyFlag))
                         {
                             MessageBox.Show("0x" + result[0] + result[1] + "单位转换公式加载错误，请检查");
                         }
@@ -1147,9 +1147,9 @@ namespace ComTest
         /// <summary>
         /// 格式转换，需转换为jscript表达式
         /// </summary>
-        /// <param name="uints_str">原始格式</param>
+        /// <param name="units_str">原始格式</param>
         /// <param name="index">调用的行号</param>
-        private static bool ProcessUintCell(string uints_str, int index,bool read_only)
+        private static bool ProcessUnitCell(string units_str, int index,bool read_only)
         {
             int num_exist = 0;      //地址数量
             int left = 0;
@@ -1162,7 +1162,7 @@ namespace ComTest
 
             string content_id;
             string read_formula = "";       //读转换公式
-            string unit_uint = "";          //单位，数据类型
+            string unit_name = "";          //单位，数据类型
             string other_unit = "";
 
 
@@ -1175,24 +1175,24 @@ namespace ComTest
 
             ArrayList arrayList = new ArrayList();
 
-            string[] uints = uints_str.Split(new[] { "\r\n" }, StringSplitOptions.None);
-            foreach (string uint_str in uints)
+            string[] units = units_str.Split(new[] { "\r\n" }, StringSplitOptions.None);
+            foreach (string unit_str in units)
             {
-                if (uint_str == "")
+                if (unit_str == "")
                     continue;
-                left = uint_str.IndexOf('[');
-                right = uint_str.IndexOf(']');
+                left = unit_str.IndexOf('[');
+                right = unit_str.IndexOf(']');
 
                 if (left == -1 || right == -1 || right < left)   //判断括号完整性
                 {
                     return false;
                 }
-                int end = uint_str.Length;
+                int end = unit_str.Length;
 
-                first_num1 = uint_str.Substring(right + 1, end - right - 1);       //获取转换公式，放到jscript中解析
+                first_num1 = unit_str.Substring(right + 1, end - right - 1);       //获取转换公式，放到jscript中解析
 
                 //公式合法性检查
-                if (!UintValidityCheck(first_num1))
+                if (!UnitValidityCheck(first_num1))
                     return false;
                 //找出公式中可能存在的地址，加入首库数组
                 arr_i = 0;
@@ -1220,39 +1220,39 @@ namespace ComTest
                     }
                 } while (arr_left != -1);
 
-                int index_1 = uint_str.IndexOf(" ");
+                int index_1 = unit_str.IndexOf(" ");
                 if (index_1 == -1)                              //只存在单格式，无需运算
                 {
-                    unit_uint = uint_str.Substring((left + 1), (right - left - 1));
-                    if (unit_uint == "ASCII")
+                    unit_name = unit_str.Substring((left + 1), (right - left - 1));
+                    if (unit_name == "ASCII")
                         first_num1 += ".0";
-                    content_id = unit_uint + ";" + first_num1 + " " + first_num1;
-                    arrayList.Add(new myUint(unit_uint, content_id));
+                    content_id = unit_name + ";" + first_num1 + " " + first_num1;
+                    arrayList.Add(new myUnit(unit_name, content_id));
                     pair_flag = false;
                     if(arrayList.Count == 1)
                         first_last_formula = content_id;
                 }
                 else                                            //公式非空，可能存在双公式
                 {
-                    other_unit = uint_str.Substring((left + 1), (index_1 - left - 1));
-                    read_formula = uint_str.Substring((index_1 + 1), (right - index_1 - 1));
+                    other_unit = unit_str.Substring((left + 1), (index_1 - left - 1));
+                    read_formula = unit_str.Substring((index_1 + 1), (right - index_1 - 1));
 
                     if (!pair_flag)                             //第一次使用展示公式记录
                     {
                         if (other_unit == "DEC")    //展示数据记录
                         {
                             first_num2 = first_num1;
-                            unit_uint = read_formula;
+                            unit_name = read_formula;
                             dec_flag1 = true;
                             pair_flag = true;
                         }
                     }
                     else                                        //计算公式显示时
                     {
-                        if (other_unit == unit_uint && read_formula == "DEC") //单位匹配成功，且为默认制式
+                        if (other_unit == unit_name && read_formula == "DEC") //单位匹配成功，且为默认制式
                         {
-                            content_id = unit_uint + ";" + first_num2 + " " + first_num1;
-                            arrayList.Add(new myUint(unit_uint, content_id));
+                            content_id = unit_name + ";" + first_num2 + " " + first_num1;
+                            arrayList.Add(new myUnit(unit_name, content_id));
                             pair_flag = false;
                             if (arrayList.Count == 1)
                                 first_last_formula = content_id;
@@ -1262,20 +1262,20 @@ namespace ComTest
                             //非只读需求，放入双格式
                             if (read_only)
                             {
-                                content_id = unit_uint + ";" + first_num2 + " " + first_num2;
-                                arrayList.Add(new myUint(unit_uint, content_id));
+                                content_id = unit_name + ";" + first_num2 + " " + first_num2;
+                                arrayList.Add(new myUnit(unit_name, content_id));
                                 if (arrayList.Count == 1)
                                     first_last_formula = content_id;
-                                unit_uint = read_formula;
-                                content_id = unit_uint + ";" + first_num1 + " " + first_num1;
-                                arrayList.Add(new myUint(unit_uint, content_id));
+                                unit_name = read_formula;
+                                content_id = unit_name + ";" + first_num1 + " " + first_num1;
+                                arrayList.Add(new myUnit(unit_name, content_id));
                                 pair_flag = false;
                             }
                             //只读，但需优先读取默认格式
                             else if (other_unit == "DEC")
                             {
                                 first_num2 = first_num1;
-                                unit_uint = read_formula;       //暂存
+                                unit_name = read_formula;       //暂存
                                 dec_flag2 = true;
                                 pair_flag = true;
                             }
@@ -1286,9 +1286,9 @@ namespace ComTest
             //转化含DEC的公式，放置末尾
             if (dec_flag1 || dec_flag2)
             {
-                unit_uint = "DEC";
+                unit_name = "DEC";
                 content_id = "DEC;N*1 N*1";
-                arrayList.Add(new myUint(unit_uint, content_id));
+                arrayList.Add(new myUnit(unit_name, content_id));
                 if (arrayList.Count == 1)
                     first_last_formula = content_id;
             }
@@ -1300,7 +1300,7 @@ namespace ComTest
             return true;
         }
 
-        private static bool UintValidityCheck(string formula)
+        private static bool UnitValidityCheck(string formula)
         {
             int len = formula.Length;
             foreach (char letter in formula)
@@ -1346,7 +1346,7 @@ namespace ComTest
                     iniReadValue = ini.IniReadValue(field, i.ToString());
                     if (iniReadValue != "")
                     {
-                        to_dgv_row = SeacrchIndex(iniReadValue.Substring(0, 6), Amps.obj_dict.Obj_dgv, 0);
+                        to_dgv_row = SearchIndex(iniReadValue.Substring(0, 6), Amps.obj_dict.Obj_dgv, 0);
                         if (to_dgv_row != -1)
                         {
                             if(father_con == Amps.para_form.tpdo_con || father_con == Amps.para_form.rpdo_con)

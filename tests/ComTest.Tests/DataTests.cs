@@ -97,7 +97,7 @@ namespace ComTest.Tests
                 d.Obj_dgv.CurrentCell = d.Obj_dgv[0, 1];
                 string L(string name) => AppFixture.Field<Label>(d, name).Text;
                 Assert.Equal(new[] { "6081", "00", "Profile velocity", "Unsigned32", "RW" }, new[] { L("index_lb"), L("sub_lb"), L("variable_lb"), L("datatype_lb"), L("pro_lb") });
-                Assert.Equal(new[] { "rpm", "DEC" }, ((IEnumerable)((DataGridViewComboBoxCell)d.Obj_dgv[9, 1]).DataSource).Cast<myUint>().Select(u => u.DisplayText));
+                Assert.Equal(new[] { "rpm", "DEC" }, ((IEnumerable)((DataGridViewComboBoxCell)d.Obj_dgv[9, 1]).DataSource).Cast<myUnit>().Select(u => u.DisplayText));
                 d.Obj_dgv.CurrentCell = d.Obj_dgv[0, 0];
                 Assert.Equal("Bit 0 switch on\r\nbit 1 enable voltage", d.comment_tb.Text);
                 Assert.True(d.comment_tb.Height > 0);

@@ -143,7 +143,7 @@ namespace ComTest.Tests
         [Fact]
         public void ErrorCodeTabShowsTheDictionaryTextOf603F()
         {
-            int row = app.Ui(() => myMethod.SeacrchIndex("603F00", Amps.obj_dict.Obj_dgv, 0));
+            int row = app.Ui(() => myMethod.SearchIndex("603F00", Amps.obj_dict.Obj_dgv, 0));
             Assert.Equal(app.Ui(() => (string)Amps.obj_dict.Obj_dgv[13, row].Value), Text("errCode_tb"));
             Assert.StartsWith("Error codes (hex):\r\n0000 No error\r\n5510 Internal error", Text("errCode_tb"));
         }

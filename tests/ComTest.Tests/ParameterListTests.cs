@@ -29,14 +29,14 @@ namespace ComTest.Tests
             return c;
         });
 
-        static int Row(Base_control c, string obj) => myMethod.SeacrchIndex(obj, c.base_dgv, 1);
+        static int Row(Base_control c, string obj) => myMethod.SearchIndex(obj, c.base_dgv, 1);
         string Cell(Base_control c, int col, string obj) => app.Ui(() => c.base_dgv[col, Row(c, obj)].FormattedValue?.ToString());
 
         // Picks a unit from the row's unit list, as the drop-down does.
         static void Unit(Base_control c, string obj, string text)
         {
             var cell = (DataGridViewComboBoxCell)c.base_dgv[9, Row(c, obj)];
-            cell.Value = ((IList)cell.DataSource).Cast<myUint>().First(u => u.DisplayText == text).RealValue;
+            cell.Value = ((IList)cell.DataSource).Cast<myUnit>().First(u => u.DisplayText == text).RealValue;
         }
 
         // Types text into the set-value cell of the row and presses Enter.
@@ -104,7 +104,7 @@ namespace ComTest.Tests
         {
             string[] fixedNames = { "base_con", "position_con", "velocity_con", "current_con", "motor_con", "analog_con",
                 "mulpos_con", "mulvel_con", "pulse_con", "tpdo_con", "rpdo_con" };
-            var groups = fixedNames.Select(n => AppFixture.Field<Base_control>(Para, n)).Concat(Para.costom_con.Take(Para.costom_count));
+            var groups = fixedNames.Select(n => AppFixture.Field<Base_control>(Para, n)).Concat(Para.custom_con.Take(Para.custom_count));
             return string.Join("\n", groups.Where(c => c != null).Select(c => c.Name + ":" + string.Join(";",
                 c.base_dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + "," + r.Cells[6].Value + "," + r.Cells[9].FormattedValue))));
         });
@@ -185,19 +185,19 @@ namespace ComTest.Tests
         [Fact]
         public void CustomGroupIsCreatedPolledAndDeleted()
         {
-            int count = app.Ui(() => Para.costom_count);
+            int count = app.Ui(() => Para.custom_count);
             AddObjects("新建自定义组ToolStripMenuItem", "Job4", "60FF00", "604000");
             Assert.NotNull(CustomNode("Job4"));
-            Base_control c = app.Ui(() => Para.costom_con[count]);
+            Base_control c = app.Ui(() => Para.custom_con[count]);
             Assert.Equal("Job4", c.Name);
-            Assert.Equal(count + 1, app.Ui(() => Para.costom_count));
+            Assert.Equal(count + 1, app.Ui(() => Para.custom_count));
             Assert.Same(c, app.Ui(() => Para.para_gb.Controls[0]));
             uint control = app.Get("604000");
             AppFixture.Until(() => Cell(c, 7, "604000") == Convert.ToString(control, 16));
 
             DeleteCustom("Job4");
             Assert.Null(CustomNode("Job4"));
-            Assert.Equal(count, app.Ui(() => Para.costom_count));
+            Assert.Equal(count, app.Ui(() => Para.custom_count));
         }
 
         // The PDO groups' rows are coloured by PDO (PDO 1 of the shipped lists: all Azure), not row by row.
@@ -212,7 +212,7 @@ namespace ComTest.Tests
             Base_control v = Show(() => Para.velocity_con);
             app.Ui(() => { v.base_dgv[6, Row(v, "60FF00")].Value = "123"; Unit(v, "60FF00", "DEC"); });
             AddObjects("新建自定义组ToolStripMenuItem", "Job5", "60FF00", "606C00");
-            Base_control c = app.Ui(() => Para.costom_con[Para.costom_count - 1]);
+            Base_control c = app.Ui(() => Para.custom_con[Para.custom_count - 1]);
             app.Ui(() => c.base_dgv[6, Row(c, "60FF00")].Value = "7");
             string before = Groups();
 

@@ -113,14 +113,14 @@ namespace ComTest.Tests
                 foreach (string c in new[] { "set 230008 32", "set 230009 7", "set 23000A 200", "set 23000D 123", "set 23000B 2", "set 23000C 0x60410010" })
                     app.Drive(c);
                 Channels("0x60770010", "0", "0", "0", "0", "0x60640020");
-                AppFixture.Until(() => app.Ui(() => Text("smp_t_tb") == "32" && Text("s_uint_lb") == "2.00ms" && Text("smp_offset_tb") == "7"
+                AppFixture.Until(() => app.Ui(() => Text("smp_t_tb") == "32" && Text("s_unit_lb") == "2.00ms" && Text("smp_offset_tb") == "7"
                     && Text("smp_c_tb") == "200" && Text("trg_cbb") == "Statusword" && Text("trg_level_tb") == "7b"
                     && F<ComboBox>("trg_edge_cbb").SelectedIndex == 0 && F<ComboBox>("compare_cbb").SelectedIndex == 1
                     && Text("ch1_obj_cbb") == "Torque actual value" && F<CheckBox>("ch1_select_cb").Checked && !F<CheckBox>("ch2_select_cb").Checked
                     && Text("ch3_obj_cbb") == "Position actual value" && F<CheckBox>("ch3_select_cb").Checked));
                 app.Drive("set 230008 16");
                 app.Drive("set 23000C 0");
-                AppFixture.Until(() => app.Ui(() => Text("smp_t_tb") == "16" && Text("s_uint_lb") == "1.00ms" && Text("trg_cbb") == "None"));
+                AppFixture.Until(() => app.Ui(() => Text("smp_t_tb") == "16" && Text("s_unit_lb") == "1.00ms" && Text("trg_cbb") == "None"));
             }
             finally { Close(); }
         }
@@ -135,7 +135,7 @@ namespace ComTest.Tests
                 app.Drive("set 23000C 0");
                 AppFixture.Until(() => app.Ui(() => Text("ch1_obj_cbb") == "Velocity actual value" && Text("trg_cbb") == "None"));
                 foreach (var pick in new[] { ("ch1_obj_bt", "604100"), ("ch2_obj_bt", "607700"), ("trg_bt", "604100") })
-                    app.Ui(() => Pick(pick.Item1, myMethod.SeacrchIndex(pick.Item2, Amps.obj_dict.Obj_dgv, 0)));
+                    app.Ui(() => Pick(pick.Item1, myMethod.SearchIndex(pick.Item2, Amps.obj_dict.Obj_dgv, 0)));
                 Assert.Equal(0x60410010u, app.Get("230001"));
                 Assert.Equal(0x60770010u, app.Get("230002"));
                 Assert.Equal(0u, app.Get("230005"));
@@ -353,7 +353,7 @@ namespace ComTest.Tests
             try
             {
                 app.Do(() => myMethod.LoadObjDictionary(dat));
-                foreach (var (button, unit) in new[] { ("ch1_obj_bt", "ch1_unit_cbb"), ("trg_bt", "trg_uint_cbb") })
+                foreach (var (button, unit) in new[] { ("ch1_obj_bt", "ch1_unit_cbb"), ("trg_bt", "trg_unit_cbb") })
                 {
                     app.Ui(() => Pick(button, 0));
                     FocusOn(unit);
