@@ -921,7 +921,7 @@ namespace ComTest
                         // Converts the raw current into amps using the peak value read under
                         // 65100310, the inverse of home_i_tb_KeyPress. For example, a raw 2048
                         // with a peak of 50 gives 2048 * 50 / 10 / 2048 = 5.000.
-                        temp_value = temp_value * (double)temp_current / 10.0d / 2048.0d;
+                        temp_value = temp_value * temp_current / 10.0d / 2048.0d;
                         myMethod.setTb2Text(home_i_tb, temp_value.ToString("F3"));
                         break;
                     case 5:
@@ -1193,7 +1193,7 @@ namespace ComTest
                     // This is also sent when the checkbox changes programmatically, for example
                     // through changeCbState2 in HomeReceData, unless that helper suppresses the
                     // event.
-                    myMethod.UartSend("60990308", true, (uint)value, Main.amps.myUartData);
+                    myMethod.UartSend("60990308", true, value, Main.amps.myUartData);
                     Amps.UartSendState = 1;
                 }
             }
