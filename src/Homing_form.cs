@@ -925,14 +925,14 @@ namespace ComTest
                         myMethod.setTb2Text(home_i_tb, temp_value.ToString("F3"));
                         break;
                     case 5:
-                        int temp11size;
+                        int offset_mode;
                         if (rece_str == "1")
                         {
-                            temp11size = 1;
+                            offset_mode = 1;
                         }
                         else
                         {
-                            temp11size = 0;
+                            offset_mode = 0;
                         }
 
                         // This skips the update while the user has the list focused, so a periodic
@@ -941,7 +941,7 @@ namespace ComTest
                         // back to the drive.
                         if (home_o_m_cbb.Focused == false)
                         {
-                            home_o_m_cbb.SelectedIndex = temp11size;
+                            home_o_m_cbb.SelectedIndex = offset_mode;
                         }
 
                         break;
