@@ -55,7 +55,7 @@ namespace ComTest
         public Button dl_bt;
         private OpenFileDialog openBinDlg;
         public TextBox fw_tb;
-        private ComboBox fw_pach_cb;
+        private ComboBox fw_path_cbb;
         private System.Windows.Forms.Timer check_fw_tmr;
         private Label fw_per_bl;
         public ProgressBar fw_pb;
@@ -95,10 +95,10 @@ namespace ComTest
                 if (openBinDlg.ShowDialog() == DialogResult.OK)
                 {
                     szBinPath = openBinDlg.FileName;
-                    fw_pach_cb.Text = szBinPath;
-                    if (!fw_pach_cb.Items.Contains(szBinPath))
+                    fw_path_cbb.Text = szBinPath;
+                    if (!fw_path_cbb.Items.Contains(szBinPath))
                     {
-                        fw_pach_cb.Items.Add(szBinPath);
+                        fw_path_cbb.Items.Add(szBinPath);
                     }
                     dl_bt.Enabled = true;
                 }
@@ -153,7 +153,7 @@ namespace ComTest
             }
             dl_bt.Enabled = false;
             open_bin_bt.Enabled = false;
-            fw_pach_cb.Enabled = false;
+            fw_path_cbb.Enabled = false;
             // Set to 2 for the whole transfer; SendFirmware sets it back to 1 (0 with the port
             // closed) when it stops, on success or failure.
             UartSendState = 2;
@@ -541,7 +541,7 @@ namespace ComTest
             }            
             dl_bt.Enabled = true;
             open_bin_bt.Enabled = true;
-            fw_pach_cb.Enabled = true;
+            fw_path_cbb.Enabled = true;
         }
 
         /// <summary>
@@ -617,9 +617,9 @@ namespace ComTest
         /// <summary>
         /// Choosing an earlier entry from the history makes it the file the next download uses.
         /// </summary>
-        private void fw_pach_cb_SelectedIndexChanged(object sender, EventArgs e)
+        private void fw_path_cbb_SelectedIndexChanged(object sender, EventArgs e)
         {
-            szBinPath = fw_pach_cb.Text;
+            szBinPath = fw_path_cbb.Text;
         }
 
         /// <summary>
@@ -648,7 +648,7 @@ namespace ComTest
             this.fw_pb = new System.Windows.Forms.ProgressBar();
             this.openBinDlg = new System.Windows.Forms.OpenFileDialog();
             this.fw_tb = new System.Windows.Forms.TextBox();
-            this.fw_pach_cb = new System.Windows.Forms.ComboBox();
+            this.fw_path_cbb = new System.Windows.Forms.ComboBox();
             this.check_fw_tmr = new System.Windows.Forms.Timer(this.components);
             this.fw_per_bl = new System.Windows.Forms.Label();
             this.SuspendLayout();
@@ -697,15 +697,15 @@ namespace ComTest
             this.fw_tb.ScrollBars = System.Windows.Forms.ScrollBars.Both;
             this.fw_tb.Size = new System.Drawing.Size(854, 171);
             this.fw_tb.TabIndex = 54;
-            // fw_pach_cb
-            this.fw_pach_cb.Font = new System.Drawing.Font("Microsoft YaHei UI", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
-            this.fw_pach_cb.FormattingEnabled = true;
-            this.fw_pach_cb.ItemHeight = 23;
-            this.fw_pach_cb.Location = new System.Drawing.Point(122, 219);
-            this.fw_pach_cb.Name = "fw_pach_cb";
-            this.fw_pach_cb.Size = new System.Drawing.Size(744, 31);
-            this.fw_pach_cb.TabIndex = 55;
-            this.fw_pach_cb.SelectedIndexChanged += new System.EventHandler(this.fw_pach_cb_SelectedIndexChanged);
+            // fw_path_cbb
+            this.fw_path_cbb.Font = new System.Drawing.Font("Microsoft YaHei UI", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.fw_path_cbb.FormattingEnabled = true;
+            this.fw_path_cbb.ItemHeight = 23;
+            this.fw_path_cbb.Location = new System.Drawing.Point(122, 219);
+            this.fw_path_cbb.Name = "fw_path_cbb";
+            this.fw_path_cbb.Size = new System.Drawing.Size(744, 31);
+            this.fw_path_cbb.TabIndex = 55;
+            this.fw_path_cbb.SelectedIndexChanged += new System.EventHandler(this.fw_path_cbb_SelectedIndexChanged);
             // check_fw_tmr
             this.check_fw_tmr.Enabled = true;
             this.check_fw_tmr.Interval = 1;
@@ -723,7 +723,7 @@ namespace ComTest
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.ClientSize = new System.Drawing.Size(888, 319);
             this.Controls.Add(this.fw_per_bl);
-            this.Controls.Add(this.fw_pach_cb);
+            this.Controls.Add(this.fw_path_cbb);
             this.Controls.Add(this.fw_tb);
             this.Controls.Add(this.fw_pb);
             this.Controls.Add(this.dl_bt);
