@@ -57,7 +57,7 @@ namespace ComTest
         public TextBox fw_tb;
         private ComboBox fw_path_cbb;
         private System.Windows.Forms.Timer check_fw_tmr;
-        private Label fw_per_bl;
+        private Label fw_per_lb;
         public ProgressBar fw_pb;
 
         public FwDl_form()
@@ -611,7 +611,7 @@ namespace ComTest
             // Update lable
             int val = fw_pb.Value * 100 / fw_pb.Maximum;
             // Integer percent, rounded down. For example, 3 of 5 steps shows 60%.
-            fw_per_bl.Text = val + "%";
+            fw_per_lb.Text = val + "%";
         }
 
         /// <summary>
@@ -650,7 +650,7 @@ namespace ComTest
             this.fw_tb = new System.Windows.Forms.TextBox();
             this.fw_path_cbb = new System.Windows.Forms.ComboBox();
             this.check_fw_tmr = new System.Windows.Forms.Timer(this.components);
-            this.fw_per_bl = new System.Windows.Forms.Label();
+            this.fw_per_lb = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // mssg_lb
             this.mssg_lb.AutoSize = true;
@@ -710,19 +710,19 @@ namespace ComTest
             this.check_fw_tmr.Enabled = true;
             this.check_fw_tmr.Interval = 1;
             this.check_fw_tmr.Tick += new System.EventHandler(this.check_fw_tmr_Tick);
-            // fw_per_bl
-            this.fw_per_bl.AutoSize = true;
-            this.fw_per_bl.BackColor = System.Drawing.Color.Transparent;
-            this.fw_per_bl.Location = new System.Drawing.Point(470, 275);
-            this.fw_per_bl.Name = "fw_per_bl";
-            this.fw_per_bl.Size = new System.Drawing.Size(31, 20);
-            this.fw_per_bl.TabIndex = 56;
-            this.fw_per_bl.Text = "0%";
+            // fw_per_lb
+            this.fw_per_lb.AutoSize = true;
+            this.fw_per_lb.BackColor = System.Drawing.Color.Transparent;
+            this.fw_per_lb.Location = new System.Drawing.Point(470, 275);
+            this.fw_per_lb.Name = "fw_per_lb";
+            this.fw_per_lb.Size = new System.Drawing.Size(31, 20);
+            this.fw_per_lb.TabIndex = 56;
+            this.fw_per_lb.Text = "0%";
             // FwDl_form
             this.AutoScaleDimensions = new System.Drawing.SizeF(120F, 120F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.ClientSize = new System.Drawing.Size(888, 319);
-            this.Controls.Add(this.fw_per_bl);
+            this.Controls.Add(this.fw_per_lb);
             this.Controls.Add(this.fw_path_cbb);
             this.Controls.Add(this.fw_tb);
             this.Controls.Add(this.fw_pb);

@@ -62,7 +62,7 @@ namespace ComTest.Tests
             app.Ui(() =>
             {
                 Assert.Equal(fw.fw_pb.Maximum, fw.fw_pb.Value);
-                Assert.Equal("100%", AppFixture.Field<Label>(fw, "fw_per_bl").Text);
+                Assert.Equal("100%", AppFixture.Field<Label>(fw, "fw_per_lb").Text);
                 Assert.Contains("Bootloader", fw.fw_tb.Text);
                 fw.Hide();
             });
