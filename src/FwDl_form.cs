@@ -230,7 +230,7 @@ namespace ComTest
                                 serialPort.Write(tempBuff, 2, 1);
                                 Thread.Sleep(20);
                                 serialPort.Write(tempBuff, 3, 1);
-                                fw_pb.BeginInvoke(new fwProgressDelegate(this.FwDlProgess), new object[] { 1 });
+                                fw_pb.BeginInvoke(new fwProgressDelegate(this.FwDlProgress), new object[] { 1 });
                                 sendState = 1;
                                 break;
                             case 2:
@@ -354,7 +354,7 @@ namespace ComTest
                                             SendBuff[132] = (byte)(crcAdd1 & 0x00FF);
                                             serialPort.Write(SendBuff, 0, 133);
                                         }
-                                        fw_pb.BeginInvoke(new fwProgressDelegate(this.FwDlProgess), new object[] { 1 });
+                                        fw_pb.BeginInvoke(new fwProgressDelegate(this.FwDlProgress), new object[] { 1 });
                                         sendState = 6;
                                     }
                                     else
@@ -384,7 +384,7 @@ namespace ComTest
                                 //发送EOT结束标志
                                 SendBuff[0] = 0x04;
                                 serialPort.Write(SendBuff, 0, 1);
-                                fw_pb.BeginInvoke(new fwProgressDelegate(this.FwDlProgess), new object[] { 1 });
+                                fw_pb.BeginInvoke(new fwProgressDelegate(this.FwDlProgress), new object[] { 1 });
                                 sendState = 9;
                                 break;
                             // An all-zero block 0 marks the end of the session.
@@ -555,14 +555,14 @@ namespace ComTest
         /// <summary>
         /// 计算CRC
         /// </summary>        
-        public UInt16 Cal_crc16(byte[] data, int size, byte date_shift)
+        public UInt16 Cal_crc16(byte[] data, int size, byte data_shift)
         {
             UInt32 i;
             UInt16 crcIn = 0;
-            i = date_shift;
-            // Feeds data[date_shift] through data[date_shift + size - 1]. For a 128-byte frame
+            i = data_shift;
+            // Feeds data[data_shift] through data[data_shift + size - 1]. For a 128-byte frame
             // that is indices 3..130.
-            for (; i < size + date_shift; i++)
+            for (; i < size + data_shift; i++)
             {
                 crcIn = UpdateCRC16(crcIn, data[i]);
             }
@@ -604,7 +604,7 @@ namespace ComTest
 
         private delegate void fwProgressDelegate(int progress);
 
-        private void FwDlProgess(int progress)
+        private void FwDlProgress(int progress)
         {
             // Update ProgressBar
             fw_pb.Increment(progress);
