@@ -609,9 +609,8 @@ namespace ComTest
             // Update ProgressBar
             fw_pb.Increment(progress);
             // Update lable
-            int val = fw_pb.Value * 100 / fw_pb.Maximum;
             // Integer percent, rounded down. For example, 3 of 5 steps shows 60%.
-            fw_per_lb.Text = val + "%";
+            fw_per_lb.Text = fw_pb.Value * 100 / fw_pb.Maximum + "%";
         }
 
         /// <summary>
