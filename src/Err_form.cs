@@ -357,8 +357,8 @@ namespace ComTest
         }
         public void sortHisErrDgv()
         {
-            double dcbus1;
-            double dcbus2;
+            double time1;
+            double time2;
             int index;
             myErrList? err1V;
             myErrList? err2V;
@@ -381,7 +381,7 @@ namespace ComTest
                     // history rows from i onward as they were.
                     if (err1V != null)
                     {
-                        dcbus1 = Convert.ToDouble(err1V[6]);
+                        time1 = Convert.ToDouble(err1V[6]);
                     }
                     else
                     {
@@ -389,13 +389,13 @@ namespace ComTest
                     }
                     if (err2V != null)
                     {
-                        dcbus2 = Convert.ToDouble(err2V[6]);
+                        time2 = Convert.ToDouble(err2V[6]);
                     }
                     else
                     {
                         return;
                     }
-                    if (dcbus1 < dcbus2)
+                    if (time1 < time2)
                     {
                         index = j + 1;
                     }
