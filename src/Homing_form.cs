@@ -422,7 +422,7 @@ namespace ComTest
         /// </summary>
         private void directChange()
         {
-            int skcbb_index = home_sign_cbb.SelectedIndex;
+            int signcbb_index = home_sign_cbb.SelectedIndex;
             int tncbb_index = home_turn_cbb.SelectedIndex;
             int indcbb_index = ini_direct_cbb.SelectedIndex;
 
@@ -475,7 +475,7 @@ namespace ComTest
             }
             // Index 0 means the positive direction is picked first, which maps to the higher code
             // of each pair. For example, positive gives 2 and negative gives 1.
-            if (skcbb_index == 0 && tncbb_index == 0)
+            if (signcbb_index == 0 && tncbb_index == 0)
             {
                 if (indcbb_index == 0)
                 {
@@ -496,7 +496,7 @@ namespace ComTest
                 sr.Close();
                 describe_tb.Text = describe_title + "\r\n" + describe;
             }
-            else if (skcbb_index == 0 && tncbb_index == 1)
+            else if (signcbb_index == 0 && tncbb_index == 1)
             {
                 stop_pos_cbb.Items.Clear();
                 // Without a limit switch only two stop positions exist, matching the pairs 3/4 and
@@ -534,7 +534,7 @@ namespace ComTest
                     stop_pos_cbb.SelectedIndex = 0;
                 }
             }
-            else if (skcbb_index == 0 && tncbb_index == 2)
+            else if (signcbb_index == 0 && tncbb_index == 2)
             {
                 if (indcbb_index == 0)
                 {
@@ -553,7 +553,7 @@ namespace ComTest
                 sr.Close();
                 describe_tb.Text = describe_title + "\r\n" + describe;
             }
-            else if (skcbb_index == 1)
+            else if (signcbb_index == 1)
             {
                 stop_pos_cbb.Items.Clear();
                 if (limit_cb.Checked == false)
@@ -590,7 +590,7 @@ namespace ComTest
 
                 }
             }
-            else if (skcbb_index == 5)
+            else if (signcbb_index == 5)
             {
                 // The picture is loaded before the description is read, so a missing text file
                 // still leaves the new image shown. The loading call below repeats the same load.
@@ -621,7 +621,7 @@ namespace ComTest
         /// </summary>
         private void getHomeMode()
         {
-            int skcbb_index = home_sign_cbb.SelectedIndex;
+            int signcbb_index = home_sign_cbb.SelectedIndex;
             int tncbb_index = home_turn_cbb.SelectedIndex;
             int indcbb_index = ini_direct_cbb.SelectedIndex;
             int stopcbb_index = stop_pos_cbb.SelectedIndex;
@@ -643,7 +643,7 @@ namespace ComTest
                 describe_title = "Description:";
                 pic_str = "_En";
             }
-            if (skcbb_index == 0 && tncbb_index == 1)
+            if (signcbb_index == 0 && tncbb_index == 1)
             {//电机Z信号 + 原点开关
                 if (limit_cb.Checked == false)
                 {
@@ -735,7 +735,7 @@ namespace ComTest
                 sr.Close();
                 describe_tb.Text = describe_title + "\r\n" + describe;
             }
-            else if (skcbb_index == 1)
+            else if (signcbb_index == 1)
             {//原点
                 if (limit_cb.Checked == false)
                 {
