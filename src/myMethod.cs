@@ -157,7 +157,7 @@ namespace ComTest
 
             mRow = dgv.Rows.Add();
             dgv[0, mRow].Value = mRow + 1;
-            dgv[1, mRow].Value = (string)Amps.obj_dict.Obj_dgv[0, rowNum].Value + (string)Amps.obj_dict.Obj_dgv[1, rowNum].Value?.ToString();
+            dgv[1, mRow].Value = (string)Amps.obj_dict.Obj_dgv[0, rowNum].Value + Amps.obj_dict.Obj_dgv[1, rowNum].Value?.ToString();
             dgv[2, mRow].Value = Amps.obj_dict.Obj_dgv[4, rowNum].Value;       //中文名
             dgv[3, mRow].Value = Amps.obj_dict.Obj_dgv[12, rowNum].Value;      //英文名
             dgv[4, mRow].Value = Amps.obj_dict.Obj_dgv[5, rowNum].Value;
@@ -199,7 +199,7 @@ namespace ComTest
 
             mRow = dgv.Rows.Add();
             dgv[0, mRow].Value = mRow + 1;
-            dgv[1, mRow].Value = (string)Amps.obj_dict.Obj_dgv[0, rowNum].Value + (string)Amps.obj_dict.Obj_dgv[1, rowNum].Value?.ToString();
+            dgv[1, mRow].Value = (string)Amps.obj_dict.Obj_dgv[0, rowNum].Value + Amps.obj_dict.Obj_dgv[1, rowNum].Value?.ToString();
             dgv[2, mRow].Value = Amps.obj_dict.Obj_dgv[4, rowNum].Value;       //中文名
             dgv[3, mRow].Value = Amps.obj_dict.Obj_dgv[12, rowNum].Value;      //英文名
             dgv[4, mRow].Value = Amps.obj_dict.Obj_dgv[5, rowNum].Value;
@@ -484,7 +484,7 @@ namespace ComTest
                         return null;
                     case 0x60: //字符串读
                         if((value & 0xFF) == 8)
-                            value = (uint)rece_data[5];
+                            value = rece_data[5];
                         else if((value & 0xFF) == 16)
                             value = (uint)((rece_data[6] << 8) + rece_data[5]);
                         else
@@ -546,7 +546,7 @@ namespace ComTest
             if(num_index >= uartData.firstObjCnt)
                 return false;
             UInt32 ex_num = (uint)((rece_data[3] << 24) + (rece_data[2] << 16) + (rece_data[4] << 8));  //接收到的数据对应的对象字典地址
-            first_str = (string)uartData.firstObj[num_index].Substring(0, 8);
+            first_str = uartData.firstObj[num_index].Substring(0, 8);
             first_num = Convert.ToUInt32(first_str, 16);
             if (ex_num == (first_num & 0xFFFFFF00) && ((rece_data[1] & 0xF0) == 0x40))
             {
@@ -719,7 +719,7 @@ namespace ComTest
                     break;
                 case "Integer32":
                     Int32 i32;
-                    i32 = (Int32)data;
+                    i32 = data;
                     r_formula = r_formula.Replace("N", i32.ToString());
                     break;
                 case "Integer16":
@@ -890,7 +890,7 @@ namespace ComTest
                     w_data = Convert.ToUInt32(w_str, 16);
                     if (neg_flag != -1)
                     {
-                        w_data = (uint)(0 - w_data);
+                        w_data = 0 - w_data;
                     }
                     return true;
                 }
@@ -933,7 +933,7 @@ namespace ComTest
                     w_data = Convert.ToUInt32(dat, 10);
                     if (neg_flag != -1)
                     {
-                        w_data = (uint)(0 - w_data);
+                        w_data = 0 - w_data;
                     }
                 }
                 else
