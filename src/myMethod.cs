@@ -684,8 +684,7 @@ namespace ComTest
                 else
                     MessageBox.Show("转换公式出错");
             }
-            string s = sc.Eval(formula).ToString();
-            return s;
+            return sc.Eval(formula).ToString();
         }
 
         /// <summary>
