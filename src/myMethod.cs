@@ -355,7 +355,7 @@ namespace ComTest
                     return;
                 }
             }
-            else if (format == 2)  //整数
+            else if (format == myTextBox.format.unsign16)  //整数
             {
                 if ((e.KeyChar < '0' || e.KeyChar > '9') && (e.KeyChar != '\b'))
                 {
@@ -363,7 +363,7 @@ namespace ComTest
                     return;
                 }
             }
-            else if (format == 3)  //整数/负数
+            else if (format == myTextBox.format.signed)  //整数/负数
             {
                 if ((e.KeyChar < '0' || e.KeyChar > '9') && (e.KeyChar != '\b') && (e.KeyChar != '-'))
                 {
