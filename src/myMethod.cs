@@ -48,13 +48,13 @@ namespace ComTest
             using (Aes aes = Aes.Create())
             using (ICryptoTransform decryptor = aes.CreateDecryptor(key, iv))
             // 创建加密流
-            using (CryptoStream ctyptoStream = new CryptoStream(file, decryptor, CryptoStreamMode.Read))
+            using (CryptoStream cryptoStream = new CryptoStream(file, decryptor, CryptoStreamMode.Read))
             {
                 // 读取解密内容
-                object obj = xmlSerializer.Deserialize(ctyptoStream);
+                object obj = xmlSerializer.Deserialize(cryptoStream);
 
                 // 关闭流
-                ctyptoStream.Close();
+                cryptoStream.Close();
                 file.Close();
                 return obj;
             }
@@ -290,11 +290,11 @@ namespace ComTest
                     string displayStr;
                     if (iniReadValue != "")
                     {
-                        int dotIndex = iniReadValue.IndexOf(",");
-                        if (dotIndex > 0)
+                        int commaIndex = iniReadValue.IndexOf(",");
+                        if (commaIndex > 0)
                         {
-                            displayStr = iniReadValue.Substring(0, dotIndex);
-                            iniReadValue = iniReadValue.Substring(dotIndex + 1);
+                            displayStr = iniReadValue.Substring(0, commaIndex);
+                            iniReadValue = iniReadValue.Substring(commaIndex + 1);
                             iniReadValue = Convert.ToUInt16(iniReadValue, 16).ToString();
                             arrayList.Add(new myUnit(displayStr, iniReadValue));
                         }
@@ -1085,11 +1085,11 @@ namespace ComTest
                 }
                 strs = str.Split(new[] { "\n" }, StringSplitOptions.None);
                 Amps.obj_dict.Obj_dgv.Rows.Clear();
-                foreach (string strss in strs)
+                foreach (string line in strs)
                 {
-                    if (strss == "")
+                    if (line == "")
                         break;
-                    string[] result = strss.Split('$');
+                    string[] result = line.Split('$');
                     result[7] = result[7].Replace("￥", "\r\n");
                     result[8] = result[8].Replace("￥", "\r\n");
                     result[9] = result[9].Replace("￥", "\r\n");
