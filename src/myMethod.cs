@@ -971,18 +971,18 @@ namespace ComTest
             try
             {
                 string bak;
-                Int32 bak1 = (Int32)Convert.ToInt64(text);
-                string bak2 = (string)cbb.SelectedValue;
-                if (bak2 == null)
+                Int32 data = (Int32)Convert.ToInt64(text);
+                string s_unit = (string)cbb.SelectedValue;
+                if (s_unit == null)
                 {
                     bak = text;
                 }
                 else
                 {
-                    int flag = bak2.IndexOf(';');
-                    bak2 = bak2.Remove(0, flag + 1);
-                    flag = bak2.IndexOf(' ');
-                    bak = bak2.Substring(0, flag);
+                    int flag = s_unit.IndexOf(';');
+                    s_unit = s_unit.Remove(0, flag + 1);
+                    flag = s_unit.IndexOf(' ');
+                    bak = s_unit.Substring(0, flag);
 
                     bak = formulaValidity(bak);
                     if (bak == null)
@@ -991,7 +991,7 @@ namespace ComTest
                     {
                         //数据转换
                         string dis = cbb.Text;
-                        string str = readFormulaTrans(bak1, bak, Amps.trgDataType, Amps.trgDisplayType, dis);
+                        string str = readFormulaTrans(data, bak, Amps.trgDataType, Amps.trgDisplayType, dis);
                         if(str != null)
                             bak = str;
                         else
