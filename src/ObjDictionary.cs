@@ -77,11 +77,11 @@ namespace ComTest
 
         private void Obj_dgv_CellEnter(object sender, DataGridViewCellEventArgs e)
         {
-            UpdataObjUI();
+            UpdateObjUI();
         }
 
         //更新OBJ界面
-        private void UpdataObjUI()
+        private void UpdateObjUI()
         {
             // CurrentRow must not be null here. The cells are cast with (string), so each must
             // hold a string or null.
@@ -101,7 +101,7 @@ namespace ComTest
             // The form is refreshed only when ObjSearch returns true.
             if (myMethod.ObjSearch(search_tb.Text, Obj_dgv, 0, 12))
             {
-                UpdataObjUI();
+                UpdateObjUI();
             }
         }
 
