@@ -112,23 +112,23 @@ namespace ComTest
         {
             if(e.RowIndex >= 0 && Amps.scope_form.recordBs != null && Amps.scope_form.recordCbb != null)
             {
-                var temp = Amps.scope_form.recordBs;
+                var bs = Amps.scope_form.recordBs;
                 //从上到下逐行询问绑定表中的索引号，如果存在当前索引号的数据通道已被绑定，则不改变显示的通道
                 string selectedIndex = (string)Obj_dgv[11, e.RowIndex].Value;
                 bool flag = false;
-                foreach (myUnit cy in temp)
+                foreach (myUnit unit in bs)
                 {
                     string objIndex;
                     // Each entry's text is a row number in Obj_dgv, or -1. A -1 entry is compared
                     // as index "0" rather than read from the grid.
-                    int cx = System.Convert.ToInt32(cy.ToString());
-                    if (cx == -1)
+                    int row = System.Convert.ToInt32(unit.ToString());
+                    if (row == -1)
                     {
                         objIndex = "0";
                     }
                     else
                     {
-                        objIndex = (string)Amps.obj_dict.Obj_dgv[11, cx].Value;
+                        objIndex = (string)Amps.obj_dict.Obj_dgv[11, row].Value;
                     }
                     // Compared on column 11 (ObjAddress), not on row number. A row whose address
                     // matches an entry that is already bound just reselects that entry, so the
@@ -136,7 +136,7 @@ namespace ComTest
                     if(selectedIndex == objIndex)
                     {
                         flag = true;
-                        int selectedI = temp.IndexOf(cy);
+                        int selectedI = bs.IndexOf(unit);
                         Amps.scope_form.recordCbb.SelectedIndex = selectedI;
                         break;
                     }
@@ -148,7 +148,7 @@ namespace ComTest
                     // Not bound yet: insert at position 1 and select it, so position 0 keeps its
                     // place. The new entry carries the shown-language name (column 12) and this
                     // row number as text.
-                    temp.Insert(1, new myUnit((string)Obj_dgv[12, e.RowIndex].Value, e.RowIndex.ToString()));
+                    bs.Insert(1, new myUnit((string)Obj_dgv[12, e.RowIndex].Value, e.RowIndex.ToString()));
                     Amps.scope_form.recordCbb.SelectedIndex = 1;
                 }
 
