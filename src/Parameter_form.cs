@@ -13,7 +13,7 @@ namespace ComTest
         {
             InitializeComponent();
             SwitchLang();
-            // Eleven rows, one per fixed group, in the order SwLangUpdataObj visits them.
+            // Eleven rows, one per fixed group, in the order SwLangUpdateObj visits them.
             NodeName = new string[11, 2];
         }
 
@@ -378,7 +378,7 @@ namespace ComTest
                 Main.amps.myUartData.sendMachine = 5;
             }
         }
-        public void SwLangUpdataObj()
+        public void SwLangUpdateObj()
         {
             // Both counters restart so that a language switch walks NodeName and the default-group
             // children from the start. Custom groups pass false and take neither a row nor a tree
@@ -420,7 +420,7 @@ namespace ComTest
                     para_tv.Nodes[0].Nodes[0].Nodes[NodeCnt].Text = NodeName[baseCnt, shift];
                     // NodeCnt only advances for non-null controls, because tree children exist
                     // only for loaded groups. Tree child n is the n-th non-null control in the
-                    // call order of SwLangUpdataObj, which must match the order the nodes were
+                    // call order of SwLangUpdateObj, which must match the order the nodes were
                     // added.
                     NodeCnt++;
                 }
@@ -436,7 +436,7 @@ namespace ComTest
                 }
             }
             // Runs even when base_c is null, so each fixed control keeps its own NodeName row:
-            // SwLangUpdataObj calls them in a set order, and row k names the k-th call. For
+            // SwLangUpdateObj calls them in a set order, and row k names the k-th call. For
             // example, a null velocity_con still uses row 2, so current_con reads row 3.
             baseCnt++;
         }
