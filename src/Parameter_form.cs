@@ -109,12 +109,12 @@ namespace ComTest
             {
                 short num, index;
                 IniFile file = new IniFile(Application.StartupPath + "\\" + path);
-                string cnt = file.IniReadValue(field, "num");
+                string iniReadValue = file.IniReadValue(field, "num");
                 // A missing or empty "num" key leaves the group empty with no message. A
                 // non-numeric value throws and is reported by the catch below.
-                if (cnt != "")
+                if (iniReadValue != "")
                 {
-                    num = Convert.ToInt16(cnt);
+                    num = Convert.ToInt16(iniReadValue);
                 }
                 else
                 {
@@ -124,12 +124,12 @@ namespace ComTest
                 // the numbering are allowed.
                 for (short i = 1; i <= num; i++)
                 {
-                    cnt = file.IniReadValue(field, i.ToString());
-                    if (cnt != "")
+                    iniReadValue = file.IniReadValue(field, i.ToString());
+                    if (iniReadValue != "")
                     {
                         // Only the first six characters of the entry are used as the lookup key in
                         // Obj_dgv column 0. Entries not found there are skipped without notice.
-                        index = (short)myMethod.SearchIndex(cnt.Substring(0, 6), Amps.obj_dict.Obj_dgv, 0);
+                        index = (short)myMethod.SearchIndex(iniReadValue.Substring(0, 6), Amps.obj_dict.Obj_dgv, 0);
                         if (index != -1)
                         {
                             // PDO groups are matched by their Chinese Name and added with the
@@ -281,8 +281,8 @@ namespace ComTest
                 {
                     recordCon.base_dgv.Rows.RemoveAt(recordDgvIndex);
                     //重新排序
-                    int curIndex = recordCon.base_dgv.RowCount;
-                    for (int i = recordDgvIndex; i < curIndex; i++)
+                    int rowCount = recordCon.base_dgv.RowCount;
+                    for (int i = recordDgvIndex; i < rowCount; i++)
                     {
                         recordCon.base_dgv[0, i].Value = i + 1;
                     }
@@ -401,7 +401,7 @@ namespace ComTest
                 reLoad(custom_con[i], false);
             }
         }
-        private void reLoad(Base_control base_c, bool nodeName)
+        private void reLoad(Base_control base_c, bool renameNode)
         {
             int i, shift;
             // Column 0 of NodeName holds the Chinese label and column 1 the English one, chosen by
@@ -412,7 +412,7 @@ namespace ComTest
                 shift = 1;
             if (base_c != null)
             {
-                if (nodeName)
+                if (renameNode)
                 {
                     // Renames the control as well as its tree node, because NodeMouseClick and the
                     // menus find a control by comparing node text with control Name.
