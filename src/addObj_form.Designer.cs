@@ -36,7 +36,7 @@ namespace ComTest
             this.ensure_bt = new System.Windows.Forms.Button();
             this.cancel_bt = new System.Windows.Forms.Button();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
-            this.label1 = new System.Windows.Forms.Label();
+            this.hint_lb = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.add_dgv)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.add_dgv2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
@@ -275,15 +275,15 @@ namespace ComTest
             this.pictureBox1.TabIndex = 11;
             this.pictureBox1.TabStop = false;
             // 
-            // label1
+            // hint_lb
             // 
-            this.label1.AutoSize = true;
-            this.label1.Font = new System.Drawing.Font("Microsoft YaHei UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
-            this.label1.Location = new System.Drawing.Point(82, 499);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(252, 54);
-            this.label1.TabIndex = 12;
-            this.label1.Text = "按住Ctrl或Shift可以多选；\r\n从选中的最后一行下面加入";
+            this.hint_lb.AutoSize = true;
+            this.hint_lb.Font = new System.Drawing.Font("Microsoft YaHei UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.hint_lb.Location = new System.Drawing.Point(82, 499);
+            this.hint_lb.Name = "hint_lb";
+            this.hint_lb.Size = new System.Drawing.Size(252, 54);
+            this.hint_lb.TabIndex = 12;
+            this.hint_lb.Text = "按住Ctrl或Shift可以多选；\r\n从选中的最后一行下面加入";
             // 
             // addObj_form
             // 
@@ -292,7 +292,7 @@ namespace ComTest
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.CancelButton = this.cancel_bt;
             this.ClientSize = new System.Drawing.Size(1021, 564);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.hint_lb);
             this.Controls.Add(this.pictureBox1);
             this.Controls.Add(this.cancel_bt);
             this.Controls.Add(this.ensure_bt);
@@ -329,7 +329,7 @@ namespace ComTest
         private System.Windows.Forms.Button ensure_bt;
         private System.Windows.Forms.Button cancel_bt;
         private System.Windows.Forms.PictureBox pictureBox1;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label hint_lb;
         private System.Windows.Forms.DataGridViewTextBoxColumn Num;
         private System.Windows.Forms.DataGridViewTextBoxColumn Index;
         private System.Windows.Forms.DataGridViewTextBoxColumn objName;

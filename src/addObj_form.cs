@@ -40,7 +40,7 @@ namespace ComTest
                 objName2.HeaderText = "名称";
                 ensure_bt.Text = "确定";
                 cancel_bt.Text = "取消";
-                label1.Text = "按住Ctrl或Shift可以多选；\r\n从选中的最后一行下面加入";
+                hint_lb.Text = "按住Ctrl或Shift可以多选；\r\n从选中的最后一行下面加入";
             }
             else
             {
@@ -56,7 +56,7 @@ namespace ComTest
                 objName2.HeaderText = "Name";
                 ensure_bt.Text = "Ack";
                 cancel_bt.Text = "Cancel";
-                label1.Text = "Hold down Ctrl or Shift to select multiple options；\r\nJoins from below the last selected line";
+                hint_lb.Text = "Hold down Ctrl or Shift to select multiple options；\r\nJoins from below the last selected line";
             }
         }
 
@@ -131,7 +131,7 @@ namespace ComTest
                 if (sNum2 > 0)
                 {
                     // Scanning from the bottom finds the lowest selected row, so insertion follows
-                    // the last selected line, as label1 tells the user.
+                    // the last selected line, as hint_lb tells the user.
                     for (i = dNum2 - 1; i >= 0; i--)
                     {
                         if (add_dgv2.Rows[i].Selected)
