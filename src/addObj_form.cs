@@ -255,8 +255,8 @@ namespace ComTest
                 // group control is edited in place.
                 if (Amps.para_form.recordCon == null)
                 {
-                    int cou = Amps.para_form.para_tv.Nodes[0].Nodes[1].Nodes.Count;
-                    for (i = 0; i < cou; i++)
+                    int nodeCount = Amps.para_form.para_tv.Nodes[0].Nodes[1].Nodes.Count;
+                    for (i = 0; i < nodeCount; i++)
                     {
                         // Group names must be unique among the children of Nodes[0].Nodes[1]; a
                         // match blocks creation.
