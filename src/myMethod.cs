@@ -579,8 +579,8 @@ namespace ComTest
                 string s_unit = (string)uartData.SendBaseCon.base_dgv[9, num_index].Value;
                 string bak;
                 int temp_flag = s_unit.IndexOf(';');
-                string s_unitDivisor;
-                s_unitDivisor = s_unit.Substring(0, temp_flag);
+                string s_unitName;
+                s_unitName = s_unit.Substring(0, temp_flag);
                 s_unit = s_unit.Remove(0, temp_flag + 1);
 
                 temp_flag = s_unit.IndexOf(' ');
@@ -591,7 +591,7 @@ namespace ComTest
 
                 string data_type = (string)uartData.SendBaseCon.base_dgv[2, num_index].Value;          //获取数据类型
                 string dis = (string)uartData.SendBaseCon.base_dgv[4, num_index].Value;
-                return readFormulaTrans(data, bak, data_type, dis, s_unitDivisor);
+                return readFormulaTrans(data, bak, data_type, dis, s_unitName);
             }
             catch (Exception)
             {
