@@ -314,10 +314,10 @@ namespace ComTest
         /// <summary>
         /// 控件绑定数值输入格式限制
         /// </summary>
-        /// <param name="tb"></param>
+        /// <param name="text"></param>
         /// <param name="e"></param>
         /// <param name="format">0：数字/小数 1：十六进制数 3：整数/负数</param>
-        public static void InputFormatRestriction(string tb, System.Windows.Forms.KeyPressEventArgs e, byte format)
+        public static void InputFormatRestriction(string text, System.Windows.Forms.KeyPressEventArgs e, byte format)
         {
             if(format == 1)         //十六进制数
             {
@@ -329,7 +329,7 @@ namespace ComTest
                 {
                     e.Handled = true;
                 }
-                if (e.KeyChar == '-' && tb != "")
+                if (e.KeyChar == '-' && text != "")
                 {
                     e.Handled = true;
                     return;
@@ -341,15 +341,15 @@ namespace ComTest
                 {
                     e.Handled = true;
                 }
-                if (e.KeyChar == '.' && tb == "")
+                if (e.KeyChar == '.' && text == "")
                 {
                     e.Handled = true;
                 }
-                if (e.KeyChar == '.' && tb.IndexOf('.') != -1)
+                if (e.KeyChar == '.' && text.IndexOf('.') != -1)
                 {
                     e.Handled = true;
                 }
-                if (tb == "-" && e.KeyChar == '.')
+                if (text == "-" && e.KeyChar == '.')
                 {
                     e.Handled = true;
                     return;
@@ -381,7 +381,7 @@ namespace ComTest
                 {
                     e.Handled = true;
                 }
-                if (e.KeyChar == '-' && tb != "")
+                if (e.KeyChar == '-' && text != "")
                 {
                     e.Handled = true;
                 }
