@@ -1155,8 +1155,8 @@ namespace ComTest
             int right = 0;
             int arr_left;
             int arr_i = 0;          //arr filter index
-            string first_num1 = "";
-            string first_num2 = "";
+            string formula = "";
+            string dec_formula = "";
             string arr_filter;
 
             string content_id;
@@ -1188,16 +1188,16 @@ namespace ComTest
                 }
                 int end = unit_str.Length;
 
-                first_num1 = unit_str.Substring(right + 1, end - right - 1);       //获取转换公式，放到jscript中解析
+                formula = unit_str.Substring(right + 1, end - right - 1);       //获取转换公式，放到jscript中解析
 
                 //公式合法性检查
-                if (!UnitValidityCheck(first_num1))
+                if (!UnitValidityCheck(formula))
                     return false;
                 //找出公式中可能存在的地址，加入首库数组
                 arr_i = 0;
                 do
                 {
-                    arr_filter = first_num1; 
+                    arr_filter = formula; 
                     arr_left = arr_filter.IndexOf('[', arr_i);
                     arr_i = arr_filter.IndexOf(']', arr_i + 1);
                     if (arr_i != -1 && arr_left != -1 && (arr_i - arr_left) == 9)
@@ -1224,8 +1224,8 @@ namespace ComTest
                 {
                     unit_name = unit_str.Substring((left + 1), (right - left - 1));
                     if (unit_name == "ASCII")
-                        first_num1 += ".0";
-                    content_id = unit_name + ";" + first_num1 + " " + first_num1;
+                        formula += ".0";
+                    content_id = unit_name + ";" + formula + " " + formula;
                     arrayList.Add(new myUnit(unit_name, content_id));
                     pair_flag = false;
                     if(arrayList.Count == 1)
@@ -1240,7 +1240,7 @@ namespace ComTest
                     {
                         if (other_unit == "DEC")    //展示数据记录
                         {
-                            first_num2 = first_num1;
+                            dec_formula = formula;
                             unit_name = read_formula;
                             dec_flag1 = true;
                             pair_flag = true;
@@ -1250,7 +1250,7 @@ namespace ComTest
                     {
                         if (other_unit == unit_name && read_formula == "DEC") //单位匹配成功，且为默认制式
                         {
-                            content_id = unit_name + ";" + first_num2 + " " + first_num1;
+                            content_id = unit_name + ";" + dec_formula + " " + formula;
                             arrayList.Add(new myUnit(unit_name, content_id));
                             pair_flag = false;
                             if (arrayList.Count == 1)
@@ -1261,19 +1261,19 @@ namespace ComTest
                             //非只读需求，放入双格式
                             if (read_only)
                             {
-                                content_id = unit_name + ";" + first_num2 + " " + first_num2;
+                                content_id = unit_name + ";" + dec_formula + " " + dec_formula;
                                 arrayList.Add(new myUnit(unit_name, content_id));
                                 if (arrayList.Count == 1)
                                     first_last_formula = content_id;
                                 unit_name = read_formula;
-                                content_id = unit_name + ";" + first_num1 + " " + first_num1;
+                                content_id = unit_name + ";" + formula + " " + formula;
                                 arrayList.Add(new myUnit(unit_name, content_id));
                                 pair_flag = false;
                             }
                             //只读，但需优先读取默认格式
                             else if (other_unit == "DEC")
                             {
-                                first_num2 = first_num1;
+                                dec_formula = formula;
                                 unit_name = read_formula;       //暂存
                                 dec_flag2 = true;
                                 pair_flag = true;
