@@ -26,7 +26,7 @@ namespace ComTest
         delegate void tbTextDelegate(TextBox tb, string text);
 
         private const ushort ENDREAD = 21;
-        private string CnnctText;
+        private string verText;
         // 基于对象字典表的宽度倍数
         public static float cWidthScale;
         // 时间戳
@@ -98,7 +98,7 @@ namespace ComTest
             {
                 this.ComPage.Text = "工程";
                 this.DriverPage.Text = "驱动器";
-                CnnctText = "伺服软件版本:";
+                verText = "伺服软件版本:";
                 this.err_tsb.Text = "无故障";
                 this.connect_tsl.Text = "连接状态:离线";
             }
@@ -107,12 +107,12 @@ namespace ComTest
             {
                 this.ComPage.Text = "Project";
                 this.DriverPage.Text = "Driver";
-                CnnctText = "Servo Firmware Ver:";
+                verText = "Servo Firmware Ver:";
                 this.err_tsb.Text = "No Error";
                 this.connect_tsl.Text = "Connect State:Off";
             }
             // 主窗口与各子窗口刷新
-            this.ver_tsl.Text = CnnctText;
+            this.ver_tsl.Text = verText;
         }
         private void Amps_Load(object sender, EventArgs e)
         {
@@ -817,7 +817,7 @@ namespace ComTest
                         {
                             // 固件版本信息接收
                             case 0:
-                                this.BeginInvoke((MethodInvoker)delegate () { ver_tsl.Text = CnnctText + rece; });
+                                this.BeginInvoke((MethodInvoker)delegate () { ver_tsl.Text = verText + rece; });
                                 break;
                             // 状态和故障信息接收
                             case 1:
@@ -1332,7 +1332,7 @@ namespace ComTest
 
         }
 
-        private void statusStrip_MouseUp(object sender, MouseEventArgs e)
+        private void toolStrip_MouseUp(object sender, MouseEventArgs e)
         {
             if (e.Button == System.Windows.Forms.MouseButtons.Right)
             {
@@ -1557,7 +1557,7 @@ namespace ComTest
             this.toolStrip.Size = new System.Drawing.Size(1376, 27);
             this.toolStrip.TabIndex = 3;
             this.toolStrip.Text = "toolStrip1";
-            this.toolStrip.MouseUp += new System.Windows.Forms.MouseEventHandler(this.statusStrip_MouseUp);
+            this.toolStrip.MouseUp += new System.Windows.Forms.MouseEventHandler(this.toolStrip_MouseUp);
             // 
             // ver_tsl
             // 
