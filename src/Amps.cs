@@ -284,9 +284,9 @@ namespace ComTest
                             // timeBase counts 5 ms ticks, so "> 100" limits I/O polling to at most
                             // once every 100 × 5 = 500 ms. The easy and homing pages use 33, which
                             // is about 165 ms.
-                            if (io_form.Visible && timeBase - myUartData.timeSmp > 100)
+                            if (io_form.Visible && timeBase - myUartData.ioTimeSmp > 100)
                             {
-                                myUartData.timeSmp = timeBase;
+                                myUartData.ioTimeSmp = timeBase;
                                 myUartData.sendRowNum = 0;
                                 myUartData.sendMachine = 8;
                             }
@@ -296,9 +296,9 @@ namespace ComTest
                             }
                             break;
                         case 9:
-                            if (easy_form.Visible && timeBase - myUartData.timeSmp2 > 33)
+                            if (easy_form.Visible && timeBase - myUartData.easyTimeSmp > 33)
                             {
-                                myUartData.timeSmp2 = timeBase;
+                                myUartData.easyTimeSmp = timeBase;
                                 myUartData.sendRowNum = 0;
                                 myUartData.sendMachine = 10;
                             }
@@ -321,9 +321,9 @@ namespace ComTest
                             }
                             break;
                         case 13:
-                            if (scope_form.Visible && timeBase - myUartData.timeSmp3 > 100)
+                            if (scope_form.Visible && timeBase - myUartData.scopeTimeSmp > 100)
                             {
-                                myUartData.timeSmp3 = timeBase;
+                                myUartData.scopeTimeSmp = timeBase;
                                 myUartData.sendRowNum = 0;
                                 myUartData.sendMachine = 14;
                             }
@@ -334,9 +334,9 @@ namespace ComTest
                             break;
                         // 找零轮询状态
                         case 19:
-                            if (home_form.Visible && timeBase - myUartData.timeSmp4 > 33)
+                            if (home_form.Visible && timeBase - myUartData.homeTimeSmp > 33)
                             {
-                                myUartData.timeSmp4 = timeBase;
+                                myUartData.homeTimeSmp = timeBase;
                                 myUartData.sendRowNum = 0;
                                 myUartData.sendMachine = 20;
                             }

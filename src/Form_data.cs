@@ -166,10 +166,10 @@ namespace ComTest
     {
         public ushort err1;
         public ushort err2;
-        public uint timeSmp;
-        public uint timeSmp2;
-        public uint timeSmp3;
-        public uint timeSmp4;
+        public uint ioTimeSmp;
+        public uint easyTimeSmp;
+        public uint scopeTimeSmp;
+        public uint homeTimeSmp;
         public uint connectTimeSmp;
         public ushort sendMachine = 1;
         public int readByteBuff;
