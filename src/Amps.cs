@@ -70,7 +70,7 @@ namespace ComTest
             serialPort.Handshake = System.IO.Ports.Handshake.None;
             serialPort.NewLine = "\n";
             serialPort.Parity = System.IO.Ports.Parity.None;
-            serialPort.ParityReplace = ((byte)(63));
+            serialPort.ParityReplace = 63;
             serialPort.PortName = "COM1";
             serialPort.ReadBufferSize = 4096;
             serialPort.ReadTimeout = -1;
@@ -1147,7 +1147,7 @@ namespace ComTest
                 case 17:
                     myUartData.connectTimeSmp = timeBase;
                     this.BeginInvoke(new pbIncDel(myMethod.progressBarInc), expara_form.read_para_pb, 1);
-                    index = (string)expara_form.read_para_dgv[1, (int)last_row].Value;
+                    index = (string)expara_form.read_para_dgv[1, last_row].Value;
                     // 读接收数据
                     string rece_para = myMethod.UartReceive(UartReceBuff, read_byte, index, myUartData);
                     // Every reply, good or not, releases the next list request. A null result
@@ -1159,9 +1159,9 @@ namespace ComTest
                     {
                         this.BeginInvoke((MethodInvoker)delegate ()
                         {
-                            expara_form.read_para_dgv[2, (int)last_row].Value = "0";
-                            expara_form.read_para_dgv[3, (int)last_row].Value = "False";
-                            expara_form.read_para_dgv.Rows[(int)last_row].DefaultCellStyle.BackColor = Color.Red;
+                            expara_form.read_para_dgv[2, last_row].Value = "0";
+                            expara_form.read_para_dgv[3, last_row].Value = "False";
+                            expara_form.read_para_dgv.Rows[last_row].DefaultCellStyle.BackColor = Color.Red;
                         });
                         myUartData.failCnt += 1;
                     }
@@ -1170,9 +1170,9 @@ namespace ComTest
                     {
                         this.BeginInvoke((MethodInvoker)delegate ()
                         {
-                            expara_form.read_para_dgv[2, (int)last_row].Value = rece_para;
-                            expara_form.read_para_dgv[3, (int)last_row].Value = "True";
-                            expara_form.read_para_dgv.Rows[(int)last_row].DefaultCellStyle.BackColor = Color.White;
+                            expara_form.read_para_dgv[2, last_row].Value = rece_para;
+                            expara_form.read_para_dgv[3, last_row].Value = "True";
+                            expara_form.read_para_dgv.Rows[last_row].DefaultCellStyle.BackColor = Color.White;
                         });
                     }
                     // 串口重发
@@ -1187,7 +1187,7 @@ namespace ComTest
                 // 扩展参数发送接收
                 case 18:
                     myUartData.connectTimeSmp = timeBase;
-                    index = (string)expara_form.write_para_dgv[1, (int)last_row].Value;
+                    index = (string)expara_form.write_para_dgv[1, last_row].Value;
                     // 读接收数据
                     rece_para = myMethod.UartReceive(UartReceBuff, read_byte, index, myUartData);
                     myUartData.rwParaFlag = false;
@@ -1200,13 +1200,13 @@ namespace ComTest
                         }
                     }
                     // 出错及校验错误
-                    else if (rece_para == "???" || rece_para != (string)expara_form.write_para_dgv[2, (int)last_row].Value)
+                    else if (rece_para == "???" || rece_para != (string)expara_form.write_para_dgv[2, last_row].Value)
                     {
                         this.BeginInvoke((MethodInvoker)delegate ()
                         {
-                            expara_form.write_para_dgv[3, (int)last_row].Value = rece_para;
-                            expara_form.write_para_dgv[4, (int)last_row].Value = "False";
-                            expara_form.write_para_dgv.Rows[(int)last_row].DefaultCellStyle.BackColor = Color.Red;
+                            expara_form.write_para_dgv[3, last_row].Value = rece_para;
+                            expara_form.write_para_dgv[4, last_row].Value = "False";
+                            expara_form.write_para_dgv.Rows[last_row].DefaultCellStyle.BackColor = Color.Red;
                         });
                         myUartData.failCnt += 1;
                     }
@@ -1215,9 +1215,9 @@ namespace ComTest
                     {
                         this.BeginInvoke((MethodInvoker)delegate ()
                         {
-                            expara_form.write_para_dgv[3, (int)last_row].Value = rece_para;
-                            expara_form.write_para_dgv[4, (int)last_row].Value = "True";
-                            expara_form.write_para_dgv.Rows[(int)last_row].DefaultCellStyle.BackColor = Color.White;
+                            expara_form.write_para_dgv[3, last_row].Value = rece_para;
+                            expara_form.write_para_dgv[4, last_row].Value = "True";
+                            expara_form.write_para_dgv.Rows[last_row].DefaultCellStyle.BackColor = Color.White;
                         });
                     }
                     this.BeginInvoke(new pbIncDel(myMethod.progressBarInc), expara_form.write_para_pb, 1);
