@@ -158,9 +158,9 @@ namespace ComTest
             fwdl_form = new FwDl_form();
             // The float rectangle is derived from fw_pb's own position, so the upgrade window
             // opens offset in proportion to that control's layout.
-            Rectangle rt5 = new Rectangle(Convert.ToInt32(1.05 * fwdl_form.fw_pb.Right),
+            Rectangle float_rect = new Rectangle(Convert.ToInt32(1.05 * fwdl_form.fw_pb.Right),
                            Convert.ToInt32(1.25 * fwdl_form.fw_pb.Bottom), fwdl_form.Width, fwdl_form.Height);
-            fwdl_form.Show(dp_work, rt5);
+            fwdl_form.Show(dp_work, float_rect);
             fwdl_form.DockState = DockState.Float;
             fwdl_form.Hide();
 
@@ -1241,8 +1241,7 @@ namespace ComTest
         // 收到的固件升级数据处理
         private void FwReceStateProcess(int read_byte)
         {
-            ushort state_machine = fwdl_form.sendState;
-            switch (state_machine)
+            switch (fwdl_form.sendState)
             {
                 case 1:
                     // Byte 67 is accepted in either of the first two positions. With no such byte,
