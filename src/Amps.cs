@@ -342,7 +342,7 @@ namespace ComTest
                             }
                             else
                             {
-                                myUartData.sendMachine = 21;
+                                myUartData.sendMachine = ENDREAD;
                             }
                             break;
                         // 发送中的状态保持不变
@@ -486,7 +486,7 @@ namespace ComTest
                                 }
                                 else
                                 {
-                                    myUartData.sendMachine = 21;
+                                    myUartData.sendMachine = ENDREAD;
                                 }
                             }
                             // 触发示波器读取
@@ -503,7 +503,7 @@ namespace ComTest
                                 }
                                 else
                                 {
-                                    myUartData.sendMachine = 21;
+                                    myUartData.sendMachine = ENDREAD;
                                 }
                             }
                             else if (myUartData.sendMachine == 16)
@@ -543,7 +543,7 @@ namespace ComTest
                                         Thread.Sleep(1);
                                     }
                                 }
-                                myUartData.sendMachine = 21;
+                                myUartData.sendMachine = ENDREAD;
                             }
                             // 读取扩展参数
                             else if (myUartData.sendMachine == 17)
@@ -571,7 +571,7 @@ namespace ComTest
                                         this.BeginInvoke(new ctrEnDel(expara_form.controlEnable), true);
                                         string finish_text = "Finished!\r\nFail:" + myUartData.failCnt.ToString();
                                         this.BeginInvoke(new tbTextDelegate(myMethod.setTbText), expara_form.r_finish_tb, finish_text);
-                                        myUartData.sendMachine = 21;
+                                        myUartData.sendMachine = ENDREAD;
                                     }
 
                                 }
@@ -619,7 +619,7 @@ namespace ComTest
                                         string finish_text = "Finished!\r\nFail:" + myUartData.failCnt.ToString();
                                         this.BeginInvoke(new tbTextDelegate(myMethod.setTbText), expara_form.w_finish_tb, finish_text);
                                         this.BeginInvoke(new ctrEnDel(expara_form.controlEnable), true);
-                                        myUartData.sendMachine = 21;
+                                        myUartData.sendMachine = ENDREAD;
                                     }
 
                                 }
@@ -635,7 +635,7 @@ namespace ComTest
                                 }
                                 else
                                 {
-                                    myUartData.sendMachine = 21;
+                                    myUartData.sendMachine = ENDREAD;
                                 }
                             }
                         }
