@@ -186,15 +186,15 @@ namespace ComTest
                         // Each line needs at least three comma-separated fields: index, value,
                         // result. A shorter line throws into the catch below, and the rows added
                         // before it remain in the grid.
-                        string[] l = line.Split(new[] { "," }, StringSplitOptions.None);
+                        string[] fields = line.Split(new[] { "," }, StringSplitOptions.None);
                         // Same lookup as the read list, keyed on the first field only.
-                        int index = myMethod.SearchIndex(l[0], Amps.obj_dict.Obj_dgv, 11);
+                        int index = myMethod.SearchIndex(fields[0], Amps.obj_dict.Obj_dgv, 11);
                         write_para_dgv[0, row].Value = row + 1;
-                        write_para_dgv[1, row].Value = l[0];
-                        write_para_dgv[2, row].Value = l[1];
+                        write_para_dgv[1, row].Value = fields[0];
+                        write_para_dgv[2, row].Value = fields[1];
                         // The match is case-sensitive and exact, so anything but "True" marks the
                         // row Invalid and yellow. The row is still loaded.
-                        if (l[2] != "True")
+                        if (fields[2] != "True")
                         {
                             write_para_dgv[4, row].Value = "Invalid";
                             write_para_dgv.Rows[row].DefaultCellStyle.BackColor = Color.Yellow;
