@@ -599,7 +599,7 @@ namespace ComTest
         /// </summary>
         private void rPrjPara(StreamReader streamR)
         {
-            string line, NodeTxt, NodeTxtEn, objStrID;
+            string line, nodeNum, NodeTxtEn, text;
             int index;
             Base_control base_con = null;
 
@@ -637,23 +637,23 @@ namespace ComTest
                 {
                     //读取要增加节点的信息
                     index = line.IndexOf('[');
-                    int thr = line.IndexOf(":");
+                    int colonPos = line.IndexOf(":");
                     // A node header has the form "[n:ChText,EnText]", or "[C:Name]" for a custom
                     // node. The text between '[' and the first ':' picks which kind it is. A
-                    // header without ':' makes thr -1, so Substring throws and the rest of the
+                    // header without ':' makes colonPos -1, so Substring throws and the rest of the
                     // file is not read.
-                    objStrID = line.Substring(index + 1, thr - index - 1);
-                    if (objStrID == "C")
+                    text = line.Substring(index + 1, colonPos - index - 1);
+                    if (text == "C")
                     {
                         // Remove(0, 3) assumes the header starts the line with "[C:". For example,
                         // "[C:Group1]" becomes "Group1".
-                        objStrID = line.Remove(0, 3);
-                        objStrID = objStrID.Replace("]", "");
+                        text = line.Remove(0, 3);
+                        text = text.Replace("]", "");
                         // custom_con holds ten slots. An eleventh custom header ends the whole
                         // read with break, so every line after it is ignored.
                         if (Amps.para_form.custom_count >= 10) break;
                         TreeNode node1 = new TreeNode();
-                        node1.Text = objStrID;
+                        node1.Text = text;
                         node1.ImageIndex = 1;
                         node1.SelectedImageIndex = 1;
                         Amps.para_form.para_tv.Nodes[0].Nodes[1].Nodes.Add(node1);
@@ -661,36 +661,36 @@ namespace ComTest
                         // The new custom control becomes the target for the data lines that
                         // follow.
                         Amps.para_form.custom_con[Amps.para_form.custom_count] = new Base_control();
-                        Amps.para_form.custom_con[Amps.para_form.custom_count].Name = objStrID;
+                        Amps.para_form.custom_con[Amps.para_form.custom_count].Name = text;
                         Amps.para_form.custom_con[Amps.para_form.custom_count].Show();
                         Amps.para_form.custom_con[Amps.para_form.custom_count].Dock = DockStyle.Fill;
                         base_con = Amps.para_form.custom_con[Amps.para_form.custom_count];
                         Amps.para_form.custom_count++;
                         continue;
                     }
-                    int fiv = line.IndexOf("]");
-                    int fou = line.IndexOf(",");
-                    // Here objStrID holds the Chinese node text, not an ID. For
-                    // "[3:ChText,EnText]", objStrID is "ChText", NodeTxtEn is "EnText", NodeTxt is
+                    int endPos = line.IndexOf("]");
+                    int commaPos = line.IndexOf(",");
+                    // Here text holds the Chinese node text. For
+                    // "[3:ChText,EnText]", text is "ChText", NodeTxtEn is "EnText", nodeNum is
                     // "3", and NodeName row 2 is filled.
-                    objStrID = line.Substring(thr + 1, fou - thr - 1);
-                    NodeTxtEn = line.Substring(fou + 1, fiv - fou - 1);
-                    NodeTxt = line.Substring(index + 1, thr - index - 1);
+                    text = line.Substring(colonPos + 1, commaPos - colonPos - 1);
+                    NodeTxtEn = line.Substring(commaPos + 1, endPos - commaPos - 1);
+                    nodeNum = line.Substring(index + 1, colonPos - index - 1);
                     // The number must parse as an integer and fall within NodeName's rows.
                     // Otherwise this throws, and the caller shows the exception while keeping the
                     // nodes built so far.
-                    index = Convert.ToInt32(NodeTxt);
-                    Amps.para_form.NodeName[index - 1, 0] = objStrID;
+                    index = Convert.ToInt32(nodeNum);
+                    Amps.para_form.NodeName[index - 1, 0] = text;
                     Amps.para_form.NodeName[index - 1, 1] = NodeTxtEn;
                     //根据字符函数决定执行的相关操作
-                    switch (NodeTxt)
+                    switch (nodeNum)
                     {
                         case "1"://基本控制节点
                             {
                                 TreeNode node1 = new TreeNode();
                                 if (Amps.language == 0)
                                 {
-                                    node1.Text = objStrID;
+                                    node1.Text = text;
                                 }
                                 else
                                 {
@@ -713,7 +713,7 @@ namespace ComTest
                                 TreeNode node1 = new TreeNode();
                                 if (Amps.language == 0)
                                 {
-                                    node1.Text = objStrID;
+                                    node1.Text = text;
                                 }
                                 else
                                 {
@@ -735,7 +735,7 @@ namespace ComTest
                                 TreeNode node1 = new TreeNode();
                                 if (Amps.language == 0)
                                 {
-                                    node1.Text = objStrID;
+                                    node1.Text = text;
                                 }
                                 else
                                 {
@@ -757,7 +757,7 @@ namespace ComTest
                                 TreeNode node1 = new TreeNode();
                                 if (Amps.language == 0)
                                 {
-                                    node1.Text = objStrID;
+                                    node1.Text = text;
                                 }
                                 else
                                 {
@@ -779,7 +779,7 @@ namespace ComTest
                                 TreeNode node1 = new TreeNode();
                                 if (Amps.language == 0)
                                 {
-                                    node1.Text = objStrID;
+                                    node1.Text = text;
                                 }
                                 else
                                 {
@@ -802,7 +802,7 @@ namespace ComTest
                                 TreeNode node1 = new TreeNode();
                                 if (Amps.language == 0)
                                 {
-                                    node1.Text = objStrID; 
+                                    node1.Text = text; 
                                 }
                                 else
                                 {
@@ -824,7 +824,7 @@ namespace ComTest
                                 TreeNode node1 = new TreeNode();
                                 if (Amps.language == 0)
                                 {
-                                    node1.Text = objStrID;
+                                    node1.Text = text;
                                 }
                                 else
                                 {
@@ -846,7 +846,7 @@ namespace ComTest
                                 TreeNode node1 = new TreeNode();
                                 if (Amps.language == 0)
                                 {
-                                    node1.Text = objStrID;
+                                    node1.Text = text;
                                 }
                                 else
                                 {
@@ -868,7 +868,7 @@ namespace ComTest
                                 TreeNode node1 = new TreeNode();
                                 if (Amps.language == 0)
                                 {
-                                    node1.Text = objStrID;
+                                    node1.Text = text;
                                 }
                                 else
                                 {
@@ -890,7 +890,7 @@ namespace ComTest
                                 TreeNode node1 = new TreeNode();
                                 if (Amps.language == 0)
                                 {
-                                    node1.Text = objStrID;
+                                    node1.Text = text;
                                 }
                                 else
                                 {
@@ -913,7 +913,7 @@ namespace ComTest
                                 TreeNode node2 = new TreeNode();
                                 if (Amps.language == 0)
                                 {
-                                    node2.Text = objStrID;
+                                    node2.Text = text;
                                 }
                                 else
                                 {
@@ -961,12 +961,12 @@ namespace ComTest
                         DataGridViewCellStyle cellstyle = new DataGridViewCellStyle();
                         // This turns the saved display text in column 9 back into the cell's value
                         // before storing it.
-                        objStrID = (string)((DataGridViewComboBoxCell)base_con.base_dgv[9, index]).ParseFormattedValue(datas[3], cellstyle, null, null);
-                        ((DataGridViewComboBoxCell)base_con.base_dgv[9, index]).Value = objStrID;
+                        text = (string)((DataGridViewComboBoxCell)base_con.base_dgv[9, index]).ParseFormattedValue(datas[3], cellstyle, null, null);
+                        ((DataGridViewComboBoxCell)base_con.base_dgv[9, index]).Value = text;
                         // Column 6 takes the saved value only when column 5 contains 'W'. Other
                         // rows keep what AddToParaDgv put there.
                         if (((string)base_con.base_dgv[5, index].Value).Contains('W'))
-                            base_con.base_dgv[6, index].Value = (string)datas[2];
+                            base_con.base_dgv[6, index].Value = datas[2];
                     }
                 }
             }
