@@ -428,7 +428,7 @@ namespace ComTest
                                 channel = ch1_select_cb;
                                 break;
                         }
-                        bool vFlag = true;
+                        bool noMatch = true;
                         s = sr.ReadLine();
                         if (s != null)
                         {
@@ -445,11 +445,11 @@ namespace ComTest
                                 if (ss[1] == objStr)
                                 {
                                     obj_cbb.SelectedValue = index.ToString();
-                                    vFlag = false;
+                                    noMatch = false;
                                     break;
                                 }
                             }
-                            if (vFlag)
+                            if (noMatch)
                             {
                                 // If no listed object matches, only the first 6 characters are
                                 // searched in column 0 of the object table; a found row is
@@ -473,10 +473,10 @@ namespace ComTest
                     }
                     // Samples go into fixed 4096-entry buffers, so at most 4096 data lines are
                     // read and any later lines are ignored.
-                    double[] Ysss1 = new double[4096];
-                    double[] Yssss2 = new double[4096];
-                    double[] Yssss3 = new double[4096];
-                    double[] Yssss4 = new double[4096];
+                    double[] readYs1 = new double[4096];
+                    double[] readYs2 = new double[4096];
+                    double[] readYs3 = new double[4096];
+                    double[] readYs4 = new double[4096];
 
                     //读取数据
                     double rate1 = getUnitScale(ch1_unit_cbb, Main.amps.myUartData.imWaveObj);
@@ -495,10 +495,10 @@ namespace ComTest
                             break;
                         }
                         ss = s.Split(',');
-                        Ysss1[j] = Convert.ToDouble(ss[0]);
-                        Yssss2[j] = Convert.ToDouble(ss[1]);
-                        Yssss3[j] = Convert.ToDouble(ss[2]);
-                        Yssss4[j] = Convert.ToDouble(ss[3]);
+                        readYs1[j] = Convert.ToDouble(ss[0]);
+                        readYs2[j] = Convert.ToDouble(ss[1]);
+                        readYs3[j] = Convert.ToDouble(ss[2]);
+                        readYs4[j] = Convert.ToDouble(ss[3]);
                     }
                     Ys1 = new double[j];
                     Yss1 = new double[j];
@@ -510,14 +510,14 @@ namespace ComTest
                     Yss4 = new double[j];
                     for (j = 0; j < Ys1.Length; j++)
                     {
-                        Ys1[j] = Ysss1[j];
-                        Yss1[j] = (Ysss1[j] * rate1);
-                        Ys2[j] = Yssss2[j];
-                        Yss2[j] = (Yssss2[j] * rate2);
-                        Ys3[j] = Yssss3[j];
-                        Yss3[j] = (Yssss3[j] * rate3);
-                        Ys4[j] = Yssss4[j];
-                        Yss4[j] = (Yssss4[j] * rate4);
+                        Ys1[j] = readYs1[j];
+                        Yss1[j] = (readYs1[j] * rate1);
+                        Ys2[j] = readYs2[j];
+                        Yss2[j] = (readYs2[j] * rate2);
+                        Ys3[j] = readYs3[j];
+                        Yss3[j] = (readYs3[j] * rate3);
+                        Ys4[j] = readYs4[j];
+                        Yss4[j] = (readYs4[j] * rate4);
                     }
 
                     // All four old signals are removed first, so a channel left unchecked in the
