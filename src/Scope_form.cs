@@ -568,10 +568,10 @@ namespace ComTest
                     }
                     if (isMiddleDown != false)
                     {
-                        double[] Ys1Temp = Yss1;
-                        double[] Ys2Temp = Yss2;
-                        double[] Ys3Temp = Yss3;
-                        double[] Ys4Temp = Yss4;
+                        double[] fitData1 = Yss1;
+                        double[] fitData2 = Yss2;
+                        double[] fitData3 = Yss3;
+                        double[] fitData4 = Yss4;
                         upX = (int)((FormsPlot)sender).GetMouseCoordinates(xAxisIndex: 1).x;
                         // A left-to-right drag at least ignoreX samples wide zooms X to [downX,
                         // upX]. Y ranges are then fitted to only the samples in that window.
@@ -582,21 +582,21 @@ namespace ComTest
                         if (upX - downX >= ignoreX)
                         {
                             scope.Plot.SetAxisLimits(xMin: downX, xMax: upX, xAxisIndex: 1);
-                            double[] newYs1Temp = new double[upX - downX];
-                            double[] newYs2Temp = new double[upX - downX];
-                            double[] newYs3Temp = new double[upX - downX];
-                            double[] newYs4Temp = new double[upX - downX];
+                            double[] zoomData1 = new double[upX - downX];
+                            double[] zoomData2 = new double[upX - downX];
+                            double[] zoomData3 = new double[upX - downX];
+                            double[] zoomData4 = new double[upX - downX];
                             for (int i = downX; i < upX; i++)
                             {
-                                newYs1Temp[i - downX] = Yss1[i];
-                                newYs2Temp[i - downX] = Yss2[i];
-                                newYs3Temp[i - downX] = Yss3[i];
-                                newYs4Temp[i - downX] = Yss4[i];
+                                zoomData1[i - downX] = Yss1[i];
+                                zoomData2[i - downX] = Yss2[i];
+                                zoomData3[i - downX] = Yss3[i];
+                                zoomData4[i - downX] = Yss4[i];
                             }
-                            Ys1Temp = newYs1Temp;
-                            Ys2Temp = newYs2Temp;
-                            Ys3Temp = newYs3Temp;
-                            Ys4Temp = newYs4Temp;
+                            fitData1 = zoomData1;
+                            fitData2 = zoomData2;
+                            fitData3 = zoomData3;
+                            fitData4 = zoomData4;
                         }
                         else if (downX > upX)
                         {
@@ -611,8 +611,8 @@ namespace ComTest
                         // Each channel gets its own Y axis (1–4), scale and offset. These are
                         // derived from the min/max of the window or of the full data, and the
                         // result is shown in the channel's scale and offset controls.
-                        maxVal = Ys1Temp.Max();
-                        minVal = Ys1Temp.Min();
+                        maxVal = fitData1.Max();
+                        minVal = fitData1.Min();
                         scale = calcScale(minVal, maxVal);
                         calcAxisLimit(minVal, maxVal, scale, out axisOffset, out axisMin, out axisMax);
                         scope.Plot.SetAxisLimits(yMin: axisMin, yMax: axisMax, yAxisIndex: 1);
@@ -620,8 +620,8 @@ namespace ComTest
                         calcScaleOption(ch1_scale_dud, scale);
                         calcOffsetOption(ch1_offset_dud, scale, axisOffset);
 
-                        maxVal = Ys2Temp.Max();
-                        minVal = Ys2Temp.Min();
+                        maxVal = fitData2.Max();
+                        minVal = fitData2.Min();
                         scale = calcScale(minVal, maxVal);
                         calcAxisLimit(minVal, maxVal, scale, out axisOffset, out axisMin, out axisMax);
                         scope.Plot.SetAxisLimits(yMin: axisMin, yMax: axisMax, yAxisIndex: 2);
@@ -630,8 +630,8 @@ namespace ComTest
                         calcScaleOption(ch2_scale_dud, scale);
                         calcOffsetOption(ch2_offset_dud, scale, axisOffset);
 
-                        maxVal = Ys3Temp.Max();
-                        minVal = Ys3Temp.Min();
+                        maxVal = fitData3.Max();
+                        minVal = fitData3.Min();
                         scale = calcScale(minVal, maxVal);
                         calcAxisLimit(minVal, maxVal, scale, out axisOffset, out axisMin, out axisMax);
                         scope.Plot.SetAxisLimits(yMin: axisMin, yMax: axisMax, yAxisIndex: 3);
@@ -640,8 +640,8 @@ namespace ComTest
                         calcScaleOption(ch3_scale_dud, scale);
                         calcOffsetOption(ch3_offset_dud, scale, axisOffset);
 
-                        maxVal = Ys4Temp.Max();
-                        minVal = Ys4Temp.Min();
+                        maxVal = fitData4.Max();
+                        minVal = fitData4.Min();
                         scale = calcScale(minVal, maxVal);
                         calcAxisLimit(minVal, maxVal, scale, out axisOffset, out axisMin, out axisMax);
                         scope.Plot.SetAxisLimits(yMin: axisMin, yMax: axisMax, yAxisIndex: 4);
