@@ -211,10 +211,10 @@ namespace ComTest
             int i;
             int pos;
             double xval;
-            double scale;
+            double yval;
             // Sample-time setting from the text box; the elapsed-time value below is sample index
             // × 62.5 × this value, so it must parse as an integer or the call throws.
-            int imf = Convert.ToInt32(smp_t_tb.Text);
+            int interval = Convert.ToInt32(smp_t_tb.Text);
             i = cursor_cbb.SelectedIndex;
             // Picks which channel's data the cursor reads. Index 0 and any unexpected index fall
             // to channel 1, so an index of -1 still reads channel 1.
@@ -266,10 +266,10 @@ namespace ComTest
             {
                 pos = cnt - 1;
             }
-            // Elapsed time is pos × 62.5 × imf, truncated to whole units. Example: pos 200, imf 4
+            // Elapsed time is pos × 62.5 × interval, truncated to whole units. Example: pos 200, interval 4
             // gives 50000 and is shown as 50.000ms. The returned Xval is always this raw value,
             // never the scaled display value.
-            double xfp = (int)(pos * 62.5 * imf);  //采样周期62.5us
+            double xfp = (int)(pos * 62.5 * interval);  //采样周期62.5us
             String str = "us";
             // Unit ladder: above one million the value is shown in s, above one thousand in ms,
             // otherwise in the base unit "us". Negative values are checked symmetrically.
@@ -301,22 +301,22 @@ namespace ComTest
             // and Yval returns null, so callers leave Y1AxisVal/Y2AxisVal untouched.
             if (yvisible == false)
             {
-                // If the channel has no data, scale stays 0 and is reported as the Y value.
-                scale = 0;
+                // If the channel has no data, yval stays 0 and is reported as the Y value.
+                yval = 0;
                 switch (i)
                 {
                     default:
                         str = ch1_unit_cbb.Text;
                         if (Yss1 != null)
                         {
-                            scale = Yss1[pos];
+                            yval = Yss1[pos];
                         }
                         break;
                     case 1:
                         str = ch2_unit_cbb.Text;
                         if (Yss2 != null)
                         {
-                            scale = Yss2[pos];
+                            yval = Yss2[pos];
                         }
 
                         break;
@@ -324,14 +324,14 @@ namespace ComTest
                         str = ch3_unit_cbb.Text;
                         if (Yss3 != null)
                         {
-                            scale = Yss3[pos];
+                            yval = Yss3[pos];
                         }
                         break;
                     case 3:
                         str = ch4_unit_cbb.Text;
                         if (Yss4 != null)
                         {
-                            scale = Yss4[pos];
+                            yval = Yss4[pos];
                         }
                         break;
                 }
@@ -347,18 +347,18 @@ namespace ComTest
                 // other unit text is shown with three decimals followed by that unit name.
                 if (str == "HEX")
                 {
-                    ytext += Convert.ToString((long)scale, 16) + str + "\r\n";
+                    ytext += Convert.ToString((long)yval, 16) + str + "\r\n";
                 }
                 else
                 {
-                    ytext += scale.ToString("F3") + str + "\r\n";
+                    ytext += yval.ToString("F3") + str + "\r\n";
                 }
             }
             else
             {
-                return ((double)xfp, (double?)null);
+                return (xfp, (double?)null);
             }
-            return ((double)xfp, (double?)scale);
+            return (xfp, yval);
         }
 
         //游标Y数值计算及显示
