@@ -722,7 +722,7 @@ namespace ComTest
             try
             {
                 ComboBox scale_unit, obj;
-                CheckBox ws0, ws1;
+                CheckBox select_cb, pair_cb;
                 BindingSource unitS;
                 int objOffset;
 
@@ -731,32 +731,32 @@ namespace ComTest
                     case 2:
                         obj = ch2_obj_cbb;
                         scale_unit = ch2_unit_cbb;
-                        ws0 = ch2_select_cb;
-                        ws1 = ch1_select_cb;
+                        select_cb = ch2_select_cb;
+                        pair_cb = ch1_select_cb;
                         unitS = Ch2UnitBs;
                         objOffset = 3;
                         break;
                     case 3:
                         obj = ch3_obj_cbb;
                         scale_unit = ch3_unit_cbb;
-                        ws0 = ch3_select_cb;
-                        ws1 = ch4_select_cb;
+                        select_cb = ch3_select_cb;
+                        pair_cb = ch4_select_cb;
                         unitS = Ch3UnitBs;
                         objOffset = 3;
                         break;
                     case 4:
                         obj = ch4_obj_cbb;
                         scale_unit = ch4_unit_cbb;
-                        ws0 = ch4_select_cb;
-                        ws1 = ch3_select_cb;
+                        select_cb = ch4_select_cb;
+                        pair_cb = ch3_select_cb;
                         unitS = Ch4UnitBs;
                         objOffset = 2;
                         break;
                     default:
                         obj = ch1_obj_cbb;
                         scale_unit = ch1_unit_cbb;
-                        ws0 = ch1_select_cb;
-                        ws1 = ch2_select_cb;
+                        select_cb = ch1_select_cb;
+                        pair_cb = ch2_select_cb;
                         unitS = Ch1UnitBs;
                         objOffset = 4;
                         break;
@@ -767,14 +767,14 @@ namespace ComTest
                 if (obj.Focused || recordCbb != null)
                 {
                     int index0 = Convert.ToInt32((string)obj.SelectedValue, 10);
-                    uint var;
+                    uint msk;
                     // With no object (-1), a 0 is sent to the slot at TabIndex + objOffset as
-                    // well, unless the paired channel ws1 is checked; the main slot at TabIndex
+                    // well, unless the paired channel pair_cb is checked; the main slot at TabIndex
                     // also gets 0 below.
                     if (index0 == -1)
                     {
-                        var = 0;
-                        if (!ws1.Checked)
+                        msk = 0;
+                        if (!pair_cb.Checked)
                         {
                             int objIndex = obj.TabIndex + objOffset;
                             string s_con = Main.amps.myUartData.scopeObj[objIndex].ToString("X8");
@@ -782,7 +782,7 @@ namespace ComTest
                             {
                                 Amps.UartSendState = 0x00;
                                 Thread.Sleep(5);
-                                myMethod.UartSend(s_con, true, var, Main.amps.myUartData);
+                                myMethod.UartSend(s_con, true, msk, Main.amps.myUartData);
                                 Amps.UartSendState = 0x01;
                             }
                         }
@@ -790,13 +790,13 @@ namespace ComTest
                     }
                     else
                     {
-                        var = Convert.ToUInt32((string)Amps.obj_dict.Obj_dgv[11, index0].Value, 16);
+                        msk = Convert.ToUInt32((string)Amps.obj_dict.Obj_dgv[11, index0].Value, 16);
                         // Objects with 0x20 in bits 4-7 of column 11 are sent to the slot at
-                        // TabIndex + objOffset and clear the paired channel ws1, so both channels
+                        // TabIndex + objOffset and clear the paired channel pair_cb, so both channels
                         // cannot be used at once.
-                        if ((var & 0x00F0) == 0x0020)
+                        if ((msk & 0x00F0) == 0x0020)
                         {
-                            ws1.Checked = false;
+                            pair_cb.Checked = false;
                             index0 = obj.TabIndex + objOffset;
                         }
                         else
@@ -807,10 +807,10 @@ namespace ComTest
                     {
                         Amps.UartSendState = 0x00;
                         Thread.Sleep(5);
-                        myMethod.UartSend(s_con0, true, var, Main.amps.myUartData);
+                        myMethod.UartSend(s_con0, true, msk, Main.amps.myUartData);
                         Amps.UartSendState = 0x01;
                     }
-                    ws0.Checked = true;
+                    select_cb.Checked = true;
 
                 }
 
