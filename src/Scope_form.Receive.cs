@@ -56,7 +56,7 @@ namespace ComTest
                     // dictionary.
                     rece_str = System.Convert.ToString(rece_dec, 16);            //字符串转化为16进制
                     rece_str = rece_str.ToUpper();                               //字母转化为大写字母
-                    processScopeCbb(trg_cbb, (BindingSource)TrgBs, rece_str);
+                    processScopeCbb(trg_cbb, TrgBs, rece_str);
                     break;
                 case 6:
                 case 7:

@@ -932,7 +932,7 @@ namespace ComTest
                 // Displays val × 62.5 in the base unit "us", or divided by 1000 in ms once it
                 // reaches 1000. Example: 40 gives 2500, shown as 2.50ms. Non-numeric text throws,
                 // because these handlers have no catch.
-                temp = (double)val * 62.5;
+                temp = val * 62.5;
                 if (temp >= 1000)
                 {
                     temp = temp / 1000;
@@ -1281,7 +1281,7 @@ namespace ComTest
                         // be the same length as Ys1.
                         for (int i = 0; i < len; i++)
                         {
-                            Yss1[i] = (double)Ys1[i] * scale;       //用实时计算来处理修改单位
+                            Yss1[i] = Ys1[i] * scale;       //用实时计算来处理修改单位
                         }
                         drawWave(ref Signal1, Xs, Yss1, 1);
                     }
