@@ -210,29 +210,29 @@ namespace ComTest
         {
             try
             {
-                int col;
-                string strIndex;
+                int row;
+                string objStr;
                 //搜索cbb的所有track
                 foreach(myUnit line in bs)
                 {
-                    col = Convert.ToInt32(line.ToString());
+                    row = Convert.ToInt32(line.ToString());
                     // A list entry of -1 stands for "no object" and matches the string "0".
-                    if (col != -1)
-                        strIndex = (string)Amps.obj_dict.Obj_dgv[11, col].Value;
+                    if (row != -1)
+                        objStr = (string)Amps.obj_dict.Obj_dgv[11, row].Value;
                     else
-                        strIndex = "0";
-                    if (rece_str == strIndex)
+                        objStr = "0";
+                    if (rece_str == objStr)
                     {
-                        Invoke(new funCbbDel(myMethod.cbbSelValue), new object[] { cbb, col.ToString() });
+                        Invoke(new funCbbDel(myMethod.cbbSelValue), new object[] { cbb, row.ToString() });
                         return;
                     }
                 }
                 //在cbb中未找到该track，则新建
-                col = myMethod.SearchIndex(rece_str.Substring(0,6), Amps.obj_dict.Obj_dgv,0);
-                if (col == -1)
+                row = myMethod.SearchIndex(rece_str.Substring(0,6), Amps.obj_dict.Obj_dgv,0);
+                if (row == -1)
                     Invoke(new funCbbDel(myMethod.cbbSelValue), new object[] { cbb, "-1" });
                 else
-                    Invoke(new cbbBdSelDel(myMethod.cbbBindingIndex), new object[] { cbb,col.ToString(),bs,new myUnit((string)Amps.obj_dict.Obj_dgv[12, col].Value, col.ToString()) });
+                    Invoke(new cbbBdSelDel(myMethod.cbbBindingIndex), new object[] { cbb,row.ToString(),bs,new myUnit((string)Amps.obj_dict.Obj_dgv[12, row].Value, row.ToString()) });
 
             }
             catch(Exception) { }
