@@ -523,7 +523,7 @@ namespace ComTest
             int yaxisindex;
             Color pencolor;
             DomainUpDown dud_scale, dud_offset;
-            bool hidestatus;
+            bool visible;
             switch (channel)
             {
                 case 2:
@@ -531,21 +531,21 @@ namespace ComTest
                     pencolor = Color.Green;
                     dud_scale = ch2_scale_dud;
                     dud_offset = ch2_offset_dud;
-                    hidestatus = !ch2_hide_cb.Checked;
+                    visible = !ch2_hide_cb.Checked;
                     break;
                 case 3:
                     yaxisindex = 3;
                     pencolor = Color.Blue;
                     dud_scale = ch3_scale_dud;
                     dud_offset = ch3_offset_dud;
-                    hidestatus = !ch3_hide_cb.Checked;
+                    visible = !ch3_hide_cb.Checked;
                     break;
                 case 4:
                     yaxisindex = 4;
                     pencolor = Color.SaddleBrown;
                     dud_scale = ch4_scale_dud;
                     dud_offset = ch4_offset_dud;
-                    hidestatus = !ch4_hide_cb.Checked;
+                    visible = !ch4_hide_cb.Checked;
                     break;
                 case 1:
                 default:
@@ -553,7 +553,7 @@ namespace ComTest
                     pencolor = Color.Red;
                     dud_scale = ch1_scale_dud;
                     dud_offset = ch1_offset_dud;
-                    hidestatus = !ch1_hide_cb.Checked;
+                    visible = !ch1_hide_cb.Checked;
                     break;
             }
             // Every curve shares X axis 1. Each channel has its own Y axis, indexed 1 to 4, so the
@@ -570,7 +570,7 @@ namespace ComTest
             scope.Plot.SetAxisLimits(null, null, axisMin, axisMax, 0, yaxisindex);
             // A hidden channel is still added and scaled, only made invisible. Unchecking hide
             // later needs no redraw.
-            sign.IsVisible = hidestatus;
+            sign.IsVisible = visible;
             calcScaleOption(dud_scale, scale);
             calcOffsetOption(dud_offset, scale, offset);
         }
