@@ -996,12 +996,12 @@ namespace ComTest
                     String formulatxt = (String)trg_unit_cbb.SelectedValue;
 
                     String unittxt = trg_unit_cbb.Text;
-                    int jj;
+                    int spaceIdx;
                     // A '-' anywhere makes the value negative, but only the first character is
                     // removed. The sign is applied afterward as a two's-complement uint. Example:
                     // "-10" in HEX gives 0xFFFFFFF0.
-                    int m = valtb.IndexOf('-');
-                    if (m != -1)
+                    int minusIdx = valtb.IndexOf('-');
+                    if (minusIdx != -1)
                     {
                         valtb = valtb.Substring(1);
                     }
@@ -1014,7 +1014,7 @@ namespace ComTest
                             return;
                         }
                         val = Convert.ToUInt32(valtb, 16);
-                        if (m != -1)
+                        if (minusIdx != -1)
                         {
                             val = (uint)(-(long)(val));
                         }
@@ -1050,8 +1050,8 @@ namespace ComTest
                         // The formula follows the first space in RealValue. "N" is replaced with
                         // the typed value, and the result is truncated to an integer before
                         // sending.
-                        jj = formulatxt.IndexOf(' ');
-                        formulatxt = formulatxt.Substring(jj + 1);
+                        spaceIdx = formulatxt.IndexOf(' ');
+                        formulatxt = formulatxt.Substring(spaceIdx + 1);
                         formulatxt = myMethod.formulaValidity(formulatxt);
                         if (formulatxt == null)
                         {
@@ -1066,7 +1066,7 @@ namespace ComTest
                         }
 
                         val = Convert.ToUInt32(unittxt, 10);
-                        if (m != -1)
+                        if (minusIdx != -1)
                         {
                             val = (uint)(-(long)(val));
                         }
