@@ -209,14 +209,12 @@ namespace ComTest
                         // 4e-3.
                         if (scale_head != "1")
                         {
-                            double val = scale - scale_step;
-                            minscale = val;
+                            minscale = scale - scale_step;
                             scale_head = minscale.ToString("e0");
                         }
                         else
                         {
-                            double val = scale - scale_step / 10;
-                            minscale = val;
+                            minscale = scale - scale_step / 10;
                             scale_head = minscale.ToString("e0");
                         }
                     }
@@ -228,8 +226,7 @@ namespace ComTest
                     // The "e0" format keeps one significant digit, so each item keeps the "d e±x"
                     // form that Substring(0, 1) relies on.
                     scaleS = scale.ToString("e0");
-                    double val2 = scale + scale_step;
-                    double scale_tail = val2;
+                    double scale_tail = scale + scale_step;
                     string tailS = scale_tail.ToString("e0");
 
                     // 更新DomainUpDown控件的项

@@ -869,10 +869,8 @@ namespace ComTest
                 {
                     return;
                 }
-                object addrObj;
-                addrObj = cbb.SelectedValue;
                 string addr;
-                addr = addrObj.ToString();
+                addr = cbb.SelectedValue.ToString();
                 if (addr != "-1" && addr != null)
                 {
                     si = Convert.ToInt32(addr, 10);       //地址为行号
