@@ -213,12 +213,12 @@ namespace ComTest
             
             // 1、串口收发定时器
             StopWatchTick stopWatch = new StopWatchTick();
-            stopWatch.Tick=10;
+            stopWatch.Interval=10;
             stopWatch.TimeTick += UartRead;
             stopWatch.Start();
             // 2、当前时间定时器 5ms
             StopWatchTick tickTimer = new StopWatchTick();
-            tickTimer.Tick=5;
+            tickTimer.Interval=5;
             tickTimer.TimeTick += tickTime;
             tickTimer.Start();
         }
@@ -753,20 +753,20 @@ namespace ComTest
             // 接收数据
             int read_byte = serialPort.Read(read_buffer, 0, 20);
             // A single read shorter than 10 bytes is treated as a fragment: it is appended to
-            // UartReceBuff at readByteBuff and nothing is parsed until at least 10 bytes have
+            // UartReceBuff at readByteCnt and nothing is parsed until at least 10 bytes have
             // built up. A read of 10 or more bytes drops any pending fragment and is parsed on its
             // own.
             if (read_byte < 10)
             {
                 for (int i = 0; i < read_byte; i++)
                 {
-                    UartReceBuff[myUartData.readByteBuff + i] = read_buffer[i];
+                    UartReceBuff[myUartData.readByteCnt + i] = read_buffer[i];
                 }
-                myUartData.readByteBuff += read_byte;
-                read_byte = myUartData.readByteBuff;
-                if (myUartData.readByteBuff >= 10)
+                myUartData.readByteCnt += read_byte;
+                read_byte = myUartData.readByteCnt;
+                if (myUartData.readByteCnt >= 10)
                 {
-                    myUartData.readByteBuff = 0;
+                    myUartData.readByteCnt = 0;
                 }
                 else
                 {
@@ -775,7 +775,7 @@ namespace ComTest
             }
             else
             {
-                myUartData.readByteBuff = 0;
+                myUartData.readByteCnt = 0;
                 for (int i = 0; i < read_byte; i++)
                 {
                     UartReceBuff[i] = read_buffer[i];

@@ -172,7 +172,7 @@ namespace ComTest
         public uint homeTimeSmp;
         public uint connectTimeSmp;
         public ushort sendMachine = 1;
-        public int readByteBuff;
+        public int readByteCnt;
         public ushort sendRowNum;
         public int readsStrLength;
         public Base_control SendBaseCon;

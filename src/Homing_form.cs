@@ -882,7 +882,7 @@ namespace ComTest
                 switch (send_rowNum)
                 {
                     case 0:
-                        myMethod.setTb2Text(home_offset_tb, ((int)Convert.ToUInt32(rece_str)).ToString());
+                        myMethod.setTbTextIfUnfocused(home_offset_tb, ((int)Convert.ToUInt32(rece_str)).ToString());
                         break;
                     case 1:
                         // Converts the raw acceleration read back from the drive into rps/s, the
@@ -891,20 +891,20 @@ namespace ComTest
                         // limit_p of zero divides to infinity or NaN as a double and does not
                         // throw, so the text box shows that value.
                         temp_value = temp_value * 15625.0d / 256.0d / limit_p;
-                        myMethod.setTb2Text(home_acc_tb, temp_value.ToString("F3"));
+                        myMethod.setTbTextIfUnfocused(home_acc_tb, temp_value.ToString("F3"));
                         break;
                     case 2:
                         // Converts a raw speed into rpm, the inverse of the factor 512 / 1875 used
                         // when writing. For example, a raw 5120 with a limit_p of 10000 gives 5120
                         // * 1875 / 512 / 10000 = 1.875 rpm.
                         temp_value = temp_value * 1875.0d / 512.0d / limit_p;
-                        myMethod.setTb2Text(turn_spd_tb, temp_value.ToString("F3"));
+                        myMethod.setTbTextIfUnfocused(turn_spd_tb, temp_value.ToString("F3"));
                         break;
                     case 3:
                         // Uses the same rpm scaling as row 2, so the two speed boxes always agree
                         // on units with their write handlers.
                         temp_value = temp_value * 1875.0d / 512.0d / limit_p;
-                        myMethod.setTb2Text(home_spd_tb, temp_value.ToString("F3"));
+                        myMethod.setTbTextIfUnfocused(home_spd_tb, temp_value.ToString("F3"));
                         break;
                     case 4://找原点电流
                         string temp_current_str = myMethod.searchForValue("65100310");
@@ -922,7 +922,7 @@ namespace ComTest
                         // 65100310, the inverse of home_i_tb_KeyPress. For example, a raw 2048
                         // with a peak of 50 gives 2048 * 50 / 10 / 2048 = 5.000.
                         temp_value = temp_value * temp_current / 10.0d / 2048.0d;
-                        myMethod.setTb2Text(home_i_tb, temp_value.ToString("F3"));
+                        myMethod.setTbTextIfUnfocused(home_i_tb, temp_value.ToString("F3"));
                         break;
                     case 5:
                         int offset_mode;
@@ -956,14 +956,14 @@ namespace ComTest
                             temp_isHome = false;
                         }
 
-                        myMethod.changeCbState2(auto_home, temp_isHome);
+                        myMethod.changeCbStateIfUnfocused(auto_home, temp_isHome);
                         break;
                     case 7:
                         // The mode arrives as an unsigned byte and is reinterpreted as signed, so
                         // 239 shows as -17 and 238 as -18, which matches the negative codes that
                         // directChange writes.
                         rece_str = ((sbyte)Convert.ToByte(rece_str)).ToString();
-                        myMethod.setTb2Text(r_home_tb, rece_str);
+                        myMethod.setTbTextIfUnfocused(r_home_tb, rece_str);
                         break;
                     default:
                         break;
@@ -1191,7 +1191,7 @@ namespace ComTest
                     Amps.UartSendState = 0;
                     Thread.Sleep(5);
                     // This is also sent when the checkbox changes programmatically, for example
-                    // through changeCbState2 in HomeReceData, unless that helper suppresses the
+                    // through changeCbStateIfUnfocused in HomeReceData, unless that helper suppresses the
                     // event.
                     myMethod.UartSend("60990308", true, value, Main.amps.myUartData);
                     Amps.UartSendState = 1;

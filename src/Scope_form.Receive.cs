@@ -22,7 +22,7 @@ namespace ComTest
                 case 0:              //第一路采样间隔
                     // Invoke is synchronous here so its result can decide whether the time label
                     // is updated.
-                    status = (bool)Invoke(new tbTextDel(myMethod.setTb2Text), new object[] { smp_t_tb, rece_str });
+                    status = (bool)Invoke(new tbTextDel(myMethod.setTbTextIfUnfocused), new object[] { smp_t_tb, rece_str });
                     rece_dec = Convert.ToInt32(rece_str);
                     // The received count is in units of 62.5 us. For example, 40 gives 2500, which is
                     // shown as "2.50ms".
@@ -37,13 +37,13 @@ namespace ComTest
                         BeginInvoke(new lbTextDel(myMethod.setTbText), new object[] { s_unit_lb, result.ToString("F2") + unit });
                     break;
                 case 1:              //第一路偏移量
-                    BeginInvoke(new tbTextDel(myMethod.setTb2Text), new object[] { smp_offset_tb, rece_str });
+                    BeginInvoke(new tbTextDel(myMethod.setTbTextIfUnfocused), new object[] { smp_offset_tb, rece_str });
                     break;
                 case 2:              //采样个数
-                    BeginInvoke(new tbTextDel(myMethod.setTb2Text), new object[] { smp_c_tb, rece_str });
+                    BeginInvoke(new tbTextDel(myMethod.setTbTextIfUnfocused), new object[] { smp_c_tb, rece_str });
                     break;
                 case 3:              //触发阈值
-                    BeginInvoke(new tbTextDel2(myMethod.setTb3Text), new object[] { trg_level_tb, trg_unit_cbb, rece_str });
+                    BeginInvoke(new tbFormulaTextDel(myMethod.setTbFormulaText), new object[] { trg_level_tb, trg_unit_cbb, rece_str });
                     break;
                 case 4:              //触发方式
                     // Byte 1 of the trigger mode is handled by setTrgLevel on the UI thread.
@@ -94,15 +94,15 @@ namespace ComTest
                                 {
                                     BeginInvoke(new funCbbDel(myMethod.cbbSelValue), new object[] { ch2_obj_cbb, rece_dec.ToString() });
                                     status = false;
-                                    BeginInvoke(new cbStateDel(myMethod.changeCbState2), new object[] { ch1_select_cb, false });
+                                    BeginInvoke(new cbStateDel(myMethod.changeCbStateIfUnfocused), new object[] { ch1_select_cb, false });
                                 }
                             }
                         }
                         if (status)          //在ch2list没有该设置或者该设置无被选择
                         {
                             processScopeCbb(ch1_obj_cbb, Ch1Bs, myData.scopeObjStr[4]);
-                            BeginInvoke(new cbStateDel(myMethod.changeCbState2), new object[] { ch1_select_cb, true });
-                            BeginInvoke(new cbStateDel(myMethod.changeCbState2), new object[] { ch2_select_cb, false });
+                            BeginInvoke(new cbStateDel(myMethod.changeCbStateIfUnfocused), new object[] { ch1_select_cb, true });
+                            BeginInvoke(new cbStateDel(myMethod.changeCbStateIfUnfocused), new object[] { ch2_select_cb, false });
                         }
                     }
                     else                                //ch2保存为零执行
@@ -110,17 +110,17 @@ namespace ComTest
                         if (myData.scopeObjStr[0] != "0")
                         {
                             processScopeCbb(ch1_obj_cbb, Ch1Bs, myData.scopeObjStr[0]);
-                            BeginInvoke(new cbStateDel(myMethod.changeCbState2), new object[] { ch1_select_cb, true });
+                            BeginInvoke(new cbStateDel(myMethod.changeCbStateIfUnfocused), new object[] { ch1_select_cb, true });
                         }
                         else
-                            BeginInvoke(new cbStateDel(myMethod.changeCbState2), new object[] { ch1_select_cb, false });
+                            BeginInvoke(new cbStateDel(myMethod.changeCbStateIfUnfocused), new object[] { ch1_select_cb, false });
                         if (myData.scopeObjStr[1] != "0")
                         {
                             processScopeCbb(ch2_obj_cbb, Ch2Bs, myData.scopeObjStr[1]);
-                            BeginInvoke(new cbStateDel(myMethod.changeCbState2), new object[] { ch2_select_cb, true });
+                            BeginInvoke(new cbStateDel(myMethod.changeCbStateIfUnfocused), new object[] { ch2_select_cb, true });
                         }
                         else
-                            BeginInvoke(new cbStateDel(myMethod.changeCbState2), new object[] { ch2_select_cb, false });
+                            BeginInvoke(new cbStateDel(myMethod.changeCbStateIfUnfocused), new object[] { ch2_select_cb, false });
                     }
                     if (myData.scopeObjStr[5] != "0")              //ch4保存不为零执行
                     {
@@ -138,32 +138,32 @@ namespace ComTest
                                 {
                                     BeginInvoke(new funCbbDel(myMethod.cbbSelValue), new object[] { ch4_obj_cbb, rece_dec.ToString() });
                                     status = false;
-                                    BeginInvoke(new cbStateDel(myMethod.changeCbState2), new object[] { ch3_select_cb, false });
+                                    BeginInvoke(new cbStateDel(myMethod.changeCbStateIfUnfocused), new object[] { ch3_select_cb, false });
                                 }
                             }
                         }
                         if (status)         //在ch4list没有该设置或者该设置无被选择
                         {
                             processScopeCbb(ch3_obj_cbb, Ch3Bs, myData.scopeObjStr[5]);
-                            BeginInvoke(new cbStateDel(myMethod.changeCbState2), new object[] { ch3_select_cb, true });
-                            BeginInvoke(new cbStateDel(myMethod.changeCbState2), new object[] { ch4_select_cb, false });
+                            BeginInvoke(new cbStateDel(myMethod.changeCbStateIfUnfocused), new object[] { ch3_select_cb, true });
+                            BeginInvoke(new cbStateDel(myMethod.changeCbStateIfUnfocused), new object[] { ch4_select_cb, false });
                         }
                     }else
                     {
                         if (myData.scopeObjStr[2] != "0")
                         {
                             processScopeCbb(ch3_obj_cbb, Ch3Bs, myData.scopeObjStr[2]);
-                            BeginInvoke(new cbStateDel(myMethod.changeCbState2), new object[] { ch3_select_cb, true });
+                            BeginInvoke(new cbStateDel(myMethod.changeCbStateIfUnfocused), new object[] { ch3_select_cb, true });
                         }
                         else
-                            BeginInvoke(new cbStateDel(myMethod.changeCbState2), new object[] { ch3_select_cb, false });
+                            BeginInvoke(new cbStateDel(myMethod.changeCbStateIfUnfocused), new object[] { ch3_select_cb, false });
                         if (myData.scopeObjStr[3] != "0")
                         {
                             processScopeCbb(ch4_obj_cbb, Ch4Bs, myData.scopeObjStr[3]);
-                            BeginInvoke(new cbStateDel(myMethod.changeCbState2), new object[] { ch4_select_cb, true });
+                            BeginInvoke(new cbStateDel(myMethod.changeCbStateIfUnfocused), new object[] { ch4_select_cb, true });
                         }
                         else
-                            BeginInvoke(new cbStateDel(myMethod.changeCbState2), new object[] { ch4_select_cb, false });
+                            BeginInvoke(new cbStateDel(myMethod.changeCbStateIfUnfocused), new object[] { ch4_select_cb, false });
                     }
                     break;
                 case 12:    //启动选项

@@ -47,7 +47,7 @@ namespace ComTest
         private delegate void cbStateDel(CheckBox cb, bool state);
         private delegate void funCbbDel(ComboBox cbb, string value);
         private delegate bool tbTextDel(TextBox tb, string text);
-        private delegate bool tbTextDel2(TextBox tb, ComboBox cbb, string text);
+        private delegate bool tbFormulaTextDel(TextBox tb, ComboBox cbb, string text);
         private delegate bool getCbStateDel(CheckBox cb);
         private delegate void trgLevelDel(string text);
         private delegate void setPbValueDel(ProgressBar pb, int value);

@@ -44,19 +44,19 @@ namespace ComTest
 		/// </summary>
 		public event Action TimeTick;
 
-		private int tick = 50;
-		public int Tick
+		private int interval = 50;
+		public int Interval
 		{
 			get
 			{
-				return this.tick;
+				return this.interval;
 			}
 			set
 			{
 				// Interval in milliseconds; zero or negative throws.
 				if (value > 0)
 				{
-					this.tick = value;
+					this.interval = value;
 				}
 				else
 				{
@@ -126,7 +126,7 @@ namespace ComTest
 				// Busy-waits, keeping one core occupied for the whole interval.
 				SpinWait.SpinUntil(() =>
 				{
-					return this.stopwatch.ElapsedMilliseconds >= this.tick;
+					return this.stopwatch.ElapsedMilliseconds >= this.interval;
 				});
 
 				Console.WriteLine(this.stopwatch.ElapsedMilliseconds);

@@ -84,7 +84,7 @@ namespace ComTest
             myUart uartData = Main.amps.myUartData;
             uartData.sendMachine = 1;
             uartData.sendFlag = false;
-            uartData.readByteBuff = 0;
+            uartData.readByteCnt = 0;
             uartData.connectTimeSmp = Amps.timeBase;
             Amps.UartSendState = 1;
             com_cb.Enabled = false;

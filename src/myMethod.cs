@@ -956,7 +956,7 @@ namespace ComTest
             tb.Text = text;
         }
 
-        public static bool setTb2Text(TextBox tb, string text)
+        public static bool setTbTextIfUnfocused(TextBox tb, string text)
         {
             if (tb.Focused == false)
             {
@@ -966,7 +966,7 @@ namespace ComTest
             return false;
         }
 
-        public static bool setTb3Text(TextBox tb, ComboBox cbb, string text)
+        public static bool setTbFormulaText(TextBox tb, ComboBox cbb, string text)
         {
             try
             {
@@ -1022,7 +1022,7 @@ namespace ComTest
             cb.Checked = state;
         }
 
-        public static void changeCbState2(CheckBox cb, bool state)
+        public static void changeCbStateIfUnfocused(CheckBox cb, bool state)
         {
             if (cb.Focused == false)
             {

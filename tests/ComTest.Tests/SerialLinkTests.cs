@@ -48,7 +48,7 @@ namespace ComTest.Tests
             // Each loop takes a pool thread; the program's two clocks already hold two.
             ThreadPool.GetMinThreads(out int workers, out int io);
             ThreadPool.SetMinThreads(Math.Max(workers, 8), io);
-            var clock = new StopWatchTick { Tick = 20 };
+            var clock = new StopWatchTick { Interval = 20 };
             var loops = new System.Collections.Concurrent.ConcurrentDictionary<int, bool>();
             int ticks = 0;
             clock.TimeTick += () =>
