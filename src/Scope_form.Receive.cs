@@ -622,14 +622,14 @@ namespace ComTest
         {
             // The offset is negated so that adding it centres the curve. The neighbouring options
             // are half a division away on each side.
-            string scale1str = (-offset - scale / 2).ToString();
-            string scale2str = (-offset).ToString();
-            string scale3str = (-offset + scale / 2).ToString();
+            string offset1str = (-offset - scale / 2).ToString();
+            string offset2str = (-offset).ToString();
+            string offset3str = (-offset + scale / 2).ToString();
             offset_dud.SelectedIndex = -1;                 // Mono keeps the old index through Items.Clear()
             offset_dud.Items.Clear();
-            offset_dud.Items.Add(scale3str);
-            offset_dud.Items.Add(scale2str);
-            offset_dud.Items.Add(scale1str);
+            offset_dud.Items.Add(offset3str);
+            offset_dud.Items.Add(offset2str);
+            offset_dud.Items.Add(offset1str);
             offset_dud.SelectedIndex = 1;                  //中间的为基准割度
             offset_dud.Text = (-offset).ToString();
             return;

@@ -577,21 +577,21 @@ namespace ComTest
                     num_index = 0;
                 //读取表格-对象字典数据
                 string s_unit = (string)uartData.SendBaseCon.base_dgv[9, num_index].Value;
-                string bak;
-                int temp_flag = s_unit.IndexOf(';');
+                string formula;
+                int pos = s_unit.IndexOf(';');
                 string s_unitName;
-                s_unitName = s_unit.Substring(0, temp_flag);
-                s_unit = s_unit.Remove(0, temp_flag + 1);
+                s_unitName = s_unit.Substring(0, pos);
+                s_unit = s_unit.Remove(0, pos + 1);
 
-                temp_flag = s_unit.IndexOf(' ');
-                bak = s_unit.Substring(0, temp_flag);           //读公式，数据
-                bak = formulaValidity(bak);
-                if (bak == null)
+                pos = s_unit.IndexOf(' ');
+                formula = s_unit.Substring(0, pos);           //读公式，数据
+                formula = formulaValidity(formula);
+                if (formula == null)
                     return null;
 
                 string data_type = (string)uartData.SendBaseCon.base_dgv[2, num_index].Value;          //获取数据类型
                 string dis = (string)uartData.SendBaseCon.base_dgv[4, num_index].Value;
-                return readFormulaTrans(data, bak, data_type, dis, s_unitName);
+                return readFormulaTrans(data, formula, data_type, dis, s_unitName);
             }
             catch (Exception)
             {
@@ -863,9 +863,9 @@ namespace ComTest
 
             if (dgv == null || w_str == null)
                 return false;
-            int temp_flag, len;
+            int pos, len;
             int row = dgv.CurrentRow.Index;       //取得那一行
-            string bak = (string)dgv[9, row].Value;
+            string formula = (string)dgv[9, row].Value;
 
             try
             {
@@ -908,27 +908,27 @@ namespace ComTest
                     return true;
                 }
                 //判断是否有过多小数点后数据
-                temp_flag = w_str.IndexOf(".");
+                pos = w_str.IndexOf(".");
                 len = w_str.Length;
-                if (temp_flag != -1 && (len - 1 - temp_flag) >= 3 )
+                if (pos != -1 && (len - 1 - pos) >= 3 )
                 {
-                    w_str = w_str.Substring(0, temp_flag + 4);
+                    w_str = w_str.Substring(0, pos + 4);
                     dgv.CurrentCell.Value = w_str;
                 }
 
-                temp_flag = bak.IndexOf(' ');
-                bak = bak.Substring(temp_flag + 1);           //读公式，数据
-                bak = formulaValidity(bak);
-                if (bak != null)
+                pos = formula.IndexOf(' ');
+                formula = formula.Substring(pos + 1);           //读公式，数据
+                formula = formulaValidity(formula);
+                if (formula != null)
                 {
                     //仅允许数值代入公式
                     if (!decimal.TryParse(w_str, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _))
                         return false;
-                    bak = bak.Replace("N", w_str);
-                    dat = calcFormula(bak);
-                    temp_flag = dat.IndexOf('.');
-                    if (temp_flag != -1)
-                        dat = dat.Substring(0, temp_flag);
+                    formula = formula.Replace("N", w_str);
+                    dat = calcFormula(formula);
+                    pos = dat.IndexOf('.');
+                    if (pos != -1)
+                        dat = dat.Substring(0, pos);
                     w_data = Convert.ToUInt32(dat, 10);
                     if (neg_flag != -1)
                     {
@@ -979,10 +979,10 @@ namespace ComTest
                 }
                 else
                 {
-                    int flag = s_unit.IndexOf(';');
-                    s_unit = s_unit.Remove(0, flag + 1);
-                    flag = s_unit.IndexOf(' ');
-                    bak = s_unit.Substring(0, flag);
+                    int pos = s_unit.IndexOf(';');
+                    s_unit = s_unit.Remove(0, pos + 1);
+                    pos = s_unit.IndexOf(' ');
+                    bak = s_unit.Substring(0, pos);
 
                     bak = formulaValidity(bak);
                     if (bak == null)
